@@ -1,0 +1,8 @@
+public enum AnchorType
+{
+    Top,
+    Bottom,
+    Left,
+    Right,
+    Center
+}

@@ -1,0 +1,7 @@
+public enum AndroidGradleTagType
+{
+    Dependencies,
+    Repositories,
+    PluginsAbove,
+    PluginsBelow
+}

@@ -1,0 +1,6 @@
+public enum AndroidManifestParent
+{
+    Manifest,
+    Application,
+    MainActivity
+}

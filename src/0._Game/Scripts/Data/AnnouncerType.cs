@@ -1,0 +1,31 @@
+public enum AnnouncerType {
+
+    None,
+    One,
+    Two,
+    Three,
+    Go,
+    GoodJob,
+    Perfect,
+    Cool,
+    Excellent,
+    Great,
+    NotBad,
+    Ouch,
+    DoubleKill,
+    TripleKill,
+    MegaKill,
+    Dominating,
+    Wanted,
+    Blocked,
+    Boom,
+    NiceShot,
+    FullSpeed,
+    FirstPlace,
+    SecondPlace,  
+    ThirdPlace,  
+    FourthPlace, 
+    Victory,  
+    Defeat
+
+}

@@ -1,0 +1,6 @@
+public enum BankCellRibbonType
+{
+    None,
+    MostPopular,
+    BestValue
+}

@@ -1,0 +1,6 @@
+public enum BossActivationType
+{
+    None,
+    Video,
+    Gems
+}

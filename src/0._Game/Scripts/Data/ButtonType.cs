@@ -1,0 +1,8 @@
+public enum ButtonType
+{
+    Default,
+    League,
+    MissionsActive,
+    UpgradeCardBar,
+    Rate
+}

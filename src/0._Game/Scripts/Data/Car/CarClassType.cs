@@ -1,0 +1,7 @@
+public enum CarClassType
+{
+    None,
+    Damage,
+    Speed,
+    Defense
+}

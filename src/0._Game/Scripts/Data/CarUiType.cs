@@ -1,0 +1,7 @@
+public enum CarUiType
+{
+    LoadingView = 1,
+    HealthBar = 2,
+    IncomingDamage = 3,
+    Healing = 4
+}

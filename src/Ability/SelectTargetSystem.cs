@@ -1,0 +1,4 @@
+using Entitas;
+
+[Ability]
+public sealed class TargetSelectorComponent : IComponent { public ICarSelector value; }

@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Car, Event(EventTarget.Self)]
+public sealed class OnBumpComponent : IComponent {}

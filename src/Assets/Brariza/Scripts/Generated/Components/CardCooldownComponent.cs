@@ -1,0 +1,9 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Card, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
+public sealed class CardCooldownComponent : IComponent {
+
+    // float
+    public float time;
+}

@@ -1,0 +1,12 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Card, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
+public sealed class CardFeatureComponent : IComponent {
+
+    // CardFeatureInfo
+    public CardFeatureInfo info;
+
+    // CardEntity
+    public CardEntity handler;
+}

@@ -1,0 +1,54 @@
+using Entitas;
+
+public sealed class GameCarSystems : Feature {
+
+    public GameCarSystems(Contexts contexts, Services services) {
+        Add(new IncreaseAbilityClassUseSystem(contexts, services));
+
+        Add(new SlotClassByCardEnergySystem(contexts, services));
+        Add(new SlotClassEnergyReduceSystem(contexts, services));
+
+        Add(new CarPhysicsSystems(contexts, services));
+        Add(new CarAbilitiesSystems(contexts, services));
+        Add(new CarEnergySystems(contexts, services));
+        Add(new CarHealthSystems(contexts, services));
+
+        Add(new CreateCarExplosionSystem(contexts, services));
+        Add(new CreateCarKilledViewSystem(contexts, services));
+        Add(new CreateFinishDataOnCarDestroySystem(contexts, services));
+
+        Add(new CarsCullingCreateSystem(contexts, services));
+        Add(new CarsCullingScaleSystem(contexts, services));
+        Add(new CarsCullingDestroySystem(contexts, services));
+
+        Add(new CarEmitterShakeSystem(contexts, services));
+
+        Add(new BossModePlayerDamageResistanceSystem(contexts, services));
+
+        Add(new DestroyAbilityByTargetSystem(contexts, services));
+
+        Add(new DestroyBotSystem(contexts, services));
+
+        Add(new DestroyHandledByCarEntitiesSystem(contexts, services));
+        Add(new DestroyHandledByAbilityEntitiesSystem(contexts, services));
+        Add(new HandlerRemoveOnDestroySystem(contexts, services));
+        Add(new TargetRemoveOnDestroySystem(contexts, services));
+        Add(new TriggerAbilityByTargetRemovedSystem(contexts, services));
+        Add(new HarpoonReelOnTargetRemovedSystem(contexts, services));
+        Add(new DestroyMotionEffectorsByHandlerSystem(contexts, services));
+        Add(new BodyEffectorStopSystem(contexts, services));
+
+        Add(new PursuitNextCopCreateSystem(contexts, services));
+        Add(new PursuitWaveCarsRemainingSystem(contexts, services));
+        Add(new PursuitCopDestroyScoreSystem(contexts, services));
+        Add(new PursuitWaveStopOnPlayerDestroySystem(contexts, services));
+        Add(new PursuitWaveStopSystem(contexts, services));
+
+        Add(new CheckDestroyCarHandlerSoundsSystem(contexts, services));
+        Add(new TearDownGameCarSystem(contexts, services));
+        Add(new TearDownEmitterSystem(contexts, services));
+
+        // Cleanup
+        Add(new CleanupSpeedBoostSystem(contexts));
+    }
+}

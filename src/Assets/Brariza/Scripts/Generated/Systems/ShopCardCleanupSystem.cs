@@ -1,0 +1,18 @@
+using Entitas;
+using UnityEngine;
+
+public class ShopCardCleanupSystem : ITearDownSystem {
+
+    private readonly IGroup<CardEntity> cards;
+
+    public ShopCardCleanupSystem(Contexts contexts, Services services) {
+        cards = contexts.card.GetGroup(CardMatcher.Card);
+    }
+
+    public void TearDown() {
+        foreach (var cardEntity in cards.GetEntities()) {
+            cardEntity.isDestroyed = true;
+        }
+    }
+
+}

@@ -1,0 +1,7 @@
+using Entitas;
+
+[Car]
+public sealed class CarCardsCooldownBoostComponent : IComponent
+{
+	public float value;
+}

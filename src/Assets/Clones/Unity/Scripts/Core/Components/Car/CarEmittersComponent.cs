@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Car]
+[Event(EventTarget.Self)]
+[Event(EventTarget.Self, EventType.Removed)]
+public class CarEmittersComponent : IComponent
+{
+	public Dictionary<EmitterType, EmitterEntity> value;
+}

@@ -1,0 +1,5 @@
+public sealed class EmitterAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public EmitterAttribute() : base("Emitter") {
+    }
+}

@@ -1,0 +1,6 @@
+public enum RewardEntityType {
+    None,
+    Money,
+    AbilityCard,
+    Shell,
+}

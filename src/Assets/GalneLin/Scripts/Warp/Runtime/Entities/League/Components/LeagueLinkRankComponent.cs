@@ -1,0 +1,9 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[League]
+[Unique]
+[Event(EventTarget.Any)]
+public sealed class LeagueLinkRankComponent : IComponent
+{
+}

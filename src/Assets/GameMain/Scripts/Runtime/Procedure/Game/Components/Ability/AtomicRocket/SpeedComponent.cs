@@ -1,0 +1,7 @@
+using Entitas;
+
+[Ability]
+public sealed class SpeedComponent : IComponent
+{
+    public float value;
+}

@@ -1,0 +1,4 @@
+using Entitas;
+
+[Ability]
+public sealed class BeaconEffectComponent : IComponent { }

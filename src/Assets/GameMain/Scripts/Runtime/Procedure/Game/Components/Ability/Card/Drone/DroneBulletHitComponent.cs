@@ -1,0 +1,4 @@
+using Entitas;
+
+[Ability, Event(EventTarget.Any)]
+public sealed class DroneBulletHitComponent : IComponent { }

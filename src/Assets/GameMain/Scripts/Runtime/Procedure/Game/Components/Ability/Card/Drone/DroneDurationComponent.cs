@@ -1,0 +1,7 @@
+using Entitas;
+
+[Ability, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
+public sealed class DroneDurationComponent : IComponent
+{
+    public float time;
+}

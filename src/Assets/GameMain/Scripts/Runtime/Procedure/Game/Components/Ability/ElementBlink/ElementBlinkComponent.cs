@@ -1,0 +1,7 @@
+using Entitas;
+
+[Ability, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
+public sealed class ElementBlinkComponent : IComponent
+{
+    public float time;
+}

@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Proposal]
+public sealed class PersistedComponent : IComponent { }

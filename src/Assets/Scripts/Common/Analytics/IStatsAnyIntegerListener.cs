@@ -1,0 +1,3 @@
+public interface IStatsAnyIntegerListener {
+    void OnAnyInteger(StatsEntity entity, int value);
+}

@@ -1,0 +1,3 @@
+public interface IStatsIntegerListener {
+    void OnInteger(StatsEntity entity, int value);
+}

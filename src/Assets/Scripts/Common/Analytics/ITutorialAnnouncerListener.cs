@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ITutorialAnnouncerListener {
+    void OnTutorialAnnouncer(GameEntity entity, string speech);
+}

@@ -1,0 +1,5 @@
+using DG.Tweening;
+
+public interface IStateTweenable {
+    void TweenByState(GameState state, bool isDefault);
+}

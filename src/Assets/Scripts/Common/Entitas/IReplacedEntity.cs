@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IReplacedEntity {
+    bool isReplaced { get; set; }
+}

@@ -1,0 +1,4 @@
+public interface IUaAnyActualIntegerListener
+{
+    void OnAnyActualInteger(UaEntity entity, int value);
+}

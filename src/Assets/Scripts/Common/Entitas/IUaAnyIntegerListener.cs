@@ -1,0 +1,4 @@
+public interface IUaAnyIntegerListener
+{
+    void OnAnyInteger(UaEntity entity, int value);
+}

@@ -1,0 +1,7 @@
+public interface IWaveNumberEntity {
+	WaveNumberComponent waveNumber { get; }
+	bool hasWaveNumber { get; }
+	void AddWaveNumber(int newValue);
+	void ReplaceWaveNumber(int newValue);
+	void RemoveWaveNumber();
+}

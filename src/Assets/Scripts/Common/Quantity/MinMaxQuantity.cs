@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public struct MinMaxQuantity
+{
+    public int min;
+    public int max;
+}

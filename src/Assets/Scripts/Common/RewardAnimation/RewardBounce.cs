@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public struct RewardBounce {
+    public Vector2 indentation;
+    public ScaleData scaleData;
+}

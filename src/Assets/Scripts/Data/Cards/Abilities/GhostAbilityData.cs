@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Sirenix.OdinInspector;
+
+[CreateAssetMenu(fileName = "ghost", menuName = "Data/Cards/Ability/Ghost Data")]
+public sealed class GhostAbilityData : CardAbilityData {
+    [SerializeField, InlineEditor(InlineEditorModes.GUIOnly)]
+    private List<GhostAbilityInfo>  infos;
+
+    public GhostAbilityInfo GetInfo (int level) {
+        return infos[level-1];
+    }
+
+    protected override void TryLoadAbilities () {
+        base.TryLoadAbilities();
+        TryLoadInfoAssets<GhostAbilityInfo>(infos);
+    }
+
+    protected override void TryLoadFeatures () {
+        base.TryLoadFeatures();
+
+        LoadDuration();
+        LoadSlowdown();
+        LoadCooldown();
+    }
+
+    void LoadDuration () {
+        var values = new List<CardFeatureValue>();
+        
+        for (int level=0; level<data.MaxLevel; level++) {
+            var value = new CardFeatureValue() {
+                value = infos[level].duration
+            };
+            
+            values.Add(value);
+        }
+
+        var info = new CardFeatureInfo() {
+            type = CardFeatureType.Duration,
+            values = values
+        };
+        featureInfos.Add(info);
+    }
+
+    void LoadSlowdown () {
+        var values = new List<CardFeatureValue>();
+        
+        for (int level=0; level<data.MaxLevel; level++) {
+            var value = new CardFeatureValue() {
+                value = infos[level].speedScale
+            };
+            
+            values.Add(value);
+        }
+
+        var info = new CardFeatureInfo() {
+            type = CardFeatureType.Slowdown,
+            values = values
+        };
+        featureInfos.Add(info);
+    }    
+    
+    void LoadCooldown () {
+        var values = new List<CardFeatureValue>();
+        
+        for (int level=0; level<data.MaxLevel; level++) {
+            var value = new CardFeatureValue() {
+                value = infos[level].cooldown
+            };
+            
+            values.Add(value);
+        }
+
+        var info = new CardFeatureInfo() {
+            type = CardFeatureType.Cooldown,
+            values = values
+        };
+        featureInfos.Add(info);
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface ITriggerEntity 
+{
+    bool isTrigger { get; set; }
+}

@@ -1,0 +1,4 @@
+public interface ITextListener 
+{
+    void OnText(UiEntity entity, string value);
+}

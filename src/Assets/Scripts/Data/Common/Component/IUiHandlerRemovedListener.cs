@@ -1,0 +1,3 @@
+public interface IUiHandlerRemovedListener {
+    void OnHandlerRemoved(UiEntity entity);
+}

@@ -1,0 +1,4 @@
+public enum RaceFlagType {
+    Start,
+    Finish
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiActiveInScrollListener {
+    void OnActiveInScroll(UiEntity entity, int index);
+}

@@ -1,0 +1,8 @@
+public enum MissionState
+{
+    None,
+    Active,
+    Completed,
+    Inactive,
+    Unavailable
+}

@@ -1,0 +1,8 @@
+public enum RarityType
+{
+    Common,
+    Uncommon,
+    Rare,
+    Epic,
+    Legendary,
+}

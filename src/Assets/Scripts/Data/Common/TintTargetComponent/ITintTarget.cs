@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface ITintTarget 
+{
+    Color Tint { get; set; }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ITransformListener {
+    void OnTransform(AbilityEntity entity, Transform value);
+}

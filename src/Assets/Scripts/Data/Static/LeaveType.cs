@@ -1,0 +1,5 @@
+public enum LeaveType {
+    None,
+    NoNetwork,
+    CloseApp
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellAnyShopCardHandlerListener {
+    void OnAnyShopCardHandler(ShellEntity entity, ShopEntity handler);
+}

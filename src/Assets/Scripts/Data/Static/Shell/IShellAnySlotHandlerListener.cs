@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellAnySlotHandlerListener {
+    void OnAnySlotHandler(ShellEntity entity, SlotEntity handler);
+}

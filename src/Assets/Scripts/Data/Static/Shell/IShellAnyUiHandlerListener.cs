@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellAnyUiHandlerListener {
+    void OnAnyUiHandler(ShellEntity entity, UiEntity handler);
+}

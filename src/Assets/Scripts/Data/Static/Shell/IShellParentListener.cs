@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellParentListener {
+    void OnParent(ShellEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShirtListener {
+    void OnShirt(ShellEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShirtRemovedListener {
+    void OnShirtRemoved(ShellEntity entity);
+}

@@ -1,0 +1,4 @@
+public enum LeagueEnterType {
+    ButtonLeague = 1,
+    SelectMode = 2
+}

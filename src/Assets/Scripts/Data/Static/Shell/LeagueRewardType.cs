@@ -1,0 +1,7 @@
+public enum LeagueRewardType {
+    None,
+    Currency,
+    Chest,
+    NewGameMode,
+    Clans
+}

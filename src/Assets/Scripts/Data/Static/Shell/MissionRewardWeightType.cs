@@ -1,0 +1,5 @@
+public enum MissionRewardWeightType {
+    None,
+    Currency,
+    Card
+}

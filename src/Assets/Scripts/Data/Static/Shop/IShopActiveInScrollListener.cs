@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopActiveInScrollListener {
+    void OnActiveInScroll(ShopEntity entity, int index);
+}

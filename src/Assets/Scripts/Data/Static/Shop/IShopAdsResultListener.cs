@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopAdsResultListener {
+    void OnAdsResult(ShopEntity entity, AdsResultComponent.Type value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopAnySelectedListener {
+    void OnAnySelected(ShopEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopAnyUiHandlerListener {
+    void OnAnyUiHandler(ShopEntity entity, UiEntity handler);
+}

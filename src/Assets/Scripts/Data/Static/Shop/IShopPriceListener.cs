@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopPriceListener {
+    void OnShopPrice(ShopEntity entity, string value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopTimeValidationStatusListener {
+    void OnTimeValidationStatus(ShopEntity entity, TimeValidationStatus value);
+}

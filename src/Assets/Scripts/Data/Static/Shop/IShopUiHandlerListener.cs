@@ -1,0 +1,3 @@
+public interface IShopUiHandlerListener {
+    void OnUiHandler(ShopEntity entity, UiEntity handler);
+}

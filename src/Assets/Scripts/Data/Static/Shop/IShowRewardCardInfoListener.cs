@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShowRewardCardInfoListener {
+    void OnShowRewardCardInfo(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISlotAnySelectedListener {
+    void OnAnySelected(SlotEntity entity);
+}

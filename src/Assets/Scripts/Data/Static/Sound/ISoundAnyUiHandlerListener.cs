@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundAnyUiHandlerListener {
+    void OnAnyUiHandler(SoundEntity entity, UiEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundDelayRemovedListener {
+    void OnSoundDelayRemoved(SoundEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundLoopingListener {
+    void OnSoundLooping(SoundEntity entity);
+}

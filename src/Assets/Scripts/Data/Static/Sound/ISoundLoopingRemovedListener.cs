@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundLoopingRemovedListener {
+    void OnSoundLoopingRemoved(SoundEntity entity);
+}

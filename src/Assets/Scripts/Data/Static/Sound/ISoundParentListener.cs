@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundParentListener {
+    void OnParent(SoundEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundPauseListener {
+    void OnSoundPause(SoundEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundPauseRemovedListener {
+    void OnSoundPauseRemoved(SoundEntity entity);
+}

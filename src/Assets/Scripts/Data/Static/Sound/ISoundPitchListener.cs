@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundPitchListener {
+    void OnSoundPitch(SoundEntity entity, float value);
+}

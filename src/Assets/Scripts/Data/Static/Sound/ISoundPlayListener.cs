@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundPlayListener {
+    void OnSoundPlay(SoundEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundPositionListener {
+    void OnPosition(SoundEntity entity, Vector3 value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundStopListener {
+    void OnSoundStop(SoundEntity entity);
+}

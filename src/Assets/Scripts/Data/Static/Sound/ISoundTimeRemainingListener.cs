@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundTimeRemainingListener {
+    void OnTimeRemaining(SoundEntity entity, float value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(SoundEntity entity);
+}

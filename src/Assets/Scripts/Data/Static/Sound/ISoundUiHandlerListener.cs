@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundUiHandlerListener {
+    void OnUiHandler(SoundEntity entity, UiEntity handler);
+}

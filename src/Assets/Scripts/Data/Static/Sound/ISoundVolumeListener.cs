@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundVolumeListener {
+    void OnSoundVolume(SoundEntity entity, float value);
+}

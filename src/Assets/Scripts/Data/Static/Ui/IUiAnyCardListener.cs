@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiAnyCardListener {
+    void OnAnyCard(UiEntity entity, CardType type);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiAnyShellHandlerListener {
+    void OnAnyShellHandler(UiEntity entity, ShellEntity handler);
+}

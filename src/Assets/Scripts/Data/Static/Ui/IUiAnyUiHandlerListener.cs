@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiAnyUiHandlerListener {
+    void OnAnyUiHandler(UiEntity entity, UiEntity handler);
+}

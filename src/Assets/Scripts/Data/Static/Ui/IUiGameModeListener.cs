@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiGameModeListener {
+    void OnGameMode(UiEntity entity, GameMode value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiParentListener {
+    void OnParent(UiEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiUiHandlerListener {
+    void OnUiHandler(UiEntity entity, UiEntity handler);
+}

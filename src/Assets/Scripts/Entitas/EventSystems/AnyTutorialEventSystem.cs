@@ -1,0 +1,33 @@
+public sealed class AnyTutorialEventSystem : Entitas.ReactiveSystem<GameEntity> {
+
+    readonly Entitas.IGroup<GameEntity> _listeners;
+    readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
+    readonly System.Collections.Generic.List<IAnyTutorialListener> _listenerBuffer;
+
+    public AnyTutorialEventSystem(Contexts contexts) : base(contexts.game) {
+        _listeners = contexts.game.GetGroup(GameMatcher.AnyTutorialListener);
+        _entityBuffer = new System.Collections.Generic.List<GameEntity>();
+        _listenerBuffer = new System.Collections.Generic.List<IAnyTutorialListener>();
+    }
+
+    protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Tutorial));
+    }
+
+    protected override bool Filter(GameEntity entity) {
+        return entity.hasTutorial;
+    }
+
+    protected override void Execute(System.Collections.Generic.List<GameEntity> entities) {
+        foreach (var e in entities) {
+            var component = e.tutorial;
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.anyTutorialListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnyTutorial(e, component.type);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,4 @@
+    public sealed class CarAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+        public CarAttribute()    : base("Car") {}
+    }

@@ -1,0 +1,4 @@
+public sealed class ShellAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public ShellAttribute() : base("Shell") {}
+}

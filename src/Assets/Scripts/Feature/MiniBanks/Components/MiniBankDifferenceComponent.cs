@@ -1,0 +1,7 @@
+using Entitas.CodeGeneration.Attributes;
+
+[Ui]
+public sealed class MiniBankDifferenceComponent : Entitas.IComponent
+{ 
+    public int value;
+}

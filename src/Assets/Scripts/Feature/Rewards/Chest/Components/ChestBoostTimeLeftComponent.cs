@@ -1,0 +1,7 @@
+using Entitas.CodeGeneration.Attributes;
+
+[Ui]
+public sealed class ChestBoostInfoComponent : Entitas.IComponent
+{
+    public MetaEntity chestEntity;
+}

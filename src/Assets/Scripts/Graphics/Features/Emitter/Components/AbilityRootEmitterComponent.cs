@@ -1,0 +1,7 @@
+using Entitas;
+
+[Emitter]
+public sealed class AbilityRootEmitterComponent : IComponent
+{
+    public IAbilityRootEmitter value;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+
+[Emitter, Ability]
+public sealed class EmitterComponent : IComponent
+{
+    public EmitterType type;
+}

@@ -1,0 +1,6 @@
+public enum SettingsType {
+    Sounds = 1,
+    Music = 2,
+    Vibration = 3,
+    Notification = 4
+}

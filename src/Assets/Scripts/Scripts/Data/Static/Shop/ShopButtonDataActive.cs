@@ -1,0 +1,4 @@
+public struct ShopButtonDataActive {
+    public bool isActive;
+    public ShopButtonData buttonData;
+}

@@ -1,0 +1,12 @@
+public enum ScreenType {
+    Game,
+    Hangar,
+    Result,
+    Start,
+    Reward,
+    Pursuit,
+    League,
+    Shop,
+    Collection,
+    BossResult
+}

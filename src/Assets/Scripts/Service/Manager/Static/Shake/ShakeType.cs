@@ -1,0 +1,10 @@
+public enum ShakeType {
+    None,
+    EnemyDestroyed,
+    PlayerDestroyed,
+    ShieldedPlayerHit,
+    Rocket,
+    RocketSwarm,
+    Mine,
+    SelfDestruction
+}

@@ -1,0 +1,3 @@
+public interface ISpeedEffector {
+    bool UpdateEffect(ref float speedAccumulator, float deltaTime);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IVfxValueEffector {
+    void OnValue(ParticleSystem system, float value);
+}

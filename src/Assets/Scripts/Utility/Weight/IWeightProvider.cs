@@ -1,0 +1,5 @@
+public interface IWeightProvider
+{
+    int Count();
+    int GetWeightAtIdx(int idx);
+}

@@ -1,0 +1,33 @@
+using System;
+using Sirenix.OdinInspector;
+using UnityEngine;
+using Random = UnityEngine.Random;
+
+[CreateAssetMenu(fileName = "Boss_level", menuName = "Data/Bot/Boss/Boss")]
+public sealed class Boss : SerializedScriptableObject
+{
+    [SerializeField] private BossShellData bossShell;
+    [HideIf("bossShell", null, true), SerializeField]
+    private BossShellData[] bossShells;
+    
+    private const string RandomBoss = "random_boss";
+
+    public int RandomBossIndex
+    {
+        get => Services.sharedInstance.PrefsService.GetInt(RandomBoss, 0);
+        set => Services.sharedInstance.PrefsService.SetInt(RandomBoss, value);
+    }
+
+    public BossShellData BossShellData => bossShell == null ? bossShells[RandomBossIndex] : bossShell;
+    
+    public void RegenerateBossShell()
+    {
+        if (bossShell == null)
+        {
+            var tmpArray = bossShells;
+            tmpArray.RemoveAt(RandomBossIndex);
+            var tmpBossShellData = tmpArray.RandomObject();
+            RandomBossIndex = Array.IndexOf(bossShells, tmpBossShellData);
+        }
+    }
+}

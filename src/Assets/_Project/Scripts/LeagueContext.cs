@@ -1,0 +1,3 @@
+public sealed class LeagueAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute { 
+    public LeagueAttribute() : base("League") { }
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+public sealed class TutorialInfoComponent : IComponent {
+    
+    public TutorialData.TutorialStepInfo value;
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using UnityEngine;
+
+[Scenario, Game]
+public sealed class CurveComponent : IComponent
+{
+    public AnimationCurve value;
+}

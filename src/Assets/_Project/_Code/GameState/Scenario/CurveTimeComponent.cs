@@ -1,0 +1,7 @@
+using Entitas;
+
+[Game]
+public sealed class CurveTimeComponent : IComponent
+{
+    public float value;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+
+[Ability]
+public sealed class AbsorbingAmountComponent : IComponent
+{
+    public float value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Car]
+[Event(EventTarget.Self, EventType.Removed)]
+public class AbsorbingShieldComponent : IComponent { }

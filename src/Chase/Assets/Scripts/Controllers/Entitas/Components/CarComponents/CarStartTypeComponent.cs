@@ -1,0 +1,10 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Car]
+[Event(EventTarget.Self)]
+[Event(EventTarget.Self, EventType.Removed)]
+public class CarStartTypeComponent : IComponent
+{
+    public StartType value;
+}

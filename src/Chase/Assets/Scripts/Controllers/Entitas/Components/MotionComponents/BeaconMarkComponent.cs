@@ -1,0 +1,4 @@
+using Entitas;
+
+[Car]
+public sealed class BeaconMarkComponent : IComponent { }

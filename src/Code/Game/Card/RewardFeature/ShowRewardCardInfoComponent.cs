@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Card, Event(EventTarget.Self)]
+public sealed class ShowRewardCardInfoComponent : IComponent { }

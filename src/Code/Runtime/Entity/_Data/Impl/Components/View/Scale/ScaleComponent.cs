@@ -1,0 +1,7 @@
+using Entitas;
+using UnityEngine;
+
+[Car]
+public sealed class ScaleComponent : IComponent {
+    public Vector3 value;
+}

@@ -1,0 +1,6 @@
+public class ResultStateFeaturesController : GameStateFeaturesController
+{
+    public ResultStateFeaturesController(Contexts contexts, Services services)
+    {
+    }
+}

@@ -1,0 +1,7 @@
+public sealed class ShopFeaturesController : GameStateFeaturesController
+{
+    public ShopFeaturesController(Contexts contexts, Services services)
+    {
+        AddUpdateFeature(new ShopStateSystems(contexts, services));
+    }
+}

@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ui, Event(EventTarget.Any)]
+public sealed class AllRewardReceivedComponent : IComponent { }

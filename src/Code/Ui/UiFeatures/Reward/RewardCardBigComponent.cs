@@ -1,0 +1,4 @@
+using Entitas;
+
+[Card]
+public sealed class RewardCardBigComponent : IComponent { }

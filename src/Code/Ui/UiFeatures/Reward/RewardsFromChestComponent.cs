@@ -1,0 +1,6 @@
+using Entitas;
+
+[Ui]
+public sealed class RewardsFromChestComponent : IComponent {
+    public ChestType chestType;
+}

@@ -1,0 +1,4 @@
+using Entitas;
+
+[Ui]
+public sealed class RewardsShowAllCardsComponent : IComponent { }

@@ -1,0 +1,34 @@
+public sealed class CardAnySlotHandlerEventSystem : Entitas.ReactiveSystem<CardEntity> {
+
+    readonly Entitas.IGroup<CardEntity> _listeners;
+    readonly System.Collections.Generic.List<CardEntity> _entityBuffer;
+    readonly System.Collections.Generic.List<ICardAnySlotHandlerListener> _listenerBuffer;
+
+    public CardAnySlotHandlerEventSystem(Contexts contexts) : base(contexts.card) {
+        _listeners = contexts.card.GetGroup(CardMatcher.CardAnySlotHandlerListener);
+        _entityBuffer = new System.Collections.Generic.List<CardEntity>();
+        _listenerBuffer = new System.Collections.Generic.List<ICardAnySlotHandlerListener>();
+    }
+
+    protected override Entitas.ICollector<CardEntity> GetTrigger(Entitas.IContext<CardEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector<CardEntity>((Entitas.IContext<CardEntity>)context, Entitas.TriggerOnEventMatcherExtension.Added<CardEntity>(CardMatcher.SlotHandler));
+    }
+
+    protected override bool Filter(CardEntity entity) {
+        return entity.hasSlotHandler;
+    }
+
+    protected override void Execute(System.Collections.Generic.List<CardEntity> entities) {
+        foreach (var e in entities) {
+            var component = e.slotHandler;
+            _listeners.GetEntities(_entityBuffer);
+            foreach (var listenerEntity in _entityBuffer) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.cardAnySlotHandlerListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnySlotHandler(e, component.handler);
+                }
+            }
+        }
+    }
+}

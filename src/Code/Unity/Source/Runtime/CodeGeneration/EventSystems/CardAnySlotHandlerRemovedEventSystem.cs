@@ -1,0 +1,33 @@
+public sealed class CardAnySlotHandlerRemovedEventSystem : Entitas.ReactiveSystem<CardEntity> {
+
+    readonly Entitas.IGroup<CardEntity> _listeners;
+    readonly System.Collections.Generic.List<CardEntity> _entityBuffer;
+    readonly System.Collections.Generic.List<ICardAnySlotHandlerRemovedListener> _listenerBuffer;
+
+    public CardAnySlotHandlerRemovedEventSystem(Contexts contexts) : base(contexts.card) {
+        _listeners = contexts.card.GetGroup(CardMatcher.CardAnySlotHandlerRemovedListener);
+        _entityBuffer = new System.Collections.Generic.List<CardEntity>();
+        _listenerBuffer = new System.Collections.Generic.List<ICardAnySlotHandlerRemovedListener>();
+    }
+
+    protected override Entitas.ICollector<CardEntity> GetTrigger(Entitas.IContext<CardEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector<CardEntity>((Entitas.IContext<CardEntity>)context, Entitas.TriggerOnEventMatcherExtension.Removed<CardEntity>(CardMatcher.SlotHandler));
+    }
+
+    protected override bool Filter(CardEntity entity) {
+        return !entity.hasSlotHandler;
+    }
+
+    protected override void Execute(System.Collections.Generic.List<CardEntity> entities) {
+        foreach (var e in entities) {
+            _listeners.GetEntities(_entityBuffer);
+            foreach (var listenerEntity in _entityBuffer) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.cardAnySlotHandlerRemovedListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnySlotHandlerRemoved(e);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Entitas;
+
+public class Feature : Systems {
+
+    public Feature(string name) {
+    }
+
+    public Feature() {
+    }
+}

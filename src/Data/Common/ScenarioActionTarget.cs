@@ -1,0 +1,4 @@
+public enum ScenarioActionTarget {
+    Player,
+    AnyBot
+}

@@ -1,0 +1,7 @@
+public sealed class LocationAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public LocationAttribute()
+        : base("Location")
+    {
+    }
+}

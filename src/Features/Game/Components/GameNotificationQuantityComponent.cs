@@ -1,0 +1,7 @@
+using Entitas;
+
+[Game]
+public sealed class GameNotificationQuantityComponent : IComponent
+{
+    public int value;
+}

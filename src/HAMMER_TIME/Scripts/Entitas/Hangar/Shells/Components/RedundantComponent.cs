@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Feature.Hangar
+{
+    [Shell, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
+    public sealed class RedundantComponent : IComponent
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ui, Unique]
+public sealed class ShopScreenTypeComponent : IComponent
+{
+    public ShopType value;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Slot, Shell, Meta, Mission, Card, Car]
+public sealed class ReplacedComponent : IComponent
+{
+}

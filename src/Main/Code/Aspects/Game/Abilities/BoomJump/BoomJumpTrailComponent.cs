@@ -1,0 +1,3 @@
+[Ability]
+public sealed class BoomJumpTrailComponent : Entitas.IComponent {
+}

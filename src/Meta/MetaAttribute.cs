@@ -1,0 +1,5 @@
+public sealed class MetaAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public MetaAttribute() : base("Meta") {
+    }
+}

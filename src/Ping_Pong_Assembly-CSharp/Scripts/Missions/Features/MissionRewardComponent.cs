@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+ 
+[Mission, Event(EventTarget.Self)]
+public sealed class MissionRewardComponent : IComponent {
+    public MissionRewardWeight value;
+}

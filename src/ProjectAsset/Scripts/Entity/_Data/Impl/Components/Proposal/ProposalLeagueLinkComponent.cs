@@ -1,0 +1,6 @@
+using Entitas;
+
+[Proposal]
+public sealed class ProposalLeagueLinkComponent : IComponent {
+    public LeagueLink value;
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Proposal]
+[Unique]
+[Event(EventTarget.Any)]
+public sealed class PursuitStarsComponent : IComponent {
+}

@@ -1,0 +1,8 @@
+using Entitas;
+
+[Location]
+public sealed class CalculatedDistanceRaceComponent : IComponent {
+
+    public float value;
+
+}

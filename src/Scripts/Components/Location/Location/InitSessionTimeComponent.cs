@@ -1,0 +1,8 @@
+using Entitas;
+
+[Location]
+public sealed class InitSessionTimeComponent : IComponent {
+
+    public float value;
+
+}

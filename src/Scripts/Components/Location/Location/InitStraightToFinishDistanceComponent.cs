@@ -1,0 +1,8 @@
+using Entitas;
+
+[Location]
+public sealed class InitStraightToFinishDistanceComponent : IComponent {
+
+    public float value;
+
+}

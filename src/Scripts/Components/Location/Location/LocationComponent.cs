@@ -1,0 +1,10 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Location]
+[Unique]
+public sealed class LocationComponent : IComponent {
+    
+    public LocationType type;
+    
+}

@@ -1,0 +1,5 @@
+using Entitas;
+
+[Meta, Game, Shop]
+public sealed class AdsRequestedComponent : IComponent {
+}

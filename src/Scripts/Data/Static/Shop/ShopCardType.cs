@@ -1,0 +1,5 @@
+public enum ShopCardType {
+    Free,
+    Ads,
+    Currency
+}

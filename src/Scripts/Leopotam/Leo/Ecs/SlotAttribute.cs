@@ -1,0 +1,5 @@
+public sealed class SlotAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+    public SlotAttribute()
+    : base("Slot") {
+    }
+}

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Feature.Hangar
+{
+    [Shell, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
+    public sealed class ShellComponent : IComponent
+    {
+        public Shell value;
+    }
+}

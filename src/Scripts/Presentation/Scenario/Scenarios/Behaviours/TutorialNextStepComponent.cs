@@ -1,0 +1,7 @@
+using Entitas;
+
+namespace Feature.Scenario
+{
+    [Scenario]
+    public sealed class TutorialNextStepComponent : IComponent { }
+}

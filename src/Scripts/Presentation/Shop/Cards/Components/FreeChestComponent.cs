@@ -1,0 +1,10 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Feature.Shop
+{
+    [Shop, Unique]
+    public sealed class FreeChestComponent : IComponent
+    {
+    }
+}

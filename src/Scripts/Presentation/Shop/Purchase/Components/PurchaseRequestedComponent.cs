@@ -1,0 +1,9 @@
+using Entitas;
+
+namespace Feature.Shop
+{
+    [Shop]
+    public sealed class PurchaseRequestedComponent : IComponent
+    {
+    }
+}

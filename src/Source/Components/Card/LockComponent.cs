@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Card, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
+public sealed class LockComponent : IComponent {
+  public bool isReadyToUnlock;
+}

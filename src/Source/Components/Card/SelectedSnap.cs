@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Shell, Card, Unique, Event(EventTarget.Any)]
+public sealed class SelectedSnapComponent : IComponent { }

@@ -1,0 +1,7 @@
+using System.Linq;
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability]
+[Event(EventTarget.Any)]
+public sealed class FlashComponent : IComponent { }

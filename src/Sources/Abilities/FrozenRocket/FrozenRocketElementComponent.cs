@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability]
+public sealed class FrozenRocketElementComponent : IComponent { }

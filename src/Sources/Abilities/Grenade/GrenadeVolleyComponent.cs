@@ -1,0 +1,7 @@
+using Entitas;
+
+[Ability]
+public sealed class GrenadeVolleyComponent : IComponent
+{
+    public int grenadesRemaining;
+}

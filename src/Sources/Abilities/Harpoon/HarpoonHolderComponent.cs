@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability]
+[Event(EventTarget.Any)]
+public sealed class HarpoonHolderComponent : IComponent
+{
+}

@@ -1,0 +1,6 @@
+using Entitas;
+
+[Ability]
+public sealed class HarpoonLaunchComponent : IComponent
+{
+}

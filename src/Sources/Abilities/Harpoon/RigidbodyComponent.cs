@@ -1,0 +1,8 @@
+using Entitas;
+using UnityEngine;
+
+[Ability]
+public sealed class RigidbodyComponent : IComponent
+{
+    public Rigidbody2D value;
+}

@@ -1,0 +1,9 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability]
+[Event(EventTarget.Any)]
+public sealed class RocketDropWaitTimeRemainingComponent : IComponent
+{
+    public float value;
+}

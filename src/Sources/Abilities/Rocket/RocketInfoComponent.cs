@@ -1,0 +1,7 @@
+using Entitas;
+
+[Ability]
+public sealed class RocketInfoComponent : IComponent
+{
+    public BaseRocketAbilityInfo value;
+}

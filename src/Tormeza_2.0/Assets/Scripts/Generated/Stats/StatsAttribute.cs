@@ -1,0 +1,5 @@
+public sealed class StatsAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public StatsAttribute() : base("Stats") {
+    }
+}

@@ -1,0 +1,3 @@
+public sealed class UaAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+    public UaAttribute() : base ("Ua") { }
+}

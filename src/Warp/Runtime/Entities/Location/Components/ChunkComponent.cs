@@ -1,0 +1,9 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Location]
+public sealed class ChunkComponent : IComponent
+{
+	[EntityIndex]
+	public LocationEntity layerEntity;
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Location]
+public sealed class DistanceComponent : IComponent
+{
+	public float value;
+}

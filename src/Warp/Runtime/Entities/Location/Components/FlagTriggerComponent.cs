@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Location]
+public sealed class FlagTriggerComponent : IComponent
+{
+}

@@ -1,0 +1,11 @@
+using Entitas;
+
+public sealed class HangarLocationSystems : Feature
+{
+	public HangarLocationSystems(Contexts contexts, Services services)
+	{
+		Add(new CreateHangarLocationSystem(contexts, services));
+		Add(new TearDownChunksSystem(contexts, services));
+		Add(new TearDownLocationSystem(contexts, services));
+	}
+}

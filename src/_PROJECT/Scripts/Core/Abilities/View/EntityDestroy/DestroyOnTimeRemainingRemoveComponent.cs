@@ -1,0 +1,6 @@
+using Entitas;
+
+[Ability]
+[Ui]
+public sealed class DestroyOnTimeRemainingRemoveComponent : IComponent {
+}

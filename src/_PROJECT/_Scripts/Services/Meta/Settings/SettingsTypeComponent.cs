@@ -1,0 +1,7 @@
+using Entitas;
+
+[Meta]
+public sealed class SettingsTypeComponent : IComponent
+{
+    public SettingsType type;
+}

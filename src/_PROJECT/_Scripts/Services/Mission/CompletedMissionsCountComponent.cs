@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Mission, Unique]
+public sealed class CompletedMissionsCountComponent : IComponent
+{
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Pursuit, Car, Event(EventTarget.Any)]
+public sealed class WaveNumberComponent : IComponent
+{
+    public int value;
+}

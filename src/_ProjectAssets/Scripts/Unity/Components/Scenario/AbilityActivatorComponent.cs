@@ -1,0 +1,7 @@
+using Entitas;
+
+[Scenario] 
+public sealed class AbilityActivatorComponent : IComponent
+{
+    public CardType abilityType;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+
+[Scenario] 
+public sealed class AbilityAwaitComponent : IComponent
+{
+    public CardType abilityType;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+
+[Scenario]
+public sealed class EnergyAwaitComponent : IComponent
+{
+    public int value;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+
+[Scenario] 
+public sealed class GameTargetComponent : IComponent
+{
+    public GameEntity value;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+
+[Scenario] 
+public sealed class MotionTargetComponent : IComponent 
+{
+    public MotionEntity value;
+}

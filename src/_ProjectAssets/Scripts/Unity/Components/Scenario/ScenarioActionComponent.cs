@@ -1,0 +1,4 @@
+using Entitas;
+
+[Scenario] 
+public sealed class ScenarioActionComponent : IComponent { }

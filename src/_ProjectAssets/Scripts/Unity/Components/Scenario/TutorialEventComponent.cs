@@ -1,0 +1,7 @@
+using Entitas;
+
+[Scenario] 
+public sealed class TutorialEventComponent : IComponent
+{
+    public string name;
+}

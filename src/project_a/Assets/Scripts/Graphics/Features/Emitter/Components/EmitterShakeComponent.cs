@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Emitter, Event(EventTarget.Self)]
+public sealed class EmitterShakeComponent : IComponent
+{
+    public float duration;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+
+[Game]
+public sealed class RaceResultComponent : IComponent
+{
+    public RaceResultType type;
+}

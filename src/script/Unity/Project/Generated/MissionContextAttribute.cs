@@ -1,0 +1,5 @@
+public sealed class MissionAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public MissionAttribute() : base("Mission") {
+    }
+}

@@ -1,0 +1,6 @@
+public enum RemoteConfigFetchStatus {
+    NoFetchYet,
+    Success,
+    Failure,
+    Throttled
+}

@@ -1,0 +1,3 @@
+public interface ITimeHackAdjuster {
+    void Adjust(long serverTimestamp);
+}

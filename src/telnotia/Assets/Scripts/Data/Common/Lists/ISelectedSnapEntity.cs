@@ -1,0 +1,3 @@
+public interface ISelectedSnapEntity {
+    bool isSelectedSnap { get; set; }
+}

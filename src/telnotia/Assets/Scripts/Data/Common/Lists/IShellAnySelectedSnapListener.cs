@@ -1,0 +1,3 @@
+public interface IShellAnySelectedSnapListener {
+    void OnAnySelectedSnap(ShellEntity entity);
+}

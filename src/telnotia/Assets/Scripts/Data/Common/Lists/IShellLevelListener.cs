@@ -1,0 +1,3 @@
+public interface IShellLevelListener {
+    void OnLevel(ShellEntity entity, int value);
+}

@@ -1,0 +1,3 @@
+public interface IShellLevelRemovedListener {
+    void OnLevelRemoved(ShellEntity entity);
+}

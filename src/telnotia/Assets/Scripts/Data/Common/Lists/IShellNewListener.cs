@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellNewListener {
+    void OnNew(ShellEntity entity);
+}

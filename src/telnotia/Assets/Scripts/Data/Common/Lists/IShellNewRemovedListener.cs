@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellNewRemovedListener {
+    void OnNewRemoved(ShellEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellQuantityListener {
+    void OnQuantity(ShellEntity entity, int value, int maxValue);
+}

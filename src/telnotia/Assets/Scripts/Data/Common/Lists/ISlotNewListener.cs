@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISlotNewListener {
+    void OnNew(SlotEntity entity);
+}

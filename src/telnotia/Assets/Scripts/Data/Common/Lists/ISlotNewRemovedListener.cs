@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISlotNewRemovedListener {
+    void OnNewRemoved(SlotEntity entity);
+}

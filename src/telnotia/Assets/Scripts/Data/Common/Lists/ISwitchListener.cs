@@ -1,0 +1,3 @@
+public interface ISwitchListener {
+    void OnSwitch(UiEntity entity, GameState gameState);
+}

@@ -1,0 +1,3 @@
+public interface ITimeValidationRequestedEntity {
+    bool isTimeValidationRequested { get; set; }
+}

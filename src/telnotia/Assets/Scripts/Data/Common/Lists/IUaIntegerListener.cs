@@ -1,0 +1,3 @@
+public interface IUaIntegerListener {
+    void OnInteger(UaEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiActiveInScrollRemovedListener {
+    void OnActiveInScrollRemoved(UiEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IUiLevelListener {
+    void OnLevel(UiEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiLevelRemovedListener {
+    void OnLevelRemoved(UiEntity entity);
+}

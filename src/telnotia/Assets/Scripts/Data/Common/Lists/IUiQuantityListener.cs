@@ -1,0 +1,3 @@
+public interface IUiQuantityListener {
+    void OnQuantity(UiEntity entity, int value, int maxValue);
+}

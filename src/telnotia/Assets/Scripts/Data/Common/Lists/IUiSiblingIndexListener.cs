@@ -1,0 +1,3 @@
+public interface IUiSiblingIndexListener {
+    void OnSiblingIndex(UiEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IRocketLaunchListener {
+    void OnRocketLaunch(AbilityEntity entity, float time);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IRocketLaunchRemovedListener {
+    void OnRocketLaunchRemoved(AbilityEntity entity);
+}

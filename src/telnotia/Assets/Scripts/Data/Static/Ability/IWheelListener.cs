@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IWheelListener {
+    void OnWheel(AbilityEntity entity, CarType type);
+}

@@ -1,0 +1,3 @@
+public interface IShieldListener {
+    void OnShield(CarEntity entity, float time);
+}

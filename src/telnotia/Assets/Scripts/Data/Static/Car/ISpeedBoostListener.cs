@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISpeedBoostListener {
+    void OnSpeedBoost(CarEntity entity);
+}

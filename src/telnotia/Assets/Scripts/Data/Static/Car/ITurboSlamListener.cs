@@ -1,0 +1,3 @@
+public interface ITurboSlamListener {
+    void OnTurboSlam(CarEntity entity);
+}

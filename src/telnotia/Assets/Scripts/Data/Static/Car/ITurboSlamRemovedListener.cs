@@ -1,0 +1,3 @@
+public interface ITurboSlamRemovedListener {
+    void OnTurboSlamRemoved(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IScenarioAbilityTargetListener {
+    void OnAbilityTarget(ScenarioEntity entity, AbilityEntity value);
+}

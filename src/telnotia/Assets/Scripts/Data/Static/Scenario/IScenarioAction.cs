@@ -1,0 +1,3 @@
+public interface IScenarioAction {
+    void CreateEntities(Contexts contexts, Services services);
+}

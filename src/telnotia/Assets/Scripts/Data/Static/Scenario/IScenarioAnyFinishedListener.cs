@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IScenarioAnyFinishedListener {
+    void OnAnyFinished(ScenarioEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IScenarioAnyTargetListener {
+    void OnAnyTarget(ScenarioEntity entity, CarEntity value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IScenarioAnyTargetRemovedListener {
+    void OnAnyTargetRemoved(ScenarioEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IScenarioTimeRemainingListener {
+    void OnTimeRemaining(ScenarioEntity entity, float value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IScenarioTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(ScenarioEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISelectedEntity {
+    bool isSelected { get; set; }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellAnySelectedListener {
+    void OnAnySelected(ShellEntity entity);
+}

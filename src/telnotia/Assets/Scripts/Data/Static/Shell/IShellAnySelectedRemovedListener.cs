@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellAnySelectedRemovedListener {
+    void OnAnySelectedRemoved(ShellEntity entity);
+}

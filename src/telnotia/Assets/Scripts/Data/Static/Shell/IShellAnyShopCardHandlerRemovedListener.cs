@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellAnyShopCardHandlerRemovedListener {
+    void OnAnyShopCardHandlerRemoved(ShellEntity entity);
+}

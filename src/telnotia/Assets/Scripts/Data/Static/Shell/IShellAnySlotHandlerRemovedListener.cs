@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellAnySlotHandlerRemovedListener {
+    void OnAnySlotHandlerRemoved(ShellEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShellUiHandlerListener {
+    void OnUiHandler(ShellEntity entity, UiEntity handler);
+}

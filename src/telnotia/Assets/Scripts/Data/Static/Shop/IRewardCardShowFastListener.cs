@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IRewardCardShowFastListener {
+    void OnRewardCardShowFast(CardEntity entity);
+}

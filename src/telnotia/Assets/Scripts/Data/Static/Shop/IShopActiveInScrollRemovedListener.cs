@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopActiveInScrollRemovedListener {
+    void OnActiveInScrollRemoved(ShopEntity entity);
+}

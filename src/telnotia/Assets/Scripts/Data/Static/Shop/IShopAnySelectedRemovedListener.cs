@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopAnySelectedRemovedListener {
+    void OnAnySelectedRemoved(ShopEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IShopCarDataListener {
+    void OnShopCarData(ShopEntity entity, SavedShopCar value);
+}

@@ -1,0 +1,3 @@
+public interface IShopCardDataListener {
+    void OnShopCardData(ShopEntity entity, SavedShopCard value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopTimeRemainingListener {
+    void OnTimeRemaining(ShopEntity entity, float value);
+}

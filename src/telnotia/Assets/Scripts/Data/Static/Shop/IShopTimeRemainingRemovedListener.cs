@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(ShopEntity entity);
+}

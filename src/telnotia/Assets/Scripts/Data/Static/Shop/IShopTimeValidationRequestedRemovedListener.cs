@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IShopTimeValidationRequestedRemovedListener {
+    void OnTimeValidationRequestedRemoved(ShopEntity entity);
+}

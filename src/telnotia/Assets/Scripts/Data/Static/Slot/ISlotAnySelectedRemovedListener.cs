@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISlotAnySelectedRemovedListener {
+    void OnAnySelectedRemoved(SlotEntity entity);
+}

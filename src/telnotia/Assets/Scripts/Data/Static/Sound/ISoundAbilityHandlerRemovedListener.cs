@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundAbilityHandlerRemovedListener {
+    void OnAbilityHandlerRemoved(SoundEntity entity);
+}

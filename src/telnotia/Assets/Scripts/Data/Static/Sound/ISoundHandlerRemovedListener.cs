@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundHandlerRemovedListener {
+    void OnHandlerRemoved(SoundEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundMutedListener {
+    void OnSoundMuted(SoundEntity entity);
+}

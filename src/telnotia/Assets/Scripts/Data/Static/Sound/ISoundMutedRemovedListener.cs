@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ISoundMutedRemovedListener {
+    void OnSoundMutedRemoved(SoundEntity entity);
+}

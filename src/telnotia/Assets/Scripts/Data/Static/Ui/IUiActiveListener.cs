@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiActiveListener {
+    void OnActive(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiActiveRemovedListener {
+    void OnActiveRemoved(UiEntity entity);
+}

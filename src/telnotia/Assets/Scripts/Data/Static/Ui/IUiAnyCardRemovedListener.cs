@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiAnyCardRemovedListener {
+    void OnAnyCardRemoved(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiAnySelectedListener {
+    void OnAnySelected(UiEntity entity);
+}

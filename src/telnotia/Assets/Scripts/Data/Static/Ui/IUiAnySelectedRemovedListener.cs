@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiAnySelectedRemovedListener {
+    void OnAnySelectedRemoved(UiEntity entity);
+}

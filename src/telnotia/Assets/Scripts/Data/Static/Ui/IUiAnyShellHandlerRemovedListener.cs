@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiAnyShellHandlerRemovedListener {
+    void OnAnyShellHandlerRemoved(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiBlurListener {
+    void OnBlur(UiEntity entity);
+}

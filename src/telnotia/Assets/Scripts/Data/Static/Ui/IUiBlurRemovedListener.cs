@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiBlurRemovedListener {
+    void OnBlurRemoved(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiHitListener {
+    void OnHit(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiPointTargetListener {
+    void OnPointTarget(UiEntity entity, Vector3 value);
+}

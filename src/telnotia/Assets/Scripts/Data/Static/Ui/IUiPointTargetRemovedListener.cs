@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiPointTargetRemovedListener {
+    void OnPointTargetRemoved(UiEntity entity);
+}

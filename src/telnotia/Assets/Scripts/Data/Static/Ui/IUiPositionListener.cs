@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiPositionListener {
+    void OnPosition(UiEntity entity, Vector3 value);
+}

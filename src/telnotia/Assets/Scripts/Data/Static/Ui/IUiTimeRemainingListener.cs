@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiTimeRemainingListener {
+    void OnTimeRemaining(UiEntity entity, float value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IUiTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IVibrationTimeRemainingListener {
+    void OnTimeRemaining(VibrationEntity entity, float value);
+}

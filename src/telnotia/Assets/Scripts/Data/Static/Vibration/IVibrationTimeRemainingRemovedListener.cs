@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IVibrationTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(VibrationEntity entity);
+}

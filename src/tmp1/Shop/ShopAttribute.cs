@@ -1,0 +1,5 @@
+public sealed class ShopAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public ShopAttribute() : base("Shop") {
+    }
+}
