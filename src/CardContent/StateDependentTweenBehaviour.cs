@@ -39,7 +39,7 @@ public class StateDependentTweenBehaviour : SerializedMonoBehaviour, IEventListe
         TweenByState(Contexts.sharedInstance.game.gameState.state, false);
     }
 
-    public void TweenByState(GameState state, bool isDefault)
+    public void TweenByState(GameState state, bool isDefault = false)
     {
         foreach (var gameObject in tweenableObjects)
         {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Entitas;
 using Sirenix.OdinInspector;
 using UnityEngine;
 using UnityEngine.UI;

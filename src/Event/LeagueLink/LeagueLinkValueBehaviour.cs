@@ -1,3 +1,4 @@
+using Entitas;
 using UnityEngine;
 using UnityEngine.UI;
 

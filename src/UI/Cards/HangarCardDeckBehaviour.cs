@@ -1,4 +1,5 @@
 using System;
+using Entitas;
 using UnityEngine;
 using UnityEngine.UI;
 

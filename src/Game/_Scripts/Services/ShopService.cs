@@ -55,7 +55,7 @@ public sealed class ShopService : Service
 		LLStoreManager.OnPurchaseFailed -= LLStoreManager_OnPurchaseFailed;
 	}
 
-	private void LLStoreManager_OnPurchaseSuccessful(PurchaseCallbackInfo purchaseInfo)
+	private void LLStoreManager_OnPurchaseSuccessful(LLPurchaseCallbackInfo purchaseInfo)
 	{
 		foreach (var purchaseRequester in purchaseRequesters.GetEntities(entitiesBuffer))
 		{

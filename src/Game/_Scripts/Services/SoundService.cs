@@ -173,7 +173,7 @@ public class SoundService : Service
 		}
 	}
 
-	public SoundEntity PlaySoundCar(string soundKey, CarEntity carHandler, bool isStopHandlerPrevSounds)
+	public SoundEntity PlaySoundCar(string soundKey, CarEntity carHandler, bool isStopHandlerPrevSounds = false)
 	{
 		if (isStopHandlerPrevSounds)
 		{

@@ -2,23 +2,6 @@ using System.Collections.Generic;
 
 public sealed partial class AbilityEntity {
 
-    public void AddAnyAbilityResultSuccessListener(IAnyAbilityResultSuccessListener value) {
-        var listeners = hasAnyAbilityResultSuccessListener
-            ? anyAbilityResultSuccessListener.value
-            : new List<IAnyAbilityResultSuccessListener>();
-        listeners.Add(value);
-        ReplaceAnyAbilityResultSuccessListener(listeners);
-    }
-
-    public void RemoveAnyAbilityResultSuccessListener(IAnyAbilityResultSuccessListener value, bool removeComponentWhenEmpty = true) {
-        var listeners = anyAbilityResultSuccessListener.value;
-        listeners.Remove(value);
-        if (removeComponentWhenEmpty && listeners.Count == 0) {
-            RemoveAnyAbilityResultSuccessListener();
-        } else {
-            ReplaceAnyAbilityResultSuccessListener(listeners);
-        }
-    }
     public AnyAbilityTrailListenerComponent anyAbilityTrailListener {
         get {
             return (AnyAbilityTrailListenerComponent)GetComponent(40);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
-using Configs;
 using Sirenix.OdinInspector;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;

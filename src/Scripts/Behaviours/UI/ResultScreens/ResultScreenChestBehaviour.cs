@@ -1,4 +1,4 @@
-using Data;
+using static Data;
 using Entitas;
 using UnityEngine;
 using UnityEngine.UI;

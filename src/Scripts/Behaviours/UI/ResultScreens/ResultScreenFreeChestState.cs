@@ -1,4 +1,4 @@
-using Data;
+using static Data;
 using Sirenix.OdinInspector;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using Data;
 using DG.Tweening;
 using Entitas;
 using Sirenix.OdinInspector;

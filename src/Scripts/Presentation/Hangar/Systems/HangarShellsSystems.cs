@@ -1,5 +1,3 @@
-namespace Feature.Hangar
-{
     public sealed class HangarShellsSystems : Feature
     {
         public HangarShellsSystems(Contexts contexts, Services services)
@@ -16,4 +14,3 @@ namespace Feature.Hangar
             Add(new DestroyScrollShellsSystem(contexts, services));
         }
     }
-}

@@ -51,7 +51,7 @@ public sealed class ResultDynamicsSystem : ReactiveSystem<UiEntity>
                 delayTime += Data.Camera.onPlayerTargetResultScreenDelay;
                 break;
             case GameMode.Boss:
-                var bossRaceResult = playerFinishData.place.value == 1 ? AnnouncerType.BossVictory : AnnouncerType.BossBossLost;
+                var bossRaceResult = playerFinishData.place.value == 1 ? AnnouncerType.Victory : AnnouncerType.Defeat;
                 announcerService.CreateDelayedAnnouncer(bossRaceResult, delay);
                 delayTime += Data.Camera.onPlayerTargetResultScreenDelay;
                 break;

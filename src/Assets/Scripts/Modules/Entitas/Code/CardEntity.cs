@@ -1,4 +1,3 @@
-using Module.Common;
 
     public sealed class CardEntity : Entitas.Entity, IActivatableEntity, IDestroyableEntity, IParentableEntity, IPositionableEntity, IViewableEntity, IActiveEntity, IActiveInScrollEntity, IAssetEntity, IAssetLoadedEntity, IBossLevelEntity, ICardEntity, ICardHandlerEntity, IDestroyedEntity, IHandlerEntity, ILevelEntity, INewEntity, IParentEntity, IPlayerHasEntity, IPointTargetEntity, IPoolViewEntity, IPositionEntity, IQuantityEntity, IReplacedEntity, ISelectedEntity, ISelectedSnapEntity, IShellHandlerEntity, IShopCardHandlerEntity, ISlotHandlerEntity, IUiHandlerEntity, IViewEntity
     {

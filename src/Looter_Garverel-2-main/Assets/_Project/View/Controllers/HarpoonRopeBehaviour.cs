@@ -1,4 +1,3 @@
-using Data;
 using Entitas;
 using UnityEngine;
 

@@ -1,11 +1,8 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Shop
-{
     [Card, Ui, Shop, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
     public sealed class ActiveInScrollComponent : IComponent
     {
         public int index;
     }
-}

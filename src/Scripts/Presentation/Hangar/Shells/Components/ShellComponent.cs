@@ -1,11 +1,8 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Hangar
-{
     [Shell, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
     public sealed class ShellComponent : IComponent
     {
         public Shell value;
     }
-}

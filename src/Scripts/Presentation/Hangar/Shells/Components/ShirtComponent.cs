@@ -1,10 +1,7 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Hangar
-{
     [Shell, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
     public sealed class ShirtComponent : IComponent
     {
     }
-}

@@ -1,7 +1,5 @@
 using Entitas;
 
-namespace Feature.Hangar
-{
     public sealed class DestroyScrollShellsSystem : ITearDownSystem
     {
         readonly IGroup<ShellEntity> shells;
@@ -23,4 +21,3 @@ namespace Feature.Hangar
                 Contexts.sharedInstance.shell.newShellEntity.isDestroyed = true;
         }
     }
-}

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Hangar
-{
     public sealed class FilterRemovedScrollShellSystem : ReactiveSystem<ShellEntity>
     {
         readonly ShellContext shellContext;
@@ -38,4 +36,3 @@ namespace Feature.Hangar
             }
         }
     }
-}

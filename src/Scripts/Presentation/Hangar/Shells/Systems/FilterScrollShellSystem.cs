@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Hangar
-{
     public sealed class FilterScrollShellSystem : ReactiveSystem<ShellEntity>
     {
         readonly ShellContext shellContext;
@@ -43,4 +41,3 @@ namespace Feature.Hangar
                 newShellEntity.view.value.SetAsLastSibling();
         }
     }
-}

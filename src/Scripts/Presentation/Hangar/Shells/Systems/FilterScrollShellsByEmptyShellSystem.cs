@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Hangar
-{
     public sealed class FilterScrollShellsByEmptyShellSystem : ReactiveSystem<ShellEntity>
     {
         readonly IGroup<ShellEntity> scrollShells;
@@ -31,4 +29,3 @@ namespace Feature.Hangar
             }
         }
     }
-}

@@ -1,10 +1,6 @@
 using System.Collections.Generic;
-using AssetPaths;
 using Entitas;
 
-namespace Feature.Hangar
-{
-    using static Data.Assets;
 
     public sealed class InitScrollShellsSystem : IInitializeSystem
     {
@@ -25,7 +21,7 @@ namespace Feature.Hangar
                 entity.AddShell(shell);
                 entity.AddLevel(shell.level);
                 entity.isNew = shell.IsNew;
-                entity.AddAsset(screens[ScreenType.Hangar].elements[ScreenElementType.Shell]);
+                entity.AddAsset(Data.Assets.screens[ScreenType.Hangar].elements[ScreenElementType.Shell]);
                 entity.isPoolView = true;
                 entity.AddScrollIndex(i);
             }
@@ -33,14 +29,13 @@ namespace Feature.Hangar
             ShellEntity emptyShellsEntity = shellContext.CreateEntity();
             emptyShellsEntity.isEmptyShells = true;
             emptyShellsEntity.AddEmptyShellsCount(Data.Shells.Storage.FreeShellsCount);
-            emptyShellsEntity.AddAsset(screens[ScreenType.Hangar].elements[ScreenElementType.EmptyShells]);
+            emptyShellsEntity.AddAsset(Data.Assets.screens[ScreenType.Hangar].elements[ScreenElementType.EmptyShells]);
             emptyShellsEntity.isPoolView = true;
 
             ShellEntity newShellEntity = shellContext.CreateEntity();
             newShellEntity.isNewShell = true;
             newShellEntity.AddNewShellPrice(30);
-            newShellEntity.AddAsset(screens[ScreenType.Hangar].elements[ScreenElementType.AddShell]);
+            newShellEntity.AddAsset(Data.Assets.screens[ScreenType.Hangar].elements[ScreenElementType.AddShell]);
             newShellEntity.isPoolView = true;
         }
     }
-}

@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
-using Feature.Hangar.Player;
 
-namespace Feature.Hangar
-{
-    using static Data.Assets;
 
     public sealed class InitSlotShellsSystem : ReactiveSystem<SlotEntity>
     {
@@ -31,11 +27,10 @@ namespace Feature.Hangar
             {
                 ShellEntity shellView = shellContext.CreateEntity();
                 shellView.AddShell(entity.slot.slot.shell);
-                shellView.AddAsset(screens[ScreenType.Hangar].elements[ScreenElementType.SlotShell]);
+                shellView.AddAsset(Data.Assets.screens[ScreenType.Hangar].elements[ScreenElementType.SlotShell]);
                 shellView.AddLevel(entity.slot.slot.shell.level);
                 shellView.AddSlotHandler(entity);
                 shellView.isPoolView = true;
             }
         }
     }
-}

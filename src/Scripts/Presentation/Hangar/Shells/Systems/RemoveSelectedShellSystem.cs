@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Hangar
-{
     public sealed class RemoveSelectedShellSystem : ReactiveSystem<ShellEntity>
     {
         readonly ShellContext shellContext;
@@ -34,4 +32,3 @@ namespace Feature.Hangar
             }
         }
     }
-}

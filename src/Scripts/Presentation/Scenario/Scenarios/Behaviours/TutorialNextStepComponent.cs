@@ -1,7 +1,4 @@
 using Entitas;
 
-namespace Feature.Scenario
-{
     [Scenario]
     public sealed class TutorialNextStepComponent : IComponent { }
-}

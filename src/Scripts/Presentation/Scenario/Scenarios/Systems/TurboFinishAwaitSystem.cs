@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Scenario
-{
     public sealed class TurboFinishAwaitSystem : ReactiveSystem<AbilityEntity>
     {
         readonly IGroup<ScenarioEntity> turboFinishAwaits;
@@ -37,4 +35,3 @@ namespace Feature.Scenario
             }
         }
     }
-}

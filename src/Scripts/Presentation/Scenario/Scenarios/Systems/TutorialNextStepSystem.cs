@@ -1,7 +1,5 @@
 using Entitas;
 
-namespace Feature.Scenario
-{
     public sealed class TutorialNextStepSystem : IExecuteSystem
     {
         readonly GameContext gameContext;
@@ -25,4 +23,3 @@ namespace Feature.Scenario
             }
         }
     }
-}

@@ -1,11 +1,6 @@
 using System.Collections.Generic;
-using AssetPaths;
 using Entitas;
 
-namespace Feature.Shop
-{
-    using static Data.Assets;
-    using static Data.Cards;
 
     public sealed class CreateBankCellsCardSystem : ReactiveSystem<UiEntity>
     {
@@ -46,7 +41,7 @@ namespace Feature.Shop
 
             ShopEntity shopCellsEntity = shopContext.CreateEntity();
             shopCellsEntity.isBankCell = true;
-            shopCellsEntity.AddAsset(screens[ScreenType.Shop].elements[ScreenElementType.ShopCardHeader]);
+            shopCellsEntity.AddAsset(Data.Assets.screens[ScreenType.Shop].elements[ScreenElementType.ShopCardHeader]);
             shopCellsEntity.AddTimeRemaining(shopData.cards.RemainingTime);
             shopCellsEntity.AddUiHandler(uiEntity);
 
@@ -54,7 +49,7 @@ namespace Feature.Shop
             {
                 SavedShopCard savedCard = shopData.cards.SavedFilteredCards[i];
                 
-                CardData cardData = GetCardData(savedCard.type);
+                CardData cardData = Data.Cards.GetCardData(savedCard.type);
                 
                 ShopEntity cellEntity = shopContext.CreateEntity();
                 cellEntity.isBankCell = true;
@@ -62,17 +57,17 @@ namespace Feature.Shop
                 switch (savedCard.shopCardType)
                 {
                     case ShopCardType.Currency:
-                        cellEntity.AddAsset(screens[ScreenType.Shop].elements[ScreenElementType.ShopCard]);
+                        cellEntity.AddAsset(Data.Assets.screens[ScreenType.Shop].elements[ScreenElementType.ShopCard]);
                         break;
                     
                     case ShopCardType.Free:
                         cellEntity.AddAsset(
-                            screens[ScreenType.Shop].elements[ScreenElementType.ShopCardFree]);
+                            Data.Assets.screens[ScreenType.Shop].elements[ScreenElementType.ShopCardFree]);
                         break;
                     
                     case ShopCardType.Ads:
                         cellEntity.AddAsset(
-                            screens[ScreenType.Shop].elements[ScreenElementType.ShopCardFree]);
+                            Data.Assets.screens[ScreenType.Shop].elements[ScreenElementType.ShopCardFree]);
                         long openTime = prefsService.GetLong("K_FREE_CARD_OPEN_TIME");
                         if (openTime > 0)
                         {
@@ -88,7 +83,7 @@ namespace Feature.Shop
                 cellEntity.isPoolView = true;
                 
                 CardEntity iconEntity = cardContext.CreateEntity();
-                iconEntity.AddAsset(screens[ScreenType.Shop].elements[ScreenElementType.Card]);
+                iconEntity.AddAsset(Data.Assets.screens[ScreenType.Shop].elements[ScreenElementType.Card]);
                 iconEntity.AddShopCardHandler(cellEntity);
                 iconEntity.AddLevel(cardData.Level);
                 iconEntity.AddQuantity(cardData.Quantity, cardData.LevelQuantity);
@@ -97,4 +92,3 @@ namespace Feature.Shop
             }
         }
     }
-}

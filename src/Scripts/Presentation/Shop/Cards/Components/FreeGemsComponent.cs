@@ -1,10 +1,7 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Shop
-{
     [Shop, Unique]
     public sealed class FreeGemsComponent : IComponent
     {
     }
-}

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Shop
-{
     public sealed class FreeItemsPersistSystem : ReactiveSystem<ShopEntity>
     {
         readonly PrefsService prefsService;
@@ -47,4 +45,3 @@ namespace Feature.Shop
             }
         }
     }
-}

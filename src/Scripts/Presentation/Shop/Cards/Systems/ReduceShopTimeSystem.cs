@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Shop
-{
     public sealed class ReduceShopTimeSystem : IExecuteSystem
     {
         readonly ITimeService timeService;
@@ -27,4 +25,3 @@ namespace Feature.Shop
             }
         }
     }
-}

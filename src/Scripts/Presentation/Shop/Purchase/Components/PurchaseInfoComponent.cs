@@ -1,10 +1,7 @@
 using Entitas;
 
-namespace Feature.Shop
-{
     [Shop]
     public sealed class PurchaseInfoComponent : IComponent
     {
-        public PurchaseCallbackInfo value;
+        public LLPurchaseCallbackInfo value;
     }
-}

@@ -1,9 +1,6 @@
 using Entitas;
 
-namespace Feature.Shop
-{
     [Shop]
     public sealed class PurchaseRequestedComponent : IComponent
     {
     }
-}

@@ -1,8 +1,6 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Shop
-{
     [Shop, Event(EventTarget.Self)]
     public sealed class PurchaseResultComponent : IComponent
     {
@@ -15,4 +13,3 @@ namespace Feature.Shop
             ProductNotLoaded
         }
     }
-}

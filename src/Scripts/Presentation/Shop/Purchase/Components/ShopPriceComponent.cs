@@ -1,11 +1,8 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Shop
-{
     [Shop, Event(EventTarget.Self)]
     public sealed class ShopPriceComponent : IComponent
     {
         public string value;
     }
-}

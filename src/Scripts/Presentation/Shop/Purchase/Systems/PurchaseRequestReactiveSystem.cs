@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Shop
-{
     public sealed class PurchaseRequestReactiveSystem : ReactiveSystem<ShopEntity>
     {
         readonly ShopService shopService;
@@ -28,4 +26,3 @@ namespace Feature.Shop
                 shopService.PurchaseProduct(entity.shopItemId.value);
         }
     }
-}

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 
-namespace Feature.Shop
-{
     public sealed class ShopItemPriceUpdateSystem : ReactiveSystem<ShopEntity>
     {
         readonly ShopItemsRepository itemsRepository;
@@ -26,8 +24,7 @@ namespace Feature.Shop
         {
             foreach (ShopEntity entity in entities)
                 if (itemsRepository.TryGetProductPrice(entity.shopItemId.value, out string price) ==
-                    ShopItemsRepository.ValueGetResult.Success)
+                    ShopItemsRepository.ProductState.Available)
                     entity.AddShopPrice(price);
         }
     }
-}

@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Game.Common.Listeners.AssetListeners;
-using Game.Common.Listeners.EntityListeners;
-using Game.Common.Listeners.IntegerListener;
-using Game.Common.Listeners.ViewListeners;
-using Game.Common.Validators;
 using UnityEngine;
 
 public sealed class ProposalEntity : Entity, IIntegerDynamic, ITimeValidationRequester, IDestroyableEntity,

@@ -1,3 +1,4 @@
+using Entitas;
 using UnityEngine;
 
 public class VfxAbilitiesFrozenRocketBehaviour : MonoBehaviour, IEventListener {

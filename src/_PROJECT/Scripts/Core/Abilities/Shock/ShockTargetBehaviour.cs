@@ -1,4 +1,5 @@
 using DG.Tweening;
+using Entitas;
 using UnityEngine;
 
 public class ShockTargetBehaviour : MonoBehaviour, IEventListener {

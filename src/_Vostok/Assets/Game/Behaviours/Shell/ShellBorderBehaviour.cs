@@ -1,5 +1,4 @@
 using Entitas;
-using JaldaRioShared;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Serialization;

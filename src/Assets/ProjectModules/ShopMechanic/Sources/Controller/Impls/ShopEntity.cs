@@ -621,14 +621,14 @@ public sealed partial class ShopEntity : Entitas.Entity {
     public PurchaseInfoComponent purchaseInfo { get { return (PurchaseInfoComponent)GetComponent(ShopComponentsLookup.PurchaseInfo); } }
     public bool hasPurchaseInfo { get { return HasComponent(ShopComponentsLookup.PurchaseInfo); } }
 
-    public void AddPurchaseInfo(PurchaseCallbackInfo newValue) {
+    public void AddPurchaseInfo(LLPurchaseCallbackInfo newValue) {
         var index = ShopComponentsLookup.PurchaseInfo;
         var component = (PurchaseInfoComponent)CreateComponent(index, typeof(PurchaseInfoComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
-    public void ReplacePurchaseInfo(PurchaseCallbackInfo newValue) {
+    public void ReplacePurchaseInfo(LLPurchaseCallbackInfo newValue) {
         var index = ShopComponentsLookup.PurchaseInfo;
         var component = (PurchaseInfoComponent)CreateComponent(index, typeof(PurchaseInfoComponent));
         component.value = newValue;

@@ -1,5 +1,5 @@
 using Entitas;
-using Data;
+using static Data;
 
 public sealed class GameModeInitializeSystem : IInitializeSystem {
 

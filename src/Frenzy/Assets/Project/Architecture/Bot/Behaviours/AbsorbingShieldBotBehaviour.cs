@@ -1,4 +1,3 @@
-using Services;
 
 public sealed class AbsorbingShieldBotBehaviour : BotBaseBehaviour
 {

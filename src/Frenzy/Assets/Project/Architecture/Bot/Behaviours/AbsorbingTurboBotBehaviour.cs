@@ -1,4 +1,3 @@
-using Services;
 
 public class AbsorbingTurboBotBehaviour : BotBaseBehaviour
 {

@@ -1,4 +1,3 @@
-using Services;
 
 public sealed class DroneBotBehaviour : BotBaseBehaviour
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Entitas;
-using Services;
 using UnityEngine;
 
 public class EmpBotBehaviour : BotBaseBehaviour
@@ -9,7 +8,7 @@ public class EmpBotBehaviour : BotBaseBehaviour
     private readonly IGroup<CardEntity> cardsWithHandler;
     private readonly CarsAbilityService carsAbilityService;
 
-    public EmpBotBehaviour(Contexts contexts, Services.Services services, CarEntity ownerCar, BotBehaviourData data, BotConditions botConditions) : base(ownerCar, data, botConditions)
+    public EmpBotBehaviour(Contexts contexts, Services services, CarEntity ownerCar, BotBehaviourData data, BotConditions botConditions) : base(ownerCar, data, botConditions)
     {
         castBuffer = new HashSet<AbilityCastDef>();
         cardsWithHandler = contexts.card.GetGroup(CardMatcher.AllOf(CardMatcher.Card, CardMatcher.Handler));

@@ -1,4 +1,3 @@
-using Services;
 
 public sealed class FlamethrowerBotBehaviour : BotBaseBehaviour
 {

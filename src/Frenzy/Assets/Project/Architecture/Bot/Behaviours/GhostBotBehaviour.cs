@@ -1,4 +1,3 @@
-using Services;
 
 public class GhostBotBehaviour : BotBaseBehaviour
 {

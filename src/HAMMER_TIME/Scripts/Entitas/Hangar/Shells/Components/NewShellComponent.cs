@@ -1,10 +1,7 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Hangar
-{
     [Shell, Unique, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
     public sealed class NewShellComponent : IComponent
     {
     }
-}

@@ -1,11 +1,8 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Hangar
-{
     [Shell, Event(EventTarget.Self)]
     public sealed class NewShellPriceComponent : IComponent
     {
         public int price;
     }
-}

@@ -1,11 +1,8 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Hangar
-{
     [Shell, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
     public sealed class RedundantComponent : IComponent
     {
 
     }
-}

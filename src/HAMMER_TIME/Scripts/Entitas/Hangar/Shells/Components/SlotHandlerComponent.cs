@@ -1,11 +1,8 @@
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
-namespace Feature.Hangar
-{
     [Shell, Car, Card, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
     public sealed class SlotHandlerComponent : IComponent
     {
         public SlotEntity handler;
     }
-}

@@ -12,7 +12,7 @@ public sealed class MultiDestroySystem : MultiReactiveSystem<IDestroyableEntity,
     }
 
     protected override ICollector[] GetTrigger(Contexts contexts) {
-        return new [] {
+        return new ICollector[] {
             contexts.emitter.CreateCollector(EmitterMatcher.Destroyed),
             contexts.ability.CreateCollector(AbilityMatcher.Destroyed),
             contexts.car.CreateCollector(CarMatcher.Destroyed),

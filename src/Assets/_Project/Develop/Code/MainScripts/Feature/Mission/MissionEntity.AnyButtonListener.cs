@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public AnyButtonListenerComponent anyButtonListener { get { return (AnyButtonListenerComponent)GetComponent(MissionComponentIds.AnyButtonListener); } }
-    public bool hasAnyButtonListener { get { return HasComponent(MissionComponentIds.AnyButtonListener); } }
+    public AnyButtonListenerComponent anyButtonListener { get { return (AnyButtonListenerComponent)GetComponent(MissionComponentsLookup.AnyButtonListener); } }
+    public bool hasAnyButtonListener { get { return HasComponent(MissionComponentsLookup.AnyButtonListener); } }
 
     public void AddAnyButtonListener(System.Collections.Generic.List<IAnyButtonListener> newValue) {
-        var index = MissionComponentIds.AnyButtonListener;
+        var index = MissionComponentsLookup.AnyButtonListener;
         var component = (AnyButtonListenerComponent)CreateComponent(index, typeof(AnyButtonListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceAnyButtonListener(System.Collections.Generic.List<IAnyButtonListener> newValue) {
-        var index = MissionComponentIds.AnyButtonListener;
+        var index = MissionComponentsLookup.AnyButtonListener;
         var component = (AnyButtonListenerComponent)CreateComponent(index, typeof(AnyButtonListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveAnyButtonListener() {
-        RemoveComponent(MissionComponentIds.AnyButtonListener);
+        RemoveComponent(MissionComponentsLookup.AnyButtonListener);
     }
 
     public void AddAnyButtonListener(IAnyButtonListener value) {

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public AssetComponent asset { get { return (AssetComponent)GetComponent(MissionComponentIds.Asset); } }
-    public bool hasAsset { get { return HasComponent(MissionComponentIds.Asset); } }
+    public AssetComponent asset { get { return (AssetComponent)GetComponent(MissionComponentsLookup.Asset); } }
+    public bool hasAsset { get { return HasComponent(MissionComponentsLookup.Asset); } }
 
     public void AddAsset(string newName) {
-        var index = MissionComponentIds.Asset;
+        var index = MissionComponentsLookup.Asset;
         var component = (AssetComponent)CreateComponent(index, typeof(AssetComponent));
         component.name = newName;
         AddComponent(index, component);
     }
 
     public void ReplaceAsset(string newName) {
-        var index = MissionComponentIds.Asset;
+        var index = MissionComponentsLookup.Asset;
         var component = (AssetComponent)CreateComponent(index, typeof(AssetComponent));
         component.name = newName;
         ReplaceComponent(index, component);
     }
 
     public void RemoveAsset() {
-        RemoveComponent(MissionComponentIds.Asset);
+        RemoveComponent(MissionComponentsLookup.Asset);
     }
 }

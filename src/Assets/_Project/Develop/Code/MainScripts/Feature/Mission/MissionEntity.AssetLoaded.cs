@@ -14,10 +14,10 @@ public sealed partial class MissionEntity {
     static readonly AssetLoadedComponent assetLoadedComponent = new AssetLoadedComponent();
 
     public bool isAssetLoaded {
-        get { return HasComponent(MissionComponentIds.AssetLoaded); }
+        get { return HasComponent(MissionComponentsLookup.AssetLoaded); }
         set {
             if (value != isAssetLoaded) {
-                var index = MissionComponentIds.AssetLoaded;
+                var index = MissionComponentsLookup.AssetLoaded;
                 if (value) {
                     var componentPool = GetComponentPool(index);
                     var component = componentPool.Count > 0

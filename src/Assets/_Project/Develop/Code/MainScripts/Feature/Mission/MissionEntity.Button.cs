@@ -14,10 +14,10 @@ public sealed partial class MissionEntity {
     static readonly ButtonComponent buttonComponent = new ButtonComponent();
 
     public bool isButton {
-        get { return HasComponent(MissionComponentIds.Button); }
+        get { return HasComponent(MissionComponentsLookup.Button); }
         set {
             if (value != isButton) {
-                var index = MissionComponentIds.Button;
+                var index = MissionComponentsLookup.Button;
                 if (value) {
                     var componentPool = GetComponentPool(index);
                     var component = componentPool.Count > 0

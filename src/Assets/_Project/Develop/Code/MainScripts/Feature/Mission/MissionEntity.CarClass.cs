@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public CarClassComponent carClass { get { return (CarClassComponent)GetComponent(MissionComponentIds.CarClass); } }
-    public bool hasCarClass { get { return HasComponent(MissionComponentIds.CarClass); } }
+    public CarClassComponent carClass { get { return (CarClassComponent)GetComponent(MissionComponentsLookup.CarClass); } }
+    public bool hasCarClass { get { return HasComponent(MissionComponentsLookup.CarClass); } }
 
     public void AddCarClass(CarClassType newType) {
-        var index = MissionComponentIds.CarClass;
+        var index = MissionComponentsLookup.CarClass;
         var component = (CarClassComponent)CreateComponent(index, typeof(CarClassComponent));
         component.type = newType;
         AddComponent(index, component);
     }
 
     public void ReplaceCarClass(CarClassType newType) {
-        var index = MissionComponentIds.CarClass;
+        var index = MissionComponentsLookup.CarClass;
         var component = (CarClassComponent)CreateComponent(index, typeof(CarClassComponent));
         component.type = newType;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCarClass() {
-        RemoveComponent(MissionComponentIds.CarClass);
+        RemoveComponent(MissionComponentsLookup.CarClass);
     }
 }

@@ -11,23 +11,23 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public CarEnergyComponent carEnergy { get { return (CarEnergyComponent)GetComponent(MissionComponentIds.CarEnergy); } }
-    public bool hasCarEnergy { get { return HasComponent(MissionComponentIds.CarEnergy); } }
+    public CarEnergyComponent carEnergy { get { return (CarEnergyComponent)GetComponent(MissionComponentsLookup.CarEnergy); } }
+    public bool hasCarEnergy { get { return HasComponent(MissionComponentsLookup.CarEnergy); } }
     public void AddCarEnergy(float newAmount) {
-        var index = MissionComponentIds.CarEnergy;
+        var index = MissionComponentsLookup.CarEnergy;
         var component = (CarEnergyComponent)CreateComponent(index, typeof(CarEnergyComponent));
         component.amount = newAmount;
         AddComponent(index, component);
     }
 
     public void ReplaceCarEnergy(float newAmount) {
-        var index = MissionComponentIds.CarEnergy;
+        var index = MissionComponentsLookup.CarEnergy;
         var component = (CarEnergyComponent)CreateComponent(index, typeof(CarEnergyComponent));
         component.amount = newAmount;
         ReplaceComponent(index, component);
     }
 
     public void RemoveCarEnergy() {
-        RemoveComponent(MissionComponentIds.CarEnergy);
+        RemoveComponent(MissionComponentsLookup.CarEnergy);
     }
 }

@@ -14,10 +14,10 @@ public sealed partial class MissionEntity {
     static readonly CompletedMissionsCountComponent completedMissionsCountComponent = new CompletedMissionsCountComponent();
 
     public bool isCompletedMissionsCount {
-        get { return HasComponent(MissionComponentIds.CompletedMissionsCount); }
+        get { return HasComponent(MissionComponentsLookup.CompletedMissionsCount); }
         set {
             if (value != isCompletedMissionsCount) {
-                var index = MissionComponentIds.CompletedMissionsCount;
+                var index = MissionComponentsLookup.CompletedMissionsCount;
                 if (value) {
                     var componentPool = GetComponentPool(index);
                     var component = componentPool.Count > 0

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public DailyMissionRewardComponent dailyMissionReward { get { return (DailyMissionRewardComponent)GetComponent(MissionComponentIds.DailyMissionReward); } }
-    public bool hasDailyMissionReward { get { return HasComponent(MissionComponentIds.DailyMissionReward); } }
+    public DailyMissionRewardComponent dailyMissionReward { get { return (DailyMissionRewardComponent)GetComponent(MissionComponentsLookup.DailyMissionReward); } }
+    public bool hasDailyMissionReward { get { return HasComponent(MissionComponentsLookup.DailyMissionReward); } }
 
     public void AddDailyMissionReward(DailyMissionReward newValue) {
-        var index = MissionComponentIds.DailyMissionReward;
+        var index = MissionComponentsLookup.DailyMissionReward;
         var component = (DailyMissionRewardComponent)CreateComponent(index, typeof(DailyMissionRewardComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceDailyMissionReward(DailyMissionReward newValue) {
-        var index = MissionComponentIds.DailyMissionReward;
+        var index = MissionComponentsLookup.DailyMissionReward;
         var component = (DailyMissionRewardComponent)CreateComponent(index, typeof(DailyMissionRewardComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveDailyMissionReward() {
-        RemoveComponent(MissionComponentIds.DailyMissionReward);
+        RemoveComponent(MissionComponentsLookup.DailyMissionReward);
     }
 }

@@ -14,10 +14,10 @@ public sealed partial class MissionEntity {
     static readonly DestroyedComponent destroyedComponent = new DestroyedComponent();
 
     public bool isDestroyed {
-        get { return HasComponent(MissionComponentIds.Destroyed); }
+        get { return HasComponent(MissionComponentsLookup.Destroyed); }
         set {
             if (value != isDestroyed) {
-                var index = MissionComponentIds.Destroyed;
+                var index = MissionComponentsLookup.Destroyed;
                 if (value) {
                     var componentPool = GetComponentPool(index);
                     var component = componentPool.Count > 0

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public GameModeComponent gameMode { get { return (GameModeComponent)GetComponent(MissionComponentIds.GameMode); } }
-    public bool hasGameMode { get { return HasComponent(MissionComponentIds.GameMode); } }
+    public GameModeComponent gameMode { get { return (GameModeComponent)GetComponent(MissionComponentsLookup.GameMode); } }
+    public bool hasGameMode { get { return HasComponent(MissionComponentsLookup.GameMode); } }
 
     public void AddGameMode(GameMode newValue) {
-        var index = MissionComponentIds.GameMode;
+        var index = MissionComponentsLookup.GameMode;
         var component = (GameModeComponent)CreateComponent(index, typeof(GameModeComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceGameMode(GameMode newValue) {
-        var index = MissionComponentIds.GameMode;
+        var index = MissionComponentsLookup.GameMode;
         var component = (GameModeComponent)CreateComponent(index, typeof(GameModeComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGameMode() {
-        RemoveComponent(MissionComponentIds.GameMode);
+        RemoveComponent(MissionComponentsLookup.GameMode);
     }
 }

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public IntegerComponent integer { get { return (IntegerComponent)GetComponent(MissionComponentIds.Integer); } }
-    public bool hasInteger { get { return HasComponent(MissionComponentIds.Integer); } }
+    public IntegerComponent integer { get { return (IntegerComponent)GetComponent(MissionComponentsLookup.Integer); } }
+    public bool hasInteger { get { return HasComponent(MissionComponentsLookup.Integer); } }
 
     public void AddInteger(int newValue) {
-        var index = MissionComponentIds.Integer;
+        var index = MissionComponentsLookup.Integer;
         var component = (IntegerComponent)CreateComponent(index, typeof(IntegerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceInteger(int newValue) {
-        var index = MissionComponentIds.Integer;
+        var index = MissionComponentsLookup.Integer;
         var component = (IntegerComponent)CreateComponent(index, typeof(IntegerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveInteger() {
-        RemoveComponent(MissionComponentIds.Integer);
+        RemoveComponent(MissionComponentsLookup.Integer);
     }
 }

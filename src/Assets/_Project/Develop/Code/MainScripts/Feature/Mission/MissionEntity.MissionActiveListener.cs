@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionActiveListenerComponent missionActiveListener { get { return (MissionActiveListenerComponent)GetComponent(MissionComponentIds.MissionActiveListener); } }
-    public bool hasMissionActiveListener { get { return HasComponent(MissionComponentIds.MissionActiveListener); } }
+    public MissionActiveListenerComponent missionActiveListener { get { return (MissionActiveListenerComponent)GetComponent(MissionComponentsLookup.MissionActiveListener); } }
+    public bool hasMissionActiveListener { get { return HasComponent(MissionComponentsLookup.MissionActiveListener); } }
 
     public void AddMissionActiveListener(System.Collections.Generic.List<IMissionActiveListener> newValue) {
-        var index = MissionComponentIds.MissionActiveListener;
+        var index = MissionComponentsLookup.MissionActiveListener;
         var component = (MissionActiveListenerComponent)CreateComponent(index, typeof(MissionActiveListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionActiveListener(System.Collections.Generic.List<IMissionActiveListener> newValue) {
-        var index = MissionComponentIds.MissionActiveListener;
+        var index = MissionComponentsLookup.MissionActiveListener;
         var component = (MissionActiveListenerComponent)CreateComponent(index, typeof(MissionActiveListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionActiveListener() {
-        RemoveComponent(MissionComponentIds.MissionActiveListener);
+        RemoveComponent(MissionComponentsLookup.MissionActiveListener);
     }
 
     public void AddMissionActiveListener(IMissionActiveListener value) {

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionActiveRemovedListenerComponent missionActiveRemovedListener { get { return (MissionActiveRemovedListenerComponent)GetComponent(MissionComponentIds.MissionActiveRemovedListener); } }
-    public bool hasMissionActiveRemovedListener { get { return HasComponent(MissionComponentIds.MissionActiveRemovedListener); } }
+    public MissionActiveRemovedListenerComponent missionActiveRemovedListener { get { return (MissionActiveRemovedListenerComponent)GetComponent(MissionComponentsLookup.MissionActiveRemovedListener); } }
+    public bool hasMissionActiveRemovedListener { get { return HasComponent(MissionComponentsLookup.MissionActiveRemovedListener); } }
 
     public void AddMissionActiveRemovedListener(System.Collections.Generic.List<IMissionActiveRemovedListener> newValue) {
-        var index = MissionComponentIds.MissionActiveRemovedListener;
+        var index = MissionComponentsLookup.MissionActiveRemovedListener;
         var component = (MissionActiveRemovedListenerComponent)CreateComponent(index, typeof(MissionActiveRemovedListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionActiveRemovedListener(System.Collections.Generic.List<IMissionActiveRemovedListener> newValue) {
-        var index = MissionComponentIds.MissionActiveRemovedListener;
+        var index = MissionComponentsLookup.MissionActiveRemovedListener;
         var component = (MissionActiveRemovedListenerComponent)CreateComponent(index, typeof(MissionActiveRemovedListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionActiveRemovedListener() {
-        RemoveComponent(MissionComponentIds.MissionActiveRemovedListener);
+        RemoveComponent(MissionComponentsLookup.MissionActiveRemovedListener);
     }
 
     public void AddMissionActiveRemovedListener(IMissionActiveRemovedListener value) {

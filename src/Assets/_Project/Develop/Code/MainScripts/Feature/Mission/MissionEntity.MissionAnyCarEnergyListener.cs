@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionAnyCarEnergyListenerComponent missionAnyCarEnergyListener { get { return (MissionAnyCarEnergyListenerComponent)GetComponent(MissionComponentIds.MissionAnyCarEnergyListener); } }
-    public bool hasMissionAnyCarEnergyListener { get { return HasComponent(MissionComponentIds.MissionAnyCarEnergyListener); } }
+    public MissionAnyCarEnergyListenerComponent missionAnyCarEnergyListener { get { return (MissionAnyCarEnergyListenerComponent)GetComponent(MissionComponentsLookup.MissionAnyCarEnergyListener); } }
+    public bool hasMissionAnyCarEnergyListener { get { return HasComponent(MissionComponentsLookup.MissionAnyCarEnergyListener); } }
 
     public void AddMissionAnyCarEnergyListener(System.Collections.Generic.List<IMissionAnyCarEnergyListener> newValue) {
-        var index = MissionComponentIds.MissionAnyCarEnergyListener;
+        var index = MissionComponentsLookup.MissionAnyCarEnergyListener;
         var component = (MissionAnyCarEnergyListenerComponent)CreateComponent(index, typeof(MissionAnyCarEnergyListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionAnyCarEnergyListener(System.Collections.Generic.List<IMissionAnyCarEnergyListener> newValue) {
-        var index = MissionComponentIds.MissionAnyCarEnergyListener;
+        var index = MissionComponentsLookup.MissionAnyCarEnergyListener;
         var component = (MissionAnyCarEnergyListenerComponent)CreateComponent(index, typeof(MissionAnyCarEnergyListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionAnyCarEnergyListener() {
-        RemoveComponent(MissionComponentIds.MissionAnyCarEnergyListener);
+        RemoveComponent(MissionComponentsLookup.MissionAnyCarEnergyListener);
     }
 
     public void AddMissionAnyCarEnergyListener(IMissionAnyCarEnergyListener value) {

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionAnyIntegerListenerComponent missionAnyIntegerListener { get { return (MissionAnyIntegerListenerComponent)GetComponent(MissionComponentIds.MissionAnyIntegerListener); } }
-    public bool hasMissionAnyIntegerListener { get { return HasComponent(MissionComponentIds.MissionAnyIntegerListener); } }
+    public MissionAnyIntegerListenerComponent missionAnyIntegerListener { get { return (MissionAnyIntegerListenerComponent)GetComponent(MissionComponentsLookup.MissionAnyIntegerListener); } }
+    public bool hasMissionAnyIntegerListener { get { return HasComponent(MissionComponentsLookup.MissionAnyIntegerListener); } }
 
     public void AddMissionAnyIntegerListener(System.Collections.Generic.List<IMissionAnyIntegerListener> newValue) {
-        var index = MissionComponentIds.MissionAnyIntegerListener;
+        var index = MissionComponentsLookup.MissionAnyIntegerListener;
         var component = (MissionAnyIntegerListenerComponent)CreateComponent(index, typeof(MissionAnyIntegerListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionAnyIntegerListener(System.Collections.Generic.List<IMissionAnyIntegerListener> newValue) {
-        var index = MissionComponentIds.MissionAnyIntegerListener;
+        var index = MissionComponentsLookup.MissionAnyIntegerListener;
         var component = (MissionAnyIntegerListenerComponent)CreateComponent(index, typeof(MissionAnyIntegerListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionAnyIntegerListener() {
-        RemoveComponent(MissionComponentIds.MissionAnyIntegerListener);
+        RemoveComponent(MissionComponentsLookup.MissionAnyIntegerListener);
     }
 
     public void AddMissionAnyIntegerListener(IMissionAnyIntegerListener value) {

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionAnyUiHandlerListenerComponent missionAnyUiHandlerListener { get { return (MissionAnyUiHandlerListenerComponent)GetComponent(MissionComponentIds.MissionAnyUiHandlerListener); } }
-    public bool hasMissionAnyUiHandlerListener { get { return HasComponent(MissionComponentIds.MissionAnyUiHandlerListener); } }
+    public MissionAnyUiHandlerListenerComponent missionAnyUiHandlerListener { get { return (MissionAnyUiHandlerListenerComponent)GetComponent(MissionComponentsLookup.MissionAnyUiHandlerListener); } }
+    public bool hasMissionAnyUiHandlerListener { get { return HasComponent(MissionComponentsLookup.MissionAnyUiHandlerListener); } }
 
     public void AddMissionAnyUiHandlerListener(System.Collections.Generic.List<IMissionAnyUiHandlerListener> newValue) {
-        var index = MissionComponentIds.MissionAnyUiHandlerListener;
+        var index = MissionComponentsLookup.MissionAnyUiHandlerListener;
         var component = (MissionAnyUiHandlerListenerComponent)CreateComponent(index, typeof(MissionAnyUiHandlerListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionAnyUiHandlerListener(System.Collections.Generic.List<IMissionAnyUiHandlerListener> newValue) {
-        var index = MissionComponentIds.MissionAnyUiHandlerListener;
+        var index = MissionComponentsLookup.MissionAnyUiHandlerListener;
         var component = (MissionAnyUiHandlerListenerComponent)CreateComponent(index, typeof(MissionAnyUiHandlerListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionAnyUiHandlerListener() {
-        RemoveComponent(MissionComponentIds.MissionAnyUiHandlerListener);
+        RemoveComponent(MissionComponentsLookup.MissionAnyUiHandlerListener);
     }
 
     public void AddMissionAnyUiHandlerListener(IMissionAnyUiHandlerListener value) {

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionGameModeListenerComponent missionGameModeListener { get { return (MissionGameModeListenerComponent)GetComponent(MissionComponentIds.MissionGameModeListener); } }
-    public bool hasMissionGameModeListener { get { return HasComponent(MissionComponentIds.MissionGameModeListener); } }
+    public MissionGameModeListenerComponent missionGameModeListener { get { return (MissionGameModeListenerComponent)GetComponent(MissionComponentsLookup.MissionGameModeListener); } }
+    public bool hasMissionGameModeListener { get { return HasComponent(MissionComponentsLookup.MissionGameModeListener); } }
 
     public void AddMissionGameModeListener(System.Collections.Generic.List<IMissionGameModeListener> newValue) {
-        var index = MissionComponentIds.MissionGameModeListener;
+        var index = MissionComponentsLookup.MissionGameModeListener;
         var component = (MissionGameModeListenerComponent)CreateComponent(index, typeof(MissionGameModeListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionGameModeListener(System.Collections.Generic.List<IMissionGameModeListener> newValue) {
-        var index = MissionComponentIds.MissionGameModeListener;
+        var index = MissionComponentsLookup.MissionGameModeListener;
         var component = (MissionGameModeListenerComponent)CreateComponent(index, typeof(MissionGameModeListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionGameModeListener() {
-        RemoveComponent(MissionComponentIds.MissionGameModeListener);
+        RemoveComponent(MissionComponentsLookup.MissionGameModeListener);
     }
 
     public void AddMissionGameModeListener(IMissionGameModeListener value) {

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionIntegerListenerComponent missionIntegerListener { get { return (MissionIntegerListenerComponent)GetComponent(MissionComponentIds.MissionIntegerListener); } }
-    public bool hasMissionIntegerListener { get { return HasComponent(MissionComponentIds.MissionIntegerListener); } }
+    public MissionIntegerListenerComponent missionIntegerListener { get { return (MissionIntegerListenerComponent)GetComponent(MissionComponentsLookup.MissionIntegerListener); } }
+    public bool hasMissionIntegerListener { get { return HasComponent(MissionComponentsLookup.MissionIntegerListener); } }
 
     public void AddMissionIntegerListener(System.Collections.Generic.List<IMissionIntegerListener> newValue) {
-        var index = MissionComponentIds.MissionIntegerListener;
+        var index = MissionComponentsLookup.MissionIntegerListener;
         var component = (MissionIntegerListenerComponent)CreateComponent(index, typeof(MissionIntegerListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionIntegerListener(System.Collections.Generic.List<IMissionIntegerListener> newValue) {
-        var index = MissionComponentIds.MissionIntegerListener;
+        var index = MissionComponentsLookup.MissionIntegerListener;
         var component = (MissionIntegerListenerComponent)CreateComponent(index, typeof(MissionIntegerListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionIntegerListener() {
-        RemoveComponent(MissionComponentIds.MissionIntegerListener);
+        RemoveComponent(MissionComponentsLookup.MissionIntegerListener);
     }
 
     public void AddMissionIntegerListener(IMissionIntegerListener value) {

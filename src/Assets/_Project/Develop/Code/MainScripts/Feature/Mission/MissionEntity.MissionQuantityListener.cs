@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionQuantityListenerComponent missionQuantityListener { get { return (MissionQuantityListenerComponent)GetComponent(MissionComponentIds.MissionQuantityListener); } }
-    public bool hasMissionQuantityListener { get { return HasComponent(MissionComponentIds.MissionQuantityListener); } }
+    public MissionQuantityListenerComponent missionQuantityListener { get { return (MissionQuantityListenerComponent)GetComponent(MissionComponentsLookup.MissionQuantityListener); } }
+    public bool hasMissionQuantityListener { get { return HasComponent(MissionComponentsLookup.MissionQuantityListener); } }
 
     public void AddMissionQuantityListener(System.Collections.Generic.List<IMissionQuantityListener> newValue) {
-        var index = MissionComponentIds.MissionQuantityListener;
+        var index = MissionComponentsLookup.MissionQuantityListener;
         var component = (MissionQuantityListenerComponent)CreateComponent(index, typeof(MissionQuantityListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionQuantityListener(System.Collections.Generic.List<IMissionQuantityListener> newValue) {
-        var index = MissionComponentIds.MissionQuantityListener;
+        var index = MissionComponentsLookup.MissionQuantityListener;
         var component = (MissionQuantityListenerComponent)CreateComponent(index, typeof(MissionQuantityListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionQuantityListener() {
-        RemoveComponent(MissionComponentIds.MissionQuantityListener);
+        RemoveComponent(MissionComponentsLookup.MissionQuantityListener);
     }
 
     public void AddMissionQuantityListener(IMissionQuantityListener value) {

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionRewardComponent missionReward { get { return (MissionRewardComponent)GetComponent(MissionComponentIds.MissionReward); } }
-    public bool hasMissionReward { get { return HasComponent(MissionComponentIds.MissionReward); } }
+    public MissionRewardComponent missionReward { get { return (MissionRewardComponent)GetComponent(MissionComponentsLookup.MissionReward); } }
+    public bool hasMissionReward { get { return HasComponent(MissionComponentsLookup.MissionReward); } }
 
     public void AddMissionReward(MissionRewardWeight newValue) {
-        var index = MissionComponentIds.MissionReward;
+        var index = MissionComponentsLookup.MissionReward;
         var component = (MissionRewardComponent)CreateComponent(index, typeof(MissionRewardComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionReward(MissionRewardWeight newValue) {
-        var index = MissionComponentIds.MissionReward;
+        var index = MissionComponentsLookup.MissionReward;
         var component = (MissionRewardComponent)CreateComponent(index, typeof(MissionRewardComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionReward() {
-        RemoveComponent(MissionComponentIds.MissionReward);
+        RemoveComponent(MissionComponentsLookup.MissionReward);
     }
 }

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionRewardListenerComponent missionRewardListener { get { return (MissionRewardListenerComponent)GetComponent(MissionComponentIds.MissionRewardListener); } }
-    public bool hasMissionRewardListener { get { return HasComponent(MissionComponentIds.MissionRewardListener); } }
+    public MissionRewardListenerComponent missionRewardListener { get { return (MissionRewardListenerComponent)GetComponent(MissionComponentsLookup.MissionRewardListener); } }
+    public bool hasMissionRewardListener { get { return HasComponent(MissionComponentsLookup.MissionRewardListener); } }
 
     public void AddMissionRewardListener(System.Collections.Generic.List<IMissionRewardListener> newValue) {
-        var index = MissionComponentIds.MissionRewardListener;
+        var index = MissionComponentsLookup.MissionRewardListener;
         var component = (MissionRewardListenerComponent)CreateComponent(index, typeof(MissionRewardListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionRewardListener(System.Collections.Generic.List<IMissionRewardListener> newValue) {
-        var index = MissionComponentIds.MissionRewardListener;
+        var index = MissionComponentsLookup.MissionRewardListener;
         var component = (MissionRewardListenerComponent)CreateComponent(index, typeof(MissionRewardListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionRewardListener() {
-        RemoveComponent(MissionComponentIds.MissionRewardListener);
+        RemoveComponent(MissionComponentsLookup.MissionRewardListener);
     }
 
     public void AddMissionRewardListener(IMissionRewardListener value) {

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionStateComponent missionState { get { return (MissionStateComponent)GetComponent(MissionComponentIds.MissionState); } }
-    public bool hasMissionState { get { return HasComponent(MissionComponentIds.MissionState); } }
+    public MissionStateComponent missionState { get { return (MissionStateComponent)GetComponent(MissionComponentsLookup.MissionState); } }
+    public bool hasMissionState { get { return HasComponent(MissionComponentsLookup.MissionState); } }
 
     public void AddMissionState(MissionState newValue) {
-        var index = MissionComponentIds.MissionState;
+        var index = MissionComponentsLookup.MissionState;
         var component = (MissionStateComponent)CreateComponent(index, typeof(MissionStateComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionState(MissionState newValue) {
-        var index = MissionComponentIds.MissionState;
+        var index = MissionComponentsLookup.MissionState;
         var component = (MissionStateComponent)CreateComponent(index, typeof(MissionStateComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionState() {
-        RemoveComponent(MissionComponentIds.MissionState);
+        RemoveComponent(MissionComponentsLookup.MissionState);
     }
 }

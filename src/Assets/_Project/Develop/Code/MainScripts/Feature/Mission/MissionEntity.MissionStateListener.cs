@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionStateListenerComponent missionStateListener { get { return (MissionStateListenerComponent)GetComponent(MissionComponentIds.MissionStateListener); } }
-    public bool hasMissionStateListener { get { return HasComponent(MissionComponentIds.MissionStateListener); } }
+    public MissionStateListenerComponent missionStateListener { get { return (MissionStateListenerComponent)GetComponent(MissionComponentsLookup.MissionStateListener); } }
+    public bool hasMissionStateListener { get { return HasComponent(MissionComponentsLookup.MissionStateListener); } }
 
     public void AddMissionStateListener(System.Collections.Generic.List<IMissionStateListener> newValue) {
-        var index = MissionComponentIds.MissionStateListener;
+        var index = MissionComponentsLookup.MissionStateListener;
         var component = (MissionStateListenerComponent)CreateComponent(index, typeof(MissionStateListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionStateListener(System.Collections.Generic.List<IMissionStateListener> newValue) {
-        var index = MissionComponentIds.MissionStateListener;
+        var index = MissionComponentsLookup.MissionStateListener;
         var component = (MissionStateListenerComponent)CreateComponent(index, typeof(MissionStateListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionStateListener() {
-        RemoveComponent(MissionComponentIds.MissionStateListener);
+        RemoveComponent(MissionComponentsLookup.MissionStateListener);
     }
 
     public void AddMissionStateListener(IMissionStateListener value) {

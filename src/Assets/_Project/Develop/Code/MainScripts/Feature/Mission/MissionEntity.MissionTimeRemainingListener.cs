@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionTimeRemainingListenerComponent missionTimeRemainingListener { get { return (MissionTimeRemainingListenerComponent)GetComponent(MissionComponentIds.MissionTimeRemainingListener); } }
-    public bool hasMissionTimeRemainingListener { get { return HasComponent(MissionComponentIds.MissionTimeRemainingListener); } }
+    public MissionTimeRemainingListenerComponent missionTimeRemainingListener { get { return (MissionTimeRemainingListenerComponent)GetComponent(MissionComponentsLookup.MissionTimeRemainingListener); } }
+    public bool hasMissionTimeRemainingListener { get { return HasComponent(MissionComponentsLookup.MissionTimeRemainingListener); } }
 
     public void AddMissionTimeRemainingListener(System.Collections.Generic.List<IMissionTimeRemainingListener> newValue) {
-        var index = MissionComponentIds.MissionTimeRemainingListener;
+        var index = MissionComponentsLookup.MissionTimeRemainingListener;
         var component = (MissionTimeRemainingListenerComponent)CreateComponent(index, typeof(MissionTimeRemainingListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionTimeRemainingListener(System.Collections.Generic.List<IMissionTimeRemainingListener> newValue) {
-        var index = MissionComponentIds.MissionTimeRemainingListener;
+        var index = MissionComponentsLookup.MissionTimeRemainingListener;
         var component = (MissionTimeRemainingListenerComponent)CreateComponent(index, typeof(MissionTimeRemainingListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionTimeRemainingListener() {
-        RemoveComponent(MissionComponentIds.MissionTimeRemainingListener);
+        RemoveComponent(MissionComponentsLookup.MissionTimeRemainingListener);
     }
 
     public void AddMissionTimeRemainingListener(IMissionTimeRemainingListener value) {

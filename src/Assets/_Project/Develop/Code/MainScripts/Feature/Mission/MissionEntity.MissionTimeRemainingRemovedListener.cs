@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionTimeRemainingRemovedListenerComponent missionTimeRemainingRemovedListener { get { return (MissionTimeRemainingRemovedListenerComponent)GetComponent(MissionComponentIds.MissionTimeRemainingRemovedListener); } }
-    public bool hasMissionTimeRemainingRemovedListener { get { return HasComponent(MissionComponentIds.MissionTimeRemainingRemovedListener); } }
+    public MissionTimeRemainingRemovedListenerComponent missionTimeRemainingRemovedListener { get { return (MissionTimeRemainingRemovedListenerComponent)GetComponent(MissionComponentsLookup.MissionTimeRemainingRemovedListener); } }
+    public bool hasMissionTimeRemainingRemovedListener { get { return HasComponent(MissionComponentsLookup.MissionTimeRemainingRemovedListener); } }
 
     public void AddMissionTimeRemainingRemovedListener(System.Collections.Generic.List<IMissionTimeRemainingRemovedListener> newValue) {
-        var index = MissionComponentIds.MissionTimeRemainingRemovedListener;
+        var index = MissionComponentsLookup.MissionTimeRemainingRemovedListener;
         var component = (MissionTimeRemainingRemovedListenerComponent)CreateComponent(index, typeof(MissionTimeRemainingRemovedListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionTimeRemainingRemovedListener(System.Collections.Generic.List<IMissionTimeRemainingRemovedListener> newValue) {
-        var index = MissionComponentIds.MissionTimeRemainingRemovedListener;
+        var index = MissionComponentsLookup.MissionTimeRemainingRemovedListener;
         var component = (MissionTimeRemainingRemovedListenerComponent)CreateComponent(index, typeof(MissionTimeRemainingRemovedListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionTimeRemainingRemovedListener() {
-        RemoveComponent(MissionComponentIds.MissionTimeRemainingRemovedListener);
+        RemoveComponent(MissionComponentsLookup.MissionTimeRemainingRemovedListener);
     }
 
     public void AddMissionTimeRemainingRemovedListener(IMissionTimeRemainingRemovedListener value) {

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionTimeValidationRequestedRemovedListenerComponent missionTimeValidationRequestedRemovedListener { get { return (MissionTimeValidationRequestedRemovedListenerComponent)GetComponent(MissionComponentIds.MissionTimeValidationRequestedRemovedListener); } }
-    public bool hasMissionTimeValidationRequestedRemovedListener { get { return HasComponent(MissionComponentIds.MissionTimeValidationRequestedRemovedListener); } }
+    public MissionTimeValidationRequestedRemovedListenerComponent missionTimeValidationRequestedRemovedListener { get { return (MissionTimeValidationRequestedRemovedListenerComponent)GetComponent(MissionComponentsLookup.MissionTimeValidationRequestedRemovedListener); } }
+    public bool hasMissionTimeValidationRequestedRemovedListener { get { return HasComponent(MissionComponentsLookup.MissionTimeValidationRequestedRemovedListener); } }
 
     public void AddMissionTimeValidationRequestedRemovedListener(System.Collections.Generic.List<IMissionTimeValidationRequestedRemovedListener> newValue) {
-        var index = MissionComponentIds.MissionTimeValidationRequestedRemovedListener;
+        var index = MissionComponentsLookup.MissionTimeValidationRequestedRemovedListener;
         var component = (MissionTimeValidationRequestedRemovedListenerComponent)CreateComponent(index, typeof(MissionTimeValidationRequestedRemovedListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionTimeValidationRequestedRemovedListener(System.Collections.Generic.List<IMissionTimeValidationRequestedRemovedListener> newValue) {
-        var index = MissionComponentIds.MissionTimeValidationRequestedRemovedListener;
+        var index = MissionComponentsLookup.MissionTimeValidationRequestedRemovedListener;
         var component = (MissionTimeValidationRequestedRemovedListenerComponent)CreateComponent(index, typeof(MissionTimeValidationRequestedRemovedListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionTimeValidationRequestedRemovedListener() {
-        RemoveComponent(MissionComponentIds.MissionTimeValidationRequestedRemovedListener);
+        RemoveComponent(MissionComponentsLookup.MissionTimeValidationRequestedRemovedListener);
     }
 
     public void AddMissionTimeValidationRequestedRemovedListener(IMissionTimeValidationRequestedRemovedListener value) {

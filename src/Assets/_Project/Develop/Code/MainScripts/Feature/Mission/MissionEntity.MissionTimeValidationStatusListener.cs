@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionTimeValidationStatusListenerComponent missionTimeValidationStatusListener { get { return (MissionTimeValidationStatusListenerComponent)GetComponent(MissionComponentIds.MissionTimeValidationStatusListener); } }
-    public bool hasMissionTimeValidationStatusListener { get { return HasComponent(MissionComponentIds.MissionTimeValidationStatusListener); } }
+    public MissionTimeValidationStatusListenerComponent missionTimeValidationStatusListener { get { return (MissionTimeValidationStatusListenerComponent)GetComponent(MissionComponentsLookup.MissionTimeValidationStatusListener); } }
+    public bool hasMissionTimeValidationStatusListener { get { return HasComponent(MissionComponentsLookup.MissionTimeValidationStatusListener); } }
 
     public void AddMissionTimeValidationStatusListener(System.Collections.Generic.List<IMissionTimeValidationStatusListener> newValue) {
-        var index = MissionComponentIds.MissionTimeValidationStatusListener;
+        var index = MissionComponentsLookup.MissionTimeValidationStatusListener;
         var component = (MissionTimeValidationStatusListenerComponent)CreateComponent(index, typeof(MissionTimeValidationStatusListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionTimeValidationStatusListener(System.Collections.Generic.List<IMissionTimeValidationStatusListener> newValue) {
-        var index = MissionComponentIds.MissionTimeValidationStatusListener;
+        var index = MissionComponentsLookup.MissionTimeValidationStatusListener;
         var component = (MissionTimeValidationStatusListenerComponent)CreateComponent(index, typeof(MissionTimeValidationStatusListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionTimeValidationStatusListener() {
-        RemoveComponent(MissionComponentIds.MissionTimeValidationStatusListener);
+        RemoveComponent(MissionComponentsLookup.MissionTimeValidationStatusListener);
     }
 
     public void AddMissionTimeValidationStatusListener(IMissionTimeValidationStatusListener value) {

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionTypeComponent missionType { get { return (MissionTypeComponent)GetComponent(MissionComponentIds.MissionType); } }
-    public bool hasMissionType { get { return HasComponent(MissionComponentIds.MissionType); } }
+    public MissionTypeComponent missionType { get { return (MissionTypeComponent)GetComponent(MissionComponentsLookup.MissionType); } }
+    public bool hasMissionType { get { return HasComponent(MissionComponentsLookup.MissionType); } }
 
     public void AddMissionType(MissionType newValue) {
-        var index = MissionComponentIds.MissionType;
+        var index = MissionComponentsLookup.MissionType;
         var component = (MissionTypeComponent)CreateComponent(index, typeof(MissionTypeComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionType(MissionType newValue) {
-        var index = MissionComponentIds.MissionType;
+        var index = MissionComponentsLookup.MissionType;
         var component = (MissionTypeComponent)CreateComponent(index, typeof(MissionTypeComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionType() {
-        RemoveComponent(MissionComponentIds.MissionType);
+        RemoveComponent(MissionComponentsLookup.MissionType);
     }
 }

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionTypeListenerComponent missionTypeListener { get { return (MissionTypeListenerComponent)GetComponent(MissionComponentIds.MissionTypeListener); } }
-    public bool hasMissionTypeListener { get { return HasComponent(MissionComponentIds.MissionTypeListener); } }
+    public MissionTypeListenerComponent missionTypeListener { get { return (MissionTypeListenerComponent)GetComponent(MissionComponentsLookup.MissionTypeListener); } }
+    public bool hasMissionTypeListener { get { return HasComponent(MissionComponentsLookup.MissionTypeListener); } }
 
     public void AddMissionTypeListener(System.Collections.Generic.List<IMissionTypeListener> newValue) {
-        var index = MissionComponentIds.MissionTypeListener;
+        var index = MissionComponentsLookup.MissionTypeListener;
         var component = (MissionTypeListenerComponent)CreateComponent(index, typeof(MissionTypeListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionTypeListener(System.Collections.Generic.List<IMissionTypeListener> newValue) {
-        var index = MissionComponentIds.MissionTypeListener;
+        var index = MissionComponentsLookup.MissionTypeListener;
         var component = (MissionTypeListenerComponent)CreateComponent(index, typeof(MissionTypeListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionTypeListener() {
-        RemoveComponent(MissionComponentIds.MissionTypeListener);
+        RemoveComponent(MissionComponentsLookup.MissionTypeListener);
     }
 
     public void AddMissionTypeListener(IMissionTypeListener value) {

@@ -12,25 +12,25 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public MissionUiHandlerListenerComponent missionUiHandlerListener { get { return (MissionUiHandlerListenerComponent)GetComponent(MissionComponentIds.MissionUiHandlerListener); } }
-    public bool hasMissionUiHandlerListener { get { return HasComponent(MissionComponentIds.MissionUiHandlerListener); } }
+    public MissionUiHandlerListenerComponent missionUiHandlerListener { get { return (MissionUiHandlerListenerComponent)GetComponent(MissionComponentsLookup.MissionUiHandlerListener); } }
+    public bool hasMissionUiHandlerListener { get { return HasComponent(MissionComponentsLookup.MissionUiHandlerListener); } }
 
     public void AddMissionUiHandlerListener(System.Collections.Generic.List<IMissionUiHandlerListener> newValue) {
-        var index = MissionComponentIds.MissionUiHandlerListener;
+        var index = MissionComponentsLookup.MissionUiHandlerListener;
         var component = (MissionUiHandlerListenerComponent)CreateComponent(index, typeof(MissionUiHandlerListenerComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceMissionUiHandlerListener(System.Collections.Generic.List<IMissionUiHandlerListener> newValue) {
-        var index = MissionComponentIds.MissionUiHandlerListener;
+        var index = MissionComponentsLookup.MissionUiHandlerListener;
         var component = (MissionUiHandlerListenerComponent)CreateComponent(index, typeof(MissionUiHandlerListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveMissionUiHandlerListener() {
-        RemoveComponent(MissionComponentIds.MissionUiHandlerListener);
+        RemoveComponent(MissionComponentsLookup.MissionUiHandlerListener);
     }
 
     public void AddMissionUiHandlerListener(IMissionUiHandlerListener value) {

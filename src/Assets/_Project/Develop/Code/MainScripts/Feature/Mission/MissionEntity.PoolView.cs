@@ -14,10 +14,10 @@ public sealed partial class MissionEntity {
     static readonly PoolViewComponent poolViewComponent = new PoolViewComponent();
 
     public bool isPoolView {
-        get { return HasComponent(MissionComponentIds.PoolView); }
+        get { return HasComponent(MissionComponentsLookup.PoolView); }
         set {
             if (value != isPoolView) {
-                var index = MissionComponentIds.PoolView;
+                var index = MissionComponentsLookup.PoolView;
                 if (value) {
                     var componentPool = GetComponentPool(index);
                     var component = componentPool.Count > 0

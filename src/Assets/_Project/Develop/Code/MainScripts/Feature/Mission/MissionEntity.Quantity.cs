@@ -11,11 +11,11 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public QuantityComponent quantity { get { return (QuantityComponent)GetComponent(MissionComponentIds.Quantity); } }
-    public bool hasQuantity { get { return HasComponent(MissionComponentIds.Quantity); } }
+    public QuantityComponent quantity { get { return (QuantityComponent)GetComponent(MissionComponentsLookup.Quantity); } }
+    public bool hasQuantity { get { return HasComponent(MissionComponentsLookup.Quantity); } }
 
     public void AddQuantity(int newValue, int newMaxValue) {
-        var index = MissionComponentIds.Quantity;
+        var index = MissionComponentsLookup.Quantity;
         var component = (QuantityComponent)CreateComponent(index, typeof(QuantityComponent));
         component.value = newValue;
         component.maxValue = newMaxValue;
@@ -23,7 +23,7 @@ public sealed partial class MissionEntity {
     }
 
     public void ReplaceQuantity(int newValue, int newMaxValue) {
-        var index = MissionComponentIds.Quantity;
+        var index = MissionComponentsLookup.Quantity;
         var component = (QuantityComponent)CreateComponent(index, typeof(QuantityComponent));
         component.value = newValue;
         component.maxValue = newMaxValue;
@@ -31,6 +31,6 @@ public sealed partial class MissionEntity {
     }
 
     public void RemoveQuantity() {
-        RemoveComponent(MissionComponentIds.Quantity);
+        RemoveComponent(MissionComponentsLookup.Quantity);
     }
 }

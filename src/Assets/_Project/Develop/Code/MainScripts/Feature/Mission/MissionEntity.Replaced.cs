@@ -14,10 +14,10 @@ public sealed partial class MissionEntity {
     static readonly ReplacedComponent replacedComponent = new ReplacedComponent();
 
     public bool isReplaced {
-        get { return HasComponent(MissionComponentIds.Replaced); }
+        get { return HasComponent(MissionComponentsLookup.Replaced); }
         set {
             if (value != isReplaced) {
-                var index = MissionComponentIds.Replaced;
+                var index = MissionComponentsLookup.Replaced;
                 if (value) {
                     var componentPool = GetComponentPool(index);
                     var component = componentPool.Count > 0

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public TimeRemainingComponent timeRemaining { get { return (TimeRemainingComponent)GetComponent(MissionComponentIds.TimeRemaining); } }
-    public bool hasTimeRemaining { get { return HasComponent(MissionComponentIds.TimeRemaining); } }
+    public TimeRemainingComponent timeRemaining { get { return (TimeRemainingComponent)GetComponent(MissionComponentsLookup.TimeRemaining); } }
+    public bool hasTimeRemaining { get { return HasComponent(MissionComponentsLookup.TimeRemaining); } }
 
     public void AddTimeRemaining(float newValue) {
-        var index = MissionComponentIds.TimeRemaining;
+        var index = MissionComponentsLookup.TimeRemaining;
         var component = (TimeRemainingComponent)CreateComponent(index, typeof(TimeRemainingComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceTimeRemaining(float newValue) {
-        var index = MissionComponentIds.TimeRemaining;
+        var index = MissionComponentsLookup.TimeRemaining;
         var component = (TimeRemainingComponent)CreateComponent(index, typeof(TimeRemainingComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTimeRemaining() {
-        RemoveComponent(MissionComponentIds.TimeRemaining);
+        RemoveComponent(MissionComponentsLookup.TimeRemaining);
     }
 }

@@ -14,10 +14,10 @@ public sealed partial class MissionEntity {
     static readonly TimeValidationRequestedComponent timeValidationRequestedComponent = new TimeValidationRequestedComponent();
 
     public bool isTimeValidationRequested {
-        get { return HasComponent(MissionComponentIds.TimeValidationRequested); }
+        get { return HasComponent(MissionComponentsLookup.TimeValidationRequested); }
         set {
             if (value != isTimeValidationRequested) {
-                var index = MissionComponentIds.TimeValidationRequested;
+                var index = MissionComponentsLookup.TimeValidationRequested;
                 if (value) {
                     var componentPool = GetComponentPool(index);
                     var component = componentPool.Count > 0

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public TimeValidationStatusComponent timeValidationStatus { get { return (TimeValidationStatusComponent)GetComponent(MissionComponentIds.TimeValidationStatus); } }
-    public bool hasTimeValidationStatus { get { return HasComponent(MissionComponentIds.TimeValidationStatus); } }
+    public TimeValidationStatusComponent timeValidationStatus { get { return (TimeValidationStatusComponent)GetComponent(MissionComponentsLookup.TimeValidationStatus); } }
+    public bool hasTimeValidationStatus { get { return HasComponent(MissionComponentsLookup.TimeValidationStatus); } }
 
     public void AddTimeValidationStatus(TimeValidationStatus newValue) {
-        var index = MissionComponentIds.TimeValidationStatus;
+        var index = MissionComponentsLookup.TimeValidationStatus;
         var component = (TimeValidationStatusComponent)CreateComponent(index, typeof(TimeValidationStatusComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceTimeValidationStatus(TimeValidationStatus newValue) {
-        var index = MissionComponentIds.TimeValidationStatus;
+        var index = MissionComponentsLookup.TimeValidationStatus;
         var component = (TimeValidationStatusComponent)CreateComponent(index, typeof(TimeValidationStatusComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveTimeValidationStatus() {
-        RemoveComponent(MissionComponentIds.TimeValidationStatus);
+        RemoveComponent(MissionComponentsLookup.TimeValidationStatus);
     }
 }

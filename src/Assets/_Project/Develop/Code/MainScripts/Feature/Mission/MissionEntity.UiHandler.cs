@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public UiHandlerComponent uiHandler { get { return (UiHandlerComponent)GetComponent(MissionComponentIds.UiHandler); } }
-    public bool hasUiHandler { get { return HasComponent(MissionComponentIds.UiHandler); } }
+    public UiHandlerComponent uiHandler { get { return (UiHandlerComponent)GetComponent(MissionComponentsLookup.UiHandler); } }
+    public bool hasUiHandler { get { return HasComponent(MissionComponentsLookup.UiHandler); } }
 
     public void AddUiHandler(UiEntity newHandler) {
-        var index = MissionComponentIds.UiHandler;
+        var index = MissionComponentsLookup.UiHandler;
         var component = (UiHandlerComponent)CreateComponent(index, typeof(UiHandlerComponent));
         component.handler = newHandler;
         AddComponent(index, component);
     }
 
     public void ReplaceUiHandler(UiEntity newHandler) {
-        var index = MissionComponentIds.UiHandler;
+        var index = MissionComponentsLookup.UiHandler;
         var component = (UiHandlerComponent)CreateComponent(index, typeof(UiHandlerComponent));
         component.handler = newHandler;
         ReplaceComponent(index, component);
     }
 
     public void RemoveUiHandler() {
-        RemoveComponent(MissionComponentIds.UiHandler);
+        RemoveComponent(MissionComponentsLookup.UiHandler);
     }
 }

@@ -11,24 +11,24 @@ using Entitas;
 
 public sealed partial class MissionEntity {
 
-    public ViewComponent view { get { return (ViewComponent)GetComponent(MissionComponentIds.View); } }
-    public bool hasView { get { return HasComponent(MissionComponentIds.View); } }
+    public ViewComponent view { get { return (ViewComponent)GetComponent(MissionComponentsLookup.View); } }
+    public bool hasView { get { return HasComponent(MissionComponentsLookup.View); } }
 
     public void AddView(IView newValue) {
-        var index = MissionComponentIds.View;
+        var index = MissionComponentsLookup.View;
         var component = (ViewComponent)CreateComponent(index, typeof(ViewComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceView(IView newValue) {
-        var index = MissionComponentIds.View;
+        var index = MissionComponentsLookup.View;
         var component = (ViewComponent)CreateComponent(index, typeof(ViewComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveView() {
-        RemoveComponent(MissionComponentIds.View);
+        RemoveComponent(MissionComponentsLookup.View);
     }
 }

@@ -17,10 +17,10 @@ public sealed partial class MissionEntity : Entitas.Entity, ITimeValidationReque
     static readonly ActiveComponent activeComponent = new ActiveComponent();
 
     public bool isActive {
-        get { return HasComponent(MissionComponentIds.Active); }
+        get { return HasComponent(MissionComponentsLookup.Active); }
         set {
             if (value != isActive) {
-                var index = MissionComponentIds.Active;
+                var index = MissionComponentsLookup.Active;
                 if (value) {
                     var componentPool = GetComponentPool(index);
                     var component = componentPool.Count > 0

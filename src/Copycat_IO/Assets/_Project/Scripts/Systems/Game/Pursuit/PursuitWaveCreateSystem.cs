@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Data;
+using static Data;
 using Entitas;
 
 public sealed class PursuitWaveCreateSystem : ReactiveSystem<GameEntity>

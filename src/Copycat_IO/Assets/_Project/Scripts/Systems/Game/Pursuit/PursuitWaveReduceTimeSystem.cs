@@ -1,4 +1,4 @@
-using Data;
+using static Data;
 using Entitas;
 
 public sealed class PursuitWaveReduceTimeSystem : IExecuteSystem

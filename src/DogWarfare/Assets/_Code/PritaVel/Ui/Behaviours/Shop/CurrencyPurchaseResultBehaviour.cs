@@ -1,3 +1,4 @@
+using Entitas;
 using UnityEngine;
 
 public sealed class CurrencyPurchaseResultBehaviour : MonoBehaviour, IEventListener, IPurchaseResultListener

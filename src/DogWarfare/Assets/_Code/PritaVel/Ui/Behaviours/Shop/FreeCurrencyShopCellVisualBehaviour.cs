@@ -1,3 +1,4 @@
+using Entitas;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DG.Tweening;
+using Entitas;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;

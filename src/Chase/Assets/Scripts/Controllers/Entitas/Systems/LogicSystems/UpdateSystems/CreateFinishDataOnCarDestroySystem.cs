@@ -49,7 +49,7 @@ public sealed class CreateFinishDataOnCarDestroySystem : ReactiveSystem<CarEntit
         {
             var finishInfoEntity = gameContext.CreateEntity();
             finishInfoEntity.AddPlace(finishPlace);
-            finishInfoEntity.AddRaceResult(carEntity.isPlayer ? RaceResultType.PlayerLose : RaceResultType.BotLose);
+            finishInfoEntity.AddRaceResult(carEntity.isPlayer ? RaceResultType.PlayerDestroyed : RaceResultType.AllBotsDestroyed);
             finishInfoEntity.isPlayer = carEntity.isPlayer;
             finishInfoEntity.AddName(carEntity.name.value);
             finishInfoEntity.AddCarAnalytics(carEntity.car.type, carEntity.car.slot.shell.level, carEntity.car.data.classType);
@@ -67,7 +67,7 @@ public sealed class CreateFinishDataOnCarDestroySystem : ReactiveSystem<CarEntit
                 {
                     var finishInfoEntity = gameContext.CreateEntity();
                     finishInfoEntity.AddPlace(finishedCars.count + 1);
-                    finishInfoEntity.AddRaceResult(notFinishedAliveCarsBuffer[i].isPlayer ? RaceResultType.BotLose : RaceResultType.PlayerLose);
+                    finishInfoEntity.AddRaceResult(notFinishedAliveCarsBuffer[i].isPlayer ? RaceResultType.AllBotsDestroyed : RaceResultType.PlayerDestroyed);
                     finishInfoEntity.isPlayer = notFinishedAliveCarsBuffer[i].isPlayer;
                     finishInfoEntity.AddName(notFinishedAliveCarsBuffer[i].name.value);
                     finishInfoEntity.AddCarAnalytics(notFinishedAliveCarsBuffer[i].car.type, notFinishedAliveCarsBuffer[i].car.slot.shell.level, notFinishedAliveCarsBuffer[i].car.data.classType);

@@ -1,4 +1,5 @@
 using Entitas;
+using Entitas.CodeGeneration.Attributes;
 
 [Ability, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
 public sealed class ElementBlinkComponent : IComponent

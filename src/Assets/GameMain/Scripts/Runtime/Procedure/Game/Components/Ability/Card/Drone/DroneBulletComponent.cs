@@ -1,4 +1,5 @@
 using Entitas;
+using Entitas.CodeGeneration.Attributes;
 
 [Ability, Event(EventTarget.Any)]
 public sealed class DroneBulletComponent : IComponent

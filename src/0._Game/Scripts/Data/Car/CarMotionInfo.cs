@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class CarMotionInfo
+{
+	public float snappingToPointModulo;
+}

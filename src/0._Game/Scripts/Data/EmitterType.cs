@@ -1,0 +1,6 @@
+public enum EmitterType
+{
+	Generator,
+	Gun,
+	Turbine
+}

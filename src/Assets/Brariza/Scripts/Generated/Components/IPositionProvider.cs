@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public interface IPositionProvider
+{
+	Vector3 GetPosition();
+	Transform GetRoot();
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Sound, Event(EventTarget.Self)]
+public sealed class SoundPitchComponent : IComponent {
+    public float value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Car]
+public sealed class HealingComponent : IComponent {
+}

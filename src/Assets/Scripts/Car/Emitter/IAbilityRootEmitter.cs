@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IAbilityRootEmitter
+{
+	Transform GetAppearAbilityRoot(CardType cardType);
+}

@@ -1,0 +1,4 @@
+public interface ICarPhysicsControlView
+{
+	void CustomFixedUpdate(float fixedDeltaTime);
+}

@@ -1,0 +1,6 @@
+public interface ICarAnimation
+{
+	void Play();
+	void Stop();
+	void Destroy();
+}

@@ -1,0 +1,4 @@
+public interface ICarSelector
+{
+	CarEntity GetCar(CardType abilityType);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IActiveEntity {
+    bool isActive { get; set; }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAdsRequestedEntity {
+    bool isAdsRequested { get; set; }
+}

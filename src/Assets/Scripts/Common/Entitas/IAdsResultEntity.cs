@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public interface IAdsResultEntity {
+    AdsResultComponent adsResult { get; }
+    bool hasAdsResult { get; }
+    void AddAdsResult(AdsResultComponent.Type newValue);
+    void ReplaceAdsResult(AdsResultComponent.Type newValue);
+    void RemoveAdsResult();
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAssetLoadedEntity {
+    bool isAssetLoaded { get; set; }
+}

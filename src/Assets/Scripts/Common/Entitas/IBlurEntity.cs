@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IBlurEntity {
+    bool isBlur { get; set; }
+}

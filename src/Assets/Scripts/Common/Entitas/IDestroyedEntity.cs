@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IDestroyedEntity {
+    bool isDestroyed { get; set; }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IFinishedEntity {
+    bool isFinished { get; set; }
+}

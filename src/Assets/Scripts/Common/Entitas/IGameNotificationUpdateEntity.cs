@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameNotificationUpdateEntity {
+    bool isGameNotificationUpdate { get; set; }
+}

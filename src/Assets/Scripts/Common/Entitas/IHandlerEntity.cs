@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public interface IHandlerEntity {
+    HandlerComponent handler { get; }
+    bool hasHandler { get; }
+    void AddHandler(CarEntity newValue);
+    void ReplaceHandler(CarEntity newValue);
+    void RemoveHandler();
+}

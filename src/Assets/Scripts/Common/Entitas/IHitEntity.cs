@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IHitEntity {
+    bool isHit { get; set; }
+}

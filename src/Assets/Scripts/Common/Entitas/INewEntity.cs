@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface INewEntity {
+    bool isNew { get; set; }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPlayerEntity {
+    bool isPlayer { get; set; }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPlayerHasEntity {
+    bool isPlayerHas { get; set; }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPoolViewEntity {
+    bool isPoolView { get; set; }
+}

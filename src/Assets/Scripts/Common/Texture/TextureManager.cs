@@ -1,0 +1,6 @@
+public class TextureManager {
+	public struct TextureInfo {
+		public int width;
+		public int height;
+	}
+}

@@ -1,0 +1,7 @@
+using Sirenix.OdinInspector;
+
+public class ShieldAbilityInfo : SerializedScriptableObject
+{
+	public float duration;
+	public float cooldown;
+}

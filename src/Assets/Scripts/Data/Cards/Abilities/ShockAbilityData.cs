@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Sirenix.OdinInspector;
+
+[CreateAssetMenu(fileName = "shock", menuName = "Data/Cards/Ability/Shock Data")]
+public class ShockAbilityData : CardAbilityData {
+	[SerializeField, InlineEditor(InlineEditorModes.GUIOnly)]
+	private List<ShockAbilityInfo> infos;
+
+	public ShockAbilityInfo GetInfo (int level) {
+		return infos[level-1];
+	}
+
+	protected override void TryLoadAbilities () {
+		base.TryLoadAbilities();
+		TryLoadInfoAssets<ShockAbilityInfo>(infos);
+	}
+
+	protected override void TryLoadFeatures () {
+		base.TryLoadFeatures();
+
+		LoadFeature(CardFeatureType.Duration, info => info.duration);
+		LoadFeature(CardFeatureType.Cooldown, info => info.cooldown);
+	}
+
+	void LoadFeature (CardFeatureType type, Func<ShockAbilityInfo, float> getValue) {
+		var values = new List<CardFeatureValue>();
+		for (int level=0; level<data.MaxLevel; level++) {
+			values.Add(new CardFeatureValue() { value = getValue(infos[level]) });
+		}
+		featureInfos.Add(new CardFeatureInfo() { type = type, values = values });
+	}
+}

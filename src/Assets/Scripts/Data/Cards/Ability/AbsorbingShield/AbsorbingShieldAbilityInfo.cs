@@ -1,0 +1,8 @@
+using Sirenix.OdinInspector;
+
+public class AbsorbingShieldAbilityInfo : SerializedScriptableObject
+{
+	public float duration;
+	public float absorbingAmount;
+	public float cooldown;
+}

@@ -1,0 +1,8 @@
+using Sirenix.OdinInspector;
+
+public class EnergySpeedUpAbilityInfo : SerializedScriptableObject
+{
+	public float duration;
+	public float energyCount;
+	public float cooldown;
+}

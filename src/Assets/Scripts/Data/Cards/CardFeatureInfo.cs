@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+[Serializable]
+public class CardFeatureInfo
+{
+	public CardFeatureType type;
+	public List<CardFeatureValue> values;
+}

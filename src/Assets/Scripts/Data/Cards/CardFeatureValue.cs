@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public class CardFeatureValue
+{
+	public float value;
+	public int quantity;
+}

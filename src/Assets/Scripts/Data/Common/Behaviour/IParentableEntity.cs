@@ -1,0 +1,4 @@
+using Entitas;
+
+public interface IParentableEntity : IEntity, IParentEntity, IViewEntity {
+}

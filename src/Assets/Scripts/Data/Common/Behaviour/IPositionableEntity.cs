@@ -1,0 +1,4 @@
+using Entitas;
+
+public interface IPositionableEntity : IEntity, IPositionEntity, IViewEntity {
+}

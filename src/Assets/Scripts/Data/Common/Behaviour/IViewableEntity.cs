@@ -1,0 +1,4 @@
+using Entitas;
+
+public interface IViewableEntity : IEntity, IDestroyableEntity, IAssetEntity, IAssetLoadedEntity, IPoolViewEntity, IViewEntity {
+}

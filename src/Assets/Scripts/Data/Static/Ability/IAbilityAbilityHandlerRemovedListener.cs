@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityAbilityHandlerRemovedListener {
+    void OnAbilityHandlerRemoved(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityAbilityTargetListener {
+    void OnAbilityTarget(AbilityEntity entity, AbilityEntity value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityAnyCardListener {
+    void OnAnyCard(AbilityEntity entity, CardType type);
+}

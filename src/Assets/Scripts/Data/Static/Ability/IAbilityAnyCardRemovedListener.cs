@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityAnyCardRemovedListener {
+    void OnAnyCardRemoved(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityAnyTargetListener {
+    void OnAnyTarget(AbilityEntity entity, CarEntity value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityAnyTargetRemovedListener {
+    void OnAnyTargetRemoved(AbilityEntity entity);
+}

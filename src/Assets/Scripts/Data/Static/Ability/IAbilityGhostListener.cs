@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityGhostListener {
+    void OnGhost(AbilityEntity entity, GhostAbilityInfo info);
+}

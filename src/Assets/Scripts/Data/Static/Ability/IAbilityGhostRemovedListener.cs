@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityGhostRemovedListener {
+    void OnGhostRemoved(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityHandlerRemovedListener {
+    void OnHandlerRemoved(AbilityEntity entity);
+}

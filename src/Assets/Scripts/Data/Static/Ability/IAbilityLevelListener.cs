@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityLevelListener {
+    void OnLevel(AbilityEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityLevelRemovedListener {
+    void OnLevelRemoved(AbilityEntity entity);
+}

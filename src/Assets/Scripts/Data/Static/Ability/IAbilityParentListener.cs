@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityParentListener {
+    void OnParent(AbilityEntity entity, Transform value, bool worldPositionStays);
+}

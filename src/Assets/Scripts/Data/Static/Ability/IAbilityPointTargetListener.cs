@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityPointTargetListener {
+    void OnPointTarget(AbilityEntity entity, Vector3 value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityPointTargetRemovedListener {
+    void OnPointTargetRemoved(AbilityEntity entity);
+}

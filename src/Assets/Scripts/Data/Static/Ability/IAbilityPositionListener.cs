@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityPositionListener {
+    void OnPosition(AbilityEntity entity, Vector3 value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityTimeRemainingListener {
+    void OnTimeRemaining(AbilityEntity entity, float value);
+}

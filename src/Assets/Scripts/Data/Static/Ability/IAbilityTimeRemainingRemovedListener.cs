@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(AbilityEntity entity);
+}

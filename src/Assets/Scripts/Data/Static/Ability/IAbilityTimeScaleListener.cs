@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityTimeScaleListener {
+    void OnTimeScale(AbilityEntity entity, float value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityTimeScaleRemovedListener {
+    void OnTimeScaleRemoved(AbilityEntity entity);
+}

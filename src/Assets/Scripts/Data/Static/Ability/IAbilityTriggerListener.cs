@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbilityTriggerListener {
+    void OnTrigger(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyAbilityPreparationListener {
+    void OnAnyAbilityPreparation(AbilityEntity entity, CardType card);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyAbilityPreparationRemovedListener {
+    void OnAnyAbilityPreparationRemoved(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyAbilityResultSuccessListener {
+    void OnAnyAbilityResultSuccess(AbilityEntity entity, AbilityResultSuccessComponent.Type value);
+}

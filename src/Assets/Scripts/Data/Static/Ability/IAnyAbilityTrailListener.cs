@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyAbilityTrailListener {
+    void OnAnyAbilityTrail(AbilityEntity entity, CardType type);
+}

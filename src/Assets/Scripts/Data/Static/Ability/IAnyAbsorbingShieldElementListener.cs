@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyAbsorbingShieldElementListener {
+    void OnAnyAbsorbingShieldElement(AbilityEntity entity);
+}

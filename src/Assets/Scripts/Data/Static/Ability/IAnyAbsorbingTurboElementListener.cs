@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyAbsorbingTurboElementListener {
+    void OnAnyAbsorbingTurboElement(AbilityEntity entity);
+}

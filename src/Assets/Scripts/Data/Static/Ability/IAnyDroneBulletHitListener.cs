@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyDroneBulletHitListener {
+    void OnAnyDroneBulletHit(AbilityEntity entity);
+}

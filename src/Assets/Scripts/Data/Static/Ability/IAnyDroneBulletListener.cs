@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyDroneBulletListener {
+    void OnAnyDroneBullet(AbilityEntity entity, AbilityEntity shotEffect);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyDroneDurationListener {
+    void OnAnyDroneDuration(AbilityEntity entity, float time);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyDroneDurationRemovedListener {
+    void OnAnyDroneDurationRemoved(AbilityEntity entity);
+}

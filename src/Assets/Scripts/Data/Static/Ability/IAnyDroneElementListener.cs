@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyDroneElementListener {
+    void OnAnyDroneElement(AbilityEntity entity, DroneAbilityInfo info);
+}

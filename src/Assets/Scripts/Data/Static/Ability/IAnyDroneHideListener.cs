@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyDroneHideListener {
+    void OnAnyDroneHide(AbilityEntity entity, float time);
+}

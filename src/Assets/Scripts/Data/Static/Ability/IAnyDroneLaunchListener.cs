@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyDroneLaunchListener {
+    void OnAnyDroneLaunch(AbilityEntity entity, float time);
+}

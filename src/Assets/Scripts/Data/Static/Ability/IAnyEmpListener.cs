@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyEmpListener {
+    void OnAnyEmp(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyEnergySpeedUpListener {
+    void OnAnyEnergySpeedUp(AbilityEntity entity);
+}

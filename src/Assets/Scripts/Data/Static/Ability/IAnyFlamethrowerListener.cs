@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyFlamethrowerListener {
+    void OnAnyFlamethrower(AbilityEntity entity, FlamethrowerAbilityInfo info);
+}

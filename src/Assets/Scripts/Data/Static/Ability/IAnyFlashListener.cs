@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyFlashListener {
+    void OnAnyFlash(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyHarpoonElementListener {
+    void OnAnyHarpoonElement(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyHarpoonHolderListener {
+    void OnAnyHarpoonHolder(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyHarpoonHookListener {
+    void OnAnyHarpoonHook(AbilityEntity entity, HarpoonAbilityInfo info);
+}

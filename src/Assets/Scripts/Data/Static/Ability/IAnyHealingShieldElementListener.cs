@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyHealingShieldElementListener {
+    void OnAnyHealingShieldElement(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyMineElementListener {
+    void OnAnyMineElement(AbilityEntity entity, MineAbilityInfo info);
+}

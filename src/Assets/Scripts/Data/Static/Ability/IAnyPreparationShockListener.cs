@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyPreparationShockListener {
+    void OnAnyPreparationShock(AbilityEntity entity);
+}

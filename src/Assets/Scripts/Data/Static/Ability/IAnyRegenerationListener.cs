@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyRegenerationListener {
+    void OnAnyRegeneration(AbilityEntity entity, RegenerationAbilityInfo info);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyRocketDropWaitTimeRemainingListener {
+    void OnAnyRocketDropWaitTimeRemaining(AbilityEntity entity, float value);
+}

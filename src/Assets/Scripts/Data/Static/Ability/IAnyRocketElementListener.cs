@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyRocketElementListener {
+    void OnAnyRocketElement(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyRocketFlameListener {
+    void OnAnyRocketFlame(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyRocketSwarmElementListener {
+    void OnAnyRocketSwarmElement(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShieldElementListener {
+    void OnAnyShieldElement(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShieldElementRemovedListener {
+    void OnAnyShieldElementRemoved(AbilityEntity entity);
+}

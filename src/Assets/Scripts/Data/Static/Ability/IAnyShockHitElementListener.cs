@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShockHitElementListener {
+    void OnAnyShockHitElement(AbilityEntity entity);
+}

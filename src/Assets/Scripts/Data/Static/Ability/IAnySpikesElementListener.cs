@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnySpikesElementListener {
+    void OnAnySpikesElement(AbilityEntity entity, SpikesAbilityInfo info);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyTurboSlamElementRemovedListener {
+    void OnAnyTurboSlamElementRemoved(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IBulletDirectionListener {
+    void OnBulletDirection(AbilityEntity entity, float direction);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IElementBlinkListener {
+    void OnElementBlink(AbilityEntity entity, float time);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IElementBlinkRemovedListener {
+    void OnElementBlinkRemoved(AbilityEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IHarpoonHookStateListener {
+    void OnHarpoonHookState(AbilityEntity entity, HarpoonHookState value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnalyticsTimeRemainingListener {
+    void OnTimeRemaining(AnalyticsEntity entity, float value);
+}

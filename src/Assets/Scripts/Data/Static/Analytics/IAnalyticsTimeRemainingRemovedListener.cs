@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnalyticsTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(AnalyticsEntity entity);
+}

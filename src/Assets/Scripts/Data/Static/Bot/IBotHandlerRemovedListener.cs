@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IBotHandlerRemovedListener {
+    void OnHandlerRemoved(BotEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IBotTimeScaleListener {
+    void OnTimeScale(BotEntity entity, float value);
+}

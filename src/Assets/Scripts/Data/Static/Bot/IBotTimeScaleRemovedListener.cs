@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IBotTimeScaleRemovedListener {
+    void OnTimeScaleRemoved(BotEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICameraBlurListener {
+    void OnBlur(CameraEntity entity);
+}

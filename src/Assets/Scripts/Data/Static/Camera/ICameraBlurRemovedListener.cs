@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICameraBlurRemovedListener {
+    void OnBlurRemoved(CameraEntity entity);
+}

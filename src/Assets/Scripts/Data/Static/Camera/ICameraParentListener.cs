@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICameraParentListener {
+    void OnParent(CameraEntity entity, Transform value, bool worldPositionStays);
+}

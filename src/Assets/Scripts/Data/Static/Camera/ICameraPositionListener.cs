@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICameraPositionListener {
+    void OnPosition(CameraEntity entity, Vector3 value);
+}

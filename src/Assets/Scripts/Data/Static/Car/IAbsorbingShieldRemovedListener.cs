@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbsorbingShieldRemovedListener {
+    void OnAbsorbingShieldRemoved(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAbsorbingTurboRemovedListener {
+    void OnAbsorbingTurboRemoved(CarEntity entity);
+}

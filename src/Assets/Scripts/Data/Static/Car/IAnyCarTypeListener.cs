@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCarTypeListener {
+    void OnAnyCarType(CarEntity entity, CarType value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShieldRemovedListener {
+    void OnAnyShieldRemoved(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarActiveListener {
+    void OnActive(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarActiveRemovedListener {
+    void OnActiveRemoved(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarAnyCarEnergyListener {
+    void OnAnyCarEnergy(CarEntity entity, float amount);
+}

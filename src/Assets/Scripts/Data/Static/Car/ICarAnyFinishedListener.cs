@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarAnyFinishedListener {
+    void OnAnyFinished(CarEntity entity);
+}

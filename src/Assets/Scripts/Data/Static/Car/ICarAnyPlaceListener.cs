@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarAnyPlaceListener {
+    void OnAnyPlace(CarEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarAnySlotHandlerListener {
+    void OnAnySlotHandler(CarEntity entity, SlotEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarAnySlotHandlerRemovedListener {
+    void OnAnySlotHandlerRemoved(CarEntity entity);
+}

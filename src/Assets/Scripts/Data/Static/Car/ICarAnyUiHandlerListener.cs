@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarAnyUiHandlerListener {
+    void OnAnyUiHandler(CarEntity entity, UiEntity handler);
+}

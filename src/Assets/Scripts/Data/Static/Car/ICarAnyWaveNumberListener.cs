@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarAnyWaveNumberListener {
+    void OnAnyWaveNumber(CarEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarCardsRemovedListener {
+    void OnCarCardsRemoved(CarEntity entity);
+}

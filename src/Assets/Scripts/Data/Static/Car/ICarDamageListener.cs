@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarDamageListener {
+    void OnCarDamage(CarEntity entity, float amount);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarEmittersRemovedListener {
+    void OnCarEmittersRemoved(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarGhostListener {
+    void OnGhost(CarEntity entity, GhostAbilityInfo info);
+}

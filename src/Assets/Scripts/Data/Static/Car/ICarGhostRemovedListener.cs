@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarGhostRemovedListener {
+    void OnGhostRemoved(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarHandlerRemovedListener {
+    void OnHandlerRemoved(CarEntity entity);
+}

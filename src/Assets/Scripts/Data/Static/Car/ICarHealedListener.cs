@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarHealedListener {
+    void OnCarHealed(CarEntity entity, float value);
+}

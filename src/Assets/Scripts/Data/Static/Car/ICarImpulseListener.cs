@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarImpulseListener {
+    void OnCarImpulse(CarEntity entity, Vector2 value);
+}

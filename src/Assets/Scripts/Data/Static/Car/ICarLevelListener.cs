@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarLevelListener {
+    void OnLevel(CarEntity entity, int value);
+}

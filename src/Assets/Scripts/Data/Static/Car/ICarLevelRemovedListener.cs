@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarLevelRemovedListener {
+    void OnLevelRemoved(CarEntity entity);
+}

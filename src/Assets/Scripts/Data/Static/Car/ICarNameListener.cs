@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarNameListener {
+    void OnName(CarEntity entity, string value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarParentListener {
+    void OnParent(CarEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarPhysicsListener {
+    void OnCarPhysics(CarEntity entity, ICarPhysicsControlView value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarPlayerListener {
+    void OnPlayer(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarPositionListener {
+    void OnPosition(CarEntity entity, Vector3 value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarSortingOrderListener {
+    void OnCarSortingOrder(CarEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarStartTypeListener {
+    void OnCarStartType(CarEntity entity, StartType value);
+}

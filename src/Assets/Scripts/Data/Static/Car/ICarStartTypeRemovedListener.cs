@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarStartTypeRemovedListener {
+    void OnCarStartTypeRemoved(CarEntity entity);
+}

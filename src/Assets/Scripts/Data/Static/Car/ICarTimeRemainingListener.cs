@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarTimeRemainingListener {
+    void OnTimeRemaining(CarEntity entity, float value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarTimeScaleListener {
+    void OnTimeScale(CarEntity entity, float value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarTimeScaleRemovedListener {
+    void OnTimeScaleRemoved(CarEntity entity);
+}

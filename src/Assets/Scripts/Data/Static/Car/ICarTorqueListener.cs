@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarTorqueListener {
+    void OnCarTorque(CarEntity entity, float value);
+}

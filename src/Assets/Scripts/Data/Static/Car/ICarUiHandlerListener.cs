@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarUiHandlerListener {
+    void OnUiHandler(CarEntity entity, UiEntity handler);
+}

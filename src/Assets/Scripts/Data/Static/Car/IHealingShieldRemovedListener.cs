@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IHealingShieldRemovedListener {
+    void OnHealingShieldRemoved(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IOnBumpListener {
+    void OnOnBump(CarEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCardFeatureListener {
+    void OnAnyCardFeature(CardEntity entity, CardFeatureInfo info, CardEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCardFeatureRemovedListener {
+    void OnAnyCardFeatureRemoved(CardEntity entity);
+}

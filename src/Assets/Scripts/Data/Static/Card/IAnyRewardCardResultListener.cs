@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyRewardCardResultListener {
+    void OnAnyRewardCardResult(CardEntity entity, BaseRewardCardResult value);
+}

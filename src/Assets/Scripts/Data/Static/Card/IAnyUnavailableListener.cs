@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyUnavailableListener {
+    void OnAnyUnavailable(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyUnavailableRemovedListener {
+    void OnAnyUnavailableRemoved(CardEntity entity);
+}

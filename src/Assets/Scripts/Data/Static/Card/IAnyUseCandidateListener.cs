@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyUseCandidateListener {
+    void OnAnyUseCandidate(CardEntity entity);
+}

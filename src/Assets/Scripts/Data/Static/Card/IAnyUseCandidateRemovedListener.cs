@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyUseCandidateRemovedListener {
+    void OnAnyUseCandidateRemoved(CardEntity entity);
+}

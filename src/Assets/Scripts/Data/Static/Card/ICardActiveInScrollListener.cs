@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardActiveInScrollListener {
+    void OnActiveInScroll(CardEntity entity, int index);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardActiveInScrollRemovedListener {
+    void OnActiveInScrollRemoved(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardActiveListener {
+    void OnActive(CardEntity entity);
+}

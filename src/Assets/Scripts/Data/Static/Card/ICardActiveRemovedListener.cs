@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardActiveRemovedListener {
+    void OnActiveRemoved(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnyCardListener {
+    void OnAnyCard(CardEntity entity, CardType type);
+}

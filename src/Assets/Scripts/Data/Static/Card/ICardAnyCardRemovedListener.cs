@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnyCardRemovedListener {
+    void OnAnyCardRemoved(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnySelectedRemovedListener {
+    void OnAnySelectedRemoved(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnySelectedSnapListener {
+    void OnAnySelectedSnap(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnyShellHandlerListener {
+    void OnAnyShellHandler(CardEntity entity, ShellEntity handler);
+}

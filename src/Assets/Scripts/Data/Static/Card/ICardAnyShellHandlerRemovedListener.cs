@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnyShellHandlerRemovedListener {
+    void OnAnyShellHandlerRemoved(CardEntity entity);
+}

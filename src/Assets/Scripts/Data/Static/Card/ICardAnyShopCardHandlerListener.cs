@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnyShopCardHandlerListener {
+    void OnAnyShopCardHandler(CardEntity entity, ShopEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnyShopCardHandlerRemovedListener {
+    void OnAnyShopCardHandlerRemoved(CardEntity entity);
+}

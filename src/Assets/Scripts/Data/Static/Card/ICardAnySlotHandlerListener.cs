@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnySlotHandlerListener {
+    void OnAnySlotHandler(CardEntity entity, SlotEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnySlotHandlerRemovedListener {
+    void OnAnySlotHandlerRemoved(CardEntity entity);
+}

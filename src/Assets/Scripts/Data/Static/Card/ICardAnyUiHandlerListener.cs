@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardAnyUiHandlerListener {
+    void OnAnyUiHandler(CardEntity entity, UiEntity handler);
+}

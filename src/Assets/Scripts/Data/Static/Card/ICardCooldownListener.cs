@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardCooldownListener {
+    void OnCardCooldown(CardEntity entity, float time);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardCooldownRemovedListener {
+    void OnCardCooldownRemoved(CardEntity entity);
+}

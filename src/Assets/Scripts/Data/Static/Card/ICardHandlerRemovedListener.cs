@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardHandlerRemovedListener {
+    void OnHandlerRemoved(CardEntity entity);
+}

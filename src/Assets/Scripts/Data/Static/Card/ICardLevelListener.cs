@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardLevelListener {
+    void OnLevel(CardEntity entity, int value);
+}

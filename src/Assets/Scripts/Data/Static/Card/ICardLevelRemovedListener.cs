@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardLevelRemovedListener {
+    void OnLevelRemoved(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardNewListener {
+    void OnNew(CardEntity entity);
+}

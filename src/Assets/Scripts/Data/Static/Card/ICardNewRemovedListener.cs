@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardNewRemovedListener {
+    void OnNewRemoved(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardParentListener {
+    void OnParent(CardEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardPointTargetListener {
+    void OnPointTarget(CardEntity entity, Vector3 value);
+}

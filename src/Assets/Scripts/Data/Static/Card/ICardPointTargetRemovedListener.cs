@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardPointTargetRemovedListener {
+    void OnPointTargetRemoved(CardEntity entity);
+}

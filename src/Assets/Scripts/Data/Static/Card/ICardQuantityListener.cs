@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardQuantityListener {
+    void OnQuantity(CardEntity entity, int value, int maxValue);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICardUiHandlerListener {
+    void OnUiHandler(CardEntity entity, UiEntity handler);
+}

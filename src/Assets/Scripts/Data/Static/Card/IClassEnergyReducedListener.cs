@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IClassEnergyReducedListener {
+    void OnClassEnergyReduced(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IClassEnergyReducedRemovedListener {
+    void OnClassEnergyReducedRemoved(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IEnergyListener {
+    void OnEnergy(CardEntity entity, float value);
+}

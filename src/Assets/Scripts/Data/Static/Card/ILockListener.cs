@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ILockListener {
+    void OnLock(CardEntity entity, bool isReadyToUnlock);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ILockNumberListener {
+    void OnLockNumber(CardEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ILockRemovedListener {
+    void OnLockRemoved(CardEntity entity);
+}

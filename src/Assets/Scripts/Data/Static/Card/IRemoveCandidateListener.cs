@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IRemoveCandidateListener {
+    void OnRemoveCandidate(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IRemoveCandidateRemovedListener {
+    void OnRemoveCandidateRemoved(CardEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IEmitterHandlerRemovedListener {
+    void OnHandlerRemoved(EmitterEntity entity);
+}

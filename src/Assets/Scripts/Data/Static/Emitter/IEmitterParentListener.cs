@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IEmitterParentListener {
+    void OnParent(EmitterEntity entity, Transform value, bool worldPositionStays);
+}

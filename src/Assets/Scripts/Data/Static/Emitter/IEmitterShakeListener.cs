@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IEmitterShakeListener {
+    void OnEmitterShake(EmitterEntity entity, float duration);
+}

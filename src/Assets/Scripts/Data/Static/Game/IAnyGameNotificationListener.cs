@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyGameNotificationListener {
+    void OnAnyGameNotification(GameEntity entity, GameNotificationType value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyGameStateListener {
+    void OnAnyGameState(GameEntity entity, GameState state);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnySessionListener {
+    void OnAnySession(GameEntity entity);
+}

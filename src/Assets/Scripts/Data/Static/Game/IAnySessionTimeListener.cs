@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnySessionTimeListener {
+    void OnAnySessionTime(GameEntity entity, float value);
+}

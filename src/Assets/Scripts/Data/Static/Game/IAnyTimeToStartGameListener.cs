@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyTimeToStartGameListener {
+    void OnAnyTimeToStartGame(GameEntity entity, float value);
+}

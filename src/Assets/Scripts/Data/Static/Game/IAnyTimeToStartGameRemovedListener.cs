@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyTimeToStartGameRemovedListener {
+    void OnAnyTimeToStartGameRemoved(GameEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyTutorialListener {
+    void OnAnyTutorial(GameEntity entity, TutorialStepType type);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyTutorialRemovedListener {
+    void OnAnyTutorialRemoved(GameEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameAdsResultListener {
+    void OnAdsResult(GameEntity entity, AdsResultComponent.Type value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameAnyFinishedListener {
+    void OnAnyFinished(GameEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameAnyPlaceListener {
+    void OnAnyPlace(GameEntity entity, int value);
+}

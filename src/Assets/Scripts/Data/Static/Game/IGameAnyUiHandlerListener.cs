@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameAnyUiHandlerListener {
+    void OnAnyUiHandler(GameEntity entity, UiEntity handler);
+}

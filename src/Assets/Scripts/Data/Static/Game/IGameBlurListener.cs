@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameBlurListener {
+    void OnBlur(GameEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameBlurRemovedListener {
+    void OnBlurRemoved(GameEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameGameModeListener {
+    void OnGameMode(GameEntity entity, GameMode value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameHandlerRemovedListener {
+    void OnHandlerRemoved(GameEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameModeLockedListener {
+    void OnGameModeLocked(GameEntity entity, int rank);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameNameListener {
+    void OnName(GameEntity entity, string value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameParentListener {
+    void OnParent(GameEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGamePlayerListener {
+    void OnPlayer(GameEntity entity);
+}

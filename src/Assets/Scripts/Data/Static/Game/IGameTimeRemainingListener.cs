@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameTimeRemainingListener {
+    void OnTimeRemaining(GameEntity entity, float value);
+}

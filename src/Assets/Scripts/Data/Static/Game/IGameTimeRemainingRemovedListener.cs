@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(GameEntity entity);
+}

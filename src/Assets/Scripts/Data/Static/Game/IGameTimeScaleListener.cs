@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameTimeScaleListener {
+    void OnTimeScale(GameEntity entity, float value);
+}

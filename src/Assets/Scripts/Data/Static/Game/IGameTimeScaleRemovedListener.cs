@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameTimeScaleRemovedListener {
+    void OnTimeScaleRemoved(GameEntity entity);
+}

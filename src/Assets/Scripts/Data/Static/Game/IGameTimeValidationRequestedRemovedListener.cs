@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameTimeValidationRequestedRemovedListener {
+    void OnTimeValidationRequestedRemoved(GameEntity entity);
+}

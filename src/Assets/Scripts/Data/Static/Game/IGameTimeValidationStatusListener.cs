@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameTimeValidationStatusListener {
+    void OnTimeValidationStatus(GameEntity entity, TimeValidationStatus value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGameUiHandlerListener {
+    void OnUiHandler(GameEntity entity, UiEntity handler);
+}

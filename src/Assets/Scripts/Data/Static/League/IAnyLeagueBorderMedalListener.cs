@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyLeagueBorderMedalListener {
+    void OnAnyLeagueBorderMedal(LeagueEntity entity, LeagueEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyLeagueLinkListener {
+    void OnAnyLeagueLink(LeagueEntity entity);
+}

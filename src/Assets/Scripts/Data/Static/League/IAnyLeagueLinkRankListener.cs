@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyLeagueLinkRankListener {
+    void OnAnyLeagueLinkRank(LeagueEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyLeagueRewardListener {
+    void OnAnyLeagueReward(LeagueEntity entity, LeagueLink link, LeagueEntity handler);
+}

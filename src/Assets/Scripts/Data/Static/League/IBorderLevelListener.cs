@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IBorderLevelListener {
+    void OnBorderLevel(LeagueEntity entity, int level);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IBorderValueListener {
+    void OnBorderValue(LeagueEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ILeagueParentListener {
+    void OnParent(LeagueEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyFinishFlagListener {
+    void OnAnyFinishFlag(LocationEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ILocationAnyPlaceListener {
+    void OnAnyPlace(LocationEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ILocationParentListener {
+    void OnParent(LocationEntity entity, Transform value, bool worldPositionStays);
+}

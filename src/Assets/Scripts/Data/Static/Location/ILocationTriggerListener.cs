@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ILocationTriggerListener {
+    void OnTrigger(LocationEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyChestStateListener {
+    void OnAnyChestState(MetaEntity entity, ChestStateType chestStateType);
+}

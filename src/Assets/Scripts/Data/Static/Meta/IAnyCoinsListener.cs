@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCoinsListener {
+    void OnAnyCoins(MetaEntity entity);
+}

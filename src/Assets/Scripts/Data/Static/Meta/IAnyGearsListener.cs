@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyGearsListener {
+    void OnAnyGears(MetaEntity entity);
+}

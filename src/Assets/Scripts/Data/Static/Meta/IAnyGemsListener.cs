@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyGemsListener {
+    void OnAnyGems(MetaEntity entity);
+}

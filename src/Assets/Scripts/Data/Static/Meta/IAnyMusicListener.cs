@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyMusicListener {
+    void OnAnyMusic(MetaEntity entity, bool isSelected);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyNotificationListener {
+    void OnAnyNotification(MetaEntity entity, bool isSelected);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnySoundsListener {
+    void OnAnySounds(MetaEntity entity, bool isSelected);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyStartOpenChestListener {
+    void OnAnyStartOpenChest(MetaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyVibrationListener {
+    void OnAnyVibration(MetaEntity entity, bool isSelected);
+}

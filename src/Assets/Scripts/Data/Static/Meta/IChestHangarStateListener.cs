@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IChestHangarStateListener {
+    void OnChestHangarState(MetaEntity entity, ChestSerialized.State state);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaActiveListener {
+    void OnActive(MetaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaActiveRemovedListener {
+    void OnActiveRemoved(MetaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaAdsResultListener {
+    void OnAdsResult(MetaEntity entity, AdsResultComponent.Type value);
+}

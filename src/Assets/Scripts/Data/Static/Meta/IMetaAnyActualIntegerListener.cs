@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaAnyActualIntegerListener {
+    void OnAnyActualInteger(MetaEntity entity, int value);
+}

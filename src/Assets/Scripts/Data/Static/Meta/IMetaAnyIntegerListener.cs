@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaAnyIntegerListener {
+    void OnAnyInteger(MetaEntity entity, int value);
+}

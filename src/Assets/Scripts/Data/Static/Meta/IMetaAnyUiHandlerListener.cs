@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaAnyUiHandlerListener {
+    void OnAnyUiHandler(MetaEntity entity, UiEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaIntegerListener {
+    void OnInteger(MetaEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaNewListener {
+    void OnNew(MetaEntity entity);
+}

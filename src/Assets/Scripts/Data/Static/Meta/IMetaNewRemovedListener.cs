@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaNewRemovedListener {
+    void OnNewRemoved(MetaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaParentListener {
+    void OnParent(MetaEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaSiblingIndexListener {
+    void OnSiblingIndex(MetaEntity entity, int value);
+}

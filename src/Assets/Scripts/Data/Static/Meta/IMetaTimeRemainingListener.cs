@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaTimeRemainingListener {
+    void OnTimeRemaining(MetaEntity entity, float value);
+}

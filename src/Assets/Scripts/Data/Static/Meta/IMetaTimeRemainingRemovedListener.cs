@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(MetaEntity entity);
+}

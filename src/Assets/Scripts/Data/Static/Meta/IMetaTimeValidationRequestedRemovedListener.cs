@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaTimeValidationRequestedRemovedListener {
+    void OnTimeValidationRequestedRemoved(MetaEntity entity);
+}

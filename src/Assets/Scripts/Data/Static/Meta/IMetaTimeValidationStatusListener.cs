@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaTimeValidationStatusListener {
+    void OnTimeValidationStatus(MetaEntity entity, TimeValidationStatus value);
+}

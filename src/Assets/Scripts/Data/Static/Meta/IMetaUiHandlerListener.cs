@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMetaUiHandlerListener {
+    void OnUiHandler(MetaEntity entity, UiEntity handler);
+}

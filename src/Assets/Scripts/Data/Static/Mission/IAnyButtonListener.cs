@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyButtonListener {
+    void OnAnyButton(MissionEntity entity);
+}

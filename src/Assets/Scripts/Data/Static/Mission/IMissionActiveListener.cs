@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionActiveListener {
+    void OnActive(MissionEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionActiveRemovedListener {
+    void OnActiveRemoved(MissionEntity entity);
+}

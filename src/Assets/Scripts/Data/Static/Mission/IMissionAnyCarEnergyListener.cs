@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionAnyCarEnergyListener {
+    void OnAnyCarEnergy(MissionEntity entity, float amount);
+}

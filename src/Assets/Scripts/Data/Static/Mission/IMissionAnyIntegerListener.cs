@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionAnyIntegerListener {
+    void OnAnyInteger(MissionEntity entity, int value);
+}

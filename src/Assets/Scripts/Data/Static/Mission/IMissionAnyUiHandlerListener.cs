@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionAnyUiHandlerListener {
+    void OnAnyUiHandler(MissionEntity entity, UiEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionGameModeListener {
+    void OnGameMode(MissionEntity entity, GameMode value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionIntegerListener {
+    void OnInteger(MissionEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionQuantityListener {
+    void OnQuantity(MissionEntity entity, int value, int maxValue);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionRewardListener {
+    void OnMissionReward(MissionEntity entity, MissionRewardWeight value);
+}

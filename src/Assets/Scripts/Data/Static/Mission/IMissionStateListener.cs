@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionStateListener {
+    void OnMissionState(MissionEntity entity, MissionState value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionTimeRemainingListener {
+    void OnTimeRemaining(MissionEntity entity, float value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(MissionEntity entity);
+}

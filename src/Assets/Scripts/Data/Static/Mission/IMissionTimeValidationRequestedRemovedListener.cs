@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionTimeValidationRequestedRemovedListener {
+    void OnTimeValidationRequestedRemoved(MissionEntity entity);
+}

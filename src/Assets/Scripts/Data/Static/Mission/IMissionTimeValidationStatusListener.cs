@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionTimeValidationStatusListener {
+    void OnTimeValidationStatus(MissionEntity entity, TimeValidationStatus value);
+}

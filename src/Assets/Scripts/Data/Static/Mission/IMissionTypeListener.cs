@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionTypeListener {
+    void OnMissionType(MissionEntity entity, MissionType value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMissionUiHandlerListener {
+    void OnUiHandler(MissionEntity entity, UiEntity handler);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCellListener {
+    void OnAnyCell(MotionEntity entity);
+}

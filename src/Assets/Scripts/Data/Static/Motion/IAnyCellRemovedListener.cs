@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCellRemovedListener {
+    void OnAnyCellRemoved(MotionEntity entity);
+}

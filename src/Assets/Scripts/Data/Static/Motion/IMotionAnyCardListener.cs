@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMotionAnyCardListener {
+    void OnAnyCard(MotionEntity entity, CardType type);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMotionAnyCardRemovedListener {
+    void OnAnyCardRemoved(MotionEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMotionHandlerRemovedListener {
+    void OnHandlerRemoved(MotionEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMotionTimeScaleListener {
+    void OnTimeScale(MotionEntity entity, float value);
+}

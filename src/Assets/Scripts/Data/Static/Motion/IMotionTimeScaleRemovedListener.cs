@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IMotionTimeScaleRemovedListener {
+    void OnTimeScaleRemoved(MotionEntity entity);
+}

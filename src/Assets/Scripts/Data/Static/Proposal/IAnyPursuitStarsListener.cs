@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyPursuitStarsListener {
+    void OnAnyPursuitStars(ProposalEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalActiveListener {
+    void OnActive(ProposalEntity entity);
+}

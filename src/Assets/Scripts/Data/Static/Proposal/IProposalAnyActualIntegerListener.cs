@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalAnyActualIntegerListener {
+    void OnAnyActualInteger(ProposalEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalAnyIntegerListener {
+    void OnAnyInteger(ProposalEntity entity, int value);
+}

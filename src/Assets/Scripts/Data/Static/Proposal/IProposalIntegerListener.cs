@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalIntegerListener {
+    void OnInteger(ProposalEntity entity, int value);
+}

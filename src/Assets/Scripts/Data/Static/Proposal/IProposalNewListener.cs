@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalNewListener {
+    void OnNew(ProposalEntity entity);
+}

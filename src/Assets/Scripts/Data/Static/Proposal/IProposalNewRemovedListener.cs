@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalNewRemovedListener {
+    void OnNewRemoved(ProposalEntity entity);
+}

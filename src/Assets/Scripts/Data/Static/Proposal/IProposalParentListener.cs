@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalParentListener {
+    void OnParent(ProposalEntity entity, Transform value, bool worldPositionStays);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalTimeRemainingListener {
+    void OnTimeRemaining(ProposalEntity entity, float value);
+}

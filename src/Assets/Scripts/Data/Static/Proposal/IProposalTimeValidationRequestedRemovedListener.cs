@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalTimeValidationRequestedRemovedListener {
+    void OnTimeValidationRequestedRemoved(ProposalEntity entity);
+}

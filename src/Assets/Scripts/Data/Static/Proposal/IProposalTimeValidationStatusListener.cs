@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IProposalTimeValidationStatusListener {
+    void OnTimeValidationStatus(ProposalEntity entity, TimeValidationStatus value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyFailedListener {
+    void OnAnyFailed(PursuitEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyScoreListener {
+    void OnAnyScore(PursuitEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyWaveListener {
+    void OnAnyWave(PursuitEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyWaveRemovedListener {
+    void OnAnyWaveRemoved(PursuitEntity entity);
+}

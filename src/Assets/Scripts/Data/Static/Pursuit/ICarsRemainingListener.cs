@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarsRemainingListener {
+    void OnCarsRemaining(PursuitEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarsRemainingRemovedListener {
+    void OnCarsRemainingRemoved(PursuitEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPursuitAnyFinishedListener {
+    void OnAnyFinished(PursuitEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPursuitAnyWaveNumberListener {
+    void OnAnyWaveNumber(PursuitEntity entity, int value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPursuitTimeRemainingListener {
+    void OnTimeRemaining(PursuitEntity entity, float value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPursuitTimeRemainingRemovedListener {
+    void OnTimeRemainingRemoved(PursuitEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPursuitTimeScaleListener {
+    void OnTimeScale(PursuitEntity entity, float value);
+}

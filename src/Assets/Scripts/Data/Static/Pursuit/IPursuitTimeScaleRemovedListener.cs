@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPursuitTimeScaleRemovedListener {
+    void OnTimeScaleRemoved(PursuitEntity entity);
+}

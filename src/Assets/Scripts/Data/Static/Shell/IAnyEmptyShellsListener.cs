@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyEmptyShellsListener {
+    void OnAnyEmptyShells(ShellEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyEmptyShellsRemovedListener {
+    void OnAnyEmptyShellsRemoved(ShellEntity entity);
+}

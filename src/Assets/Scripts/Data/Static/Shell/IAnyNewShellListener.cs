@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyNewShellListener {
+    void OnAnyNewShell(ShellEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyNewShellRemovedListener {
+    void OnAnyNewShellRemoved(ShellEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShellListener {
+    void OnAnyShell(ShellEntity entity, Shell value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShellRemovedListener {
+    void OnAnyShellRemoved(ShellEntity entity);
+}

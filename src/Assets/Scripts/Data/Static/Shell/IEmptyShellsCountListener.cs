@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IEmptyShellsCountListener {
+    void OnEmptyShellsCount(ShellEntity entity, int count);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface INewShellPriceListener {
+    void OnNewShellPrice(ShellEntity entity, int price);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IRedundantListener {
+    void OnRedundant(ShellEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyBankCellListener {
+    void OnAnyBankCell(ShopEntity entity);
+}

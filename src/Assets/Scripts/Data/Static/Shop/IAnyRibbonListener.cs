@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyRibbonListener {
+    void OnAnyRibbon(ShopEntity entity, BankCellRibbonType type);
+}

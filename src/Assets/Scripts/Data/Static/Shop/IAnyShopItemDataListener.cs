@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShopItemDataListener {
+    void OnAnyShopItemData(ShopEntity entity, BaseShopItemData value);
+}

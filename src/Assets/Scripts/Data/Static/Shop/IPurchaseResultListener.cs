@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IPurchaseResultListener {
+    void OnPurchaseResult(ShopEntity entity, PurchaseResultComponent.Type value);
+}

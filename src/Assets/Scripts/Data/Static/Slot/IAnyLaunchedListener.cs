@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyLaunchedListener {
+    void OnAnyLaunched(SlotEntity entity);
+}

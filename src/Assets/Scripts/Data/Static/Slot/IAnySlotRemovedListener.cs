@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnySlotRemovedListener {
+    void OnAnySlotRemoved(SlotEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICharacterDanceRemovedListener {
+    void OnCharacterDanceRemoved(SlotEntity entity);
+}

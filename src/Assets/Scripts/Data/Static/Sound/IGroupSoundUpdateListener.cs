@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IGroupSoundUpdateListener {
+    void OnGroupSoundUpdate(SoundEntity entity, GroupSoundUpdateComponent.Type type);
+}

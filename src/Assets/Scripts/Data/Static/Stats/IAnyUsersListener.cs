@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyUsersListener {
+    void OnAnyUsers(StatsEntity entity, int value);
+}

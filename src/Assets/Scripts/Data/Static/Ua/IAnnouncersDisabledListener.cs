@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnnouncersDisabledListener {
+    void OnAnnouncersDisabled(UaEntity entity);
+}

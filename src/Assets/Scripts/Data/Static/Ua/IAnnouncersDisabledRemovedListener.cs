@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnnouncersDisabledRemovedListener {
+    void OnAnnouncersDisabledRemoved(UaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarUiDisabledListener {
+    void OnCarUiDisabled(UaEntity entity);
+}

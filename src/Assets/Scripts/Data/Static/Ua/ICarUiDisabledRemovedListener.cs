@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface ICarUiDisabledRemovedListener {
+    void OnCarUiDisabledRemoved(UaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IHangarLeftUiDisabledListener {
+    void OnHangarLeftUiDisabled(UaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IHangarLeftUiDisabledRemovedListener {
+    void OnHangarLeftUiDisabledRemoved(UaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IIngameUiDisabledListener {
+    void OnIngameUiDisabled(UaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IIngameUiDisabledRemovedListener {
+    void OnIngameUiDisabledRemoved(UaEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnnouncerShowTimeRemovedListener {
+    void OnAnnouncerShowTimeRemoved(UiEntity entity);
+}

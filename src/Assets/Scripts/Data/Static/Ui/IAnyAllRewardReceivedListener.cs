@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyAllRewardReceivedListener {
+    void OnAnyAllRewardReceived(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyAnnouncerListener {
+    void OnAnyAnnouncer(UiEntity entity, AnnouncerType type);
+}

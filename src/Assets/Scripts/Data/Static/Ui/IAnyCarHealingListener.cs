@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCarHealingListener {
+    void OnAnyCarHealing(UiEntity entity, float value);
+}

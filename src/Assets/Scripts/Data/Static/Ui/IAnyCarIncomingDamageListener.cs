@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCarIncomingDamageListener {
+    void OnAnyCarIncomingDamage(UiEntity entity, float value);
+}

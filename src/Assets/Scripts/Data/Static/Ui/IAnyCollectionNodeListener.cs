@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyCollectionNodeListener {
+    void OnAnyCollectionNode(UiEntity entity, CollectionNodeType type);
+}

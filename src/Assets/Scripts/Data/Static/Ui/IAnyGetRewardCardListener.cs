@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyGetRewardCardListener {
+    void OnAnyGetRewardCard(UiEntity entity);
+}

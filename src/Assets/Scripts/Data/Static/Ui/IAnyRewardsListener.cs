@@ -1,0 +1,5 @@
+using System.Collections.Generic;
+
+public interface IAnyRewardsListener {
+    void OnAnyRewards(UiEntity entity, List<BaseRewardCardResult> value);
+}

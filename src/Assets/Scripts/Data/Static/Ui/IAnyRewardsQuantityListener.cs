@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyRewardsQuantityListener {
+    void OnAnyRewardsQuantity(UiEntity entity, int value);
+}

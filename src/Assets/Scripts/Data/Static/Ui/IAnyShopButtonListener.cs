@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShopButtonListener {
+    void OnAnyShopButton(UiEntity entity, ShopButtonData value);
+}

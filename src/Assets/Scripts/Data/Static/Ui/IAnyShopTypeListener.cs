@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyShopTypeListener {
+    void OnAnyShopType(UiEntity entity, ShopType value);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyVfxCardTypeListener {
+    void OnAnyVfxCardType(UiEntity entity, VfxCardType value);
+}

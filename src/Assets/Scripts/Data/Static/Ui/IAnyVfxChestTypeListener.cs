@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IAnyVfxChestTypeListener {
+    void OnAnyVfxChestType(UiEntity entity, VfxChestType value);
+}

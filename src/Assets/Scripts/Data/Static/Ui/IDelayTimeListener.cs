@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IDelayTimeListener {
+    void OnDelayTime(UiEntity entity, float value);
+}

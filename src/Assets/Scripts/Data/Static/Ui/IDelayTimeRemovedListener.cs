@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IDelayTimeRemovedListener {
+    void OnDelayTimeRemoved(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IEmptyCardsScrollListener {
+    void OnEmptyCardsScroll(UiEntity entity);
+}

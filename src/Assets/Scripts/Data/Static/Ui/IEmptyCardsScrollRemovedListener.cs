@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public interface IEmptyCardsScrollRemovedListener {
+    void OnEmptyCardsScrollRemoved(UiEntity entity);
+}

@@ -1,0 +1,5 @@
+public enum VibrationType {
+	ImpactLight,
+	ImpactMedium,
+	ImpactHeavy
+}

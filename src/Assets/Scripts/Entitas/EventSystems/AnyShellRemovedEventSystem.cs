@@ -1,0 +1,32 @@
+public sealed class AnyShellRemovedEventSystem : Entitas.ReactiveSystem<ShellEntity> {
+
+    readonly Entitas.IGroup<ShellEntity> _listeners;
+    readonly System.Collections.Generic.List<ShellEntity> _entityBuffer;
+    readonly System.Collections.Generic.List<IAnyShellRemovedListener> _listenerBuffer;
+
+    public AnyShellRemovedEventSystem(Contexts contexts) : base(contexts.shell) {
+        _listeners = contexts.shell.GetGroup(ShellMatcher.AnyShellRemovedListener);
+        _entityBuffer = new System.Collections.Generic.List<ShellEntity>();
+        _listenerBuffer = new System.Collections.Generic.List<IAnyShellRemovedListener>();
+    }
+
+    protected override Entitas.ICollector<ShellEntity> GetTrigger(Entitas.IContext<ShellEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector<ShellEntity>(context, Entitas.TriggerOnEventMatcherExtension.Removed<ShellEntity>(ShellMatcher.Shell));
+    }
+
+    protected override bool Filter(ShellEntity entity) {
+        return !entity.hasShell;
+    }
+
+    protected override void Execute(System.Collections.Generic.List<ShellEntity> entities) {
+        foreach (var e in entities) {
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.anyShellRemovedListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnyShellRemoved(e);
+                }
+            }
+        }
+    }
+}

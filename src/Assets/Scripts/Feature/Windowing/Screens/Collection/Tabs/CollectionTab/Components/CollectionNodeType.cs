@@ -1,0 +1,5 @@
+public enum CollectionNodeType
+{
+	Card,
+	Shell
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Meta, Unique, Event(EventTarget.Any)]
+public sealed class GearsComponent : IComponent {
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Meta, Unique]
+public sealed class RankComponent : IComponent {
+}

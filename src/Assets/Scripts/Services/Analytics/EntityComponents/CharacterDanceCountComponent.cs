@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Stats, Unique]
+public sealed class CharacterDanceCountComponent : IComponent {
+}

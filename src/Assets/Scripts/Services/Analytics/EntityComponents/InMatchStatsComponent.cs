@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Stats]
+public sealed class InMatchStatsComponent : IComponent {
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
+public sealed class ShieldElementComponent : IComponent {
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability]
+public sealed class ShockShotComponent : IComponent {
+    public ShockAbilityInfo info;
+}

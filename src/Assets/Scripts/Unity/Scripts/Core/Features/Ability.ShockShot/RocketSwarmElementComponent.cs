@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability, Event(EventTarget.Any)]
+public sealed class RocketSwarmElementComponent : IComponent {
+}

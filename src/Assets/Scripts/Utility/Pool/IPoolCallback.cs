@@ -1,0 +1,6 @@
+public interface IPoolCallback {
+	void OnCreateFromPool();
+	void OnReturnToPool();
+	void OnPop();
+	void OnPush();
+}

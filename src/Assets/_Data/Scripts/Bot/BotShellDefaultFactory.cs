@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+// Builds the bot's shell and slot exactly as the data gives them.
+public sealed class BotShellDefaultFactory
+{
+	private readonly BotShellData data;
+
+	public BotShellDefaultFactory(BotShellData data)
+	{
+		this.data = data;
+	}
+
+	public BotShell Create()
+	{
+		var slot = new Slot
+		{
+			shell = new Shell(data.carType, data.rarityType, data.level, new List<CardType>(data.abilities)),
+			abilities = new List<CardType>(data.abilities)
+		};
+		slot.SetAbilitiesLevel(cardType => data.abilitiesLevel);
+		return new BotShell(slot);
+	}
+}

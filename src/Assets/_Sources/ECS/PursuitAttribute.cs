@@ -1,0 +1,3 @@
+public sealed class PursuitAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+    public PursuitAttribute() : base("Pursuit") {}
+}

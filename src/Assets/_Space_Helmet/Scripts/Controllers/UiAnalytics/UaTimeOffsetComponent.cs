@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ua, Unique]
+public sealed class UaTimeOffsetComponent : IComponent {
+}

@@ -1,0 +1,7 @@
+public enum StartType
+{
+	None,
+	SlipWheels,
+	WorkEngine,
+	ExhaustPipeShot
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Camera, Unique]
+public sealed class MainComponent : IComponent {
+}

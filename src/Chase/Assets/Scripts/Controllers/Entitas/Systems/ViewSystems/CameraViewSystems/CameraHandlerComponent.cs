@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Camera]
+public sealed class CameraHandlerComponent : IComponent {
+    public CameraEntity value;
+}

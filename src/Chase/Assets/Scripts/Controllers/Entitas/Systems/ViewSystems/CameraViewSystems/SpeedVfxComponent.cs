@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Camera]
+public sealed class SpeedVfxComponent : IComponent {
+}

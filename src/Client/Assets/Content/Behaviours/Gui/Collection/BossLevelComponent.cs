@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Boss, Car, Card, Unique]
+public sealed class BossLevelComponent : IComponent {
+    public int value;
+}

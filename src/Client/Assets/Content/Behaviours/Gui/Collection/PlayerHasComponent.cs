@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Car, Card]
+public sealed class PlayerHasComponent : IComponent {
+}

@@ -1,0 +1,13 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Game, Meta, Shop, Event(EventTarget.Self)]
+public sealed class AdsResultComponent : IComponent {
+    public enum Type {
+        Success,
+        Watched,
+        Skipped
+    }
+
+    public Type value;
+}

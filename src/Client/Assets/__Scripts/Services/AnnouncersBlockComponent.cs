@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ui, Unique]
+public sealed class AnnouncersBlockComponent : IComponent {
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ui]
+public sealed class UiVfxComponent : IComponent {
+}

@@ -1,0 +1,5 @@
+public enum UiVfxType {
+	LeagueShine,
+	PursuitStarNew,
+	RedundantRemoved
+}

@@ -1,0 +1,4 @@
+public enum VfxCardType {
+	ShineIdle,
+	ShineRare
+}

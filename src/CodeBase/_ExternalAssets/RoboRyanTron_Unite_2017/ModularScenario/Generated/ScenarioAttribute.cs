@@ -1,0 +1,3 @@
+public sealed class ScenarioAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+    public ScenarioAttribute() : base("Scenario") {}
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Analytics]
+public sealed class LeagueTypeEnterComponent : IComponent {
+    public LeagueEnterType value;
+}

@@ -1,0 +1,13 @@
+public enum GameNotificationType {
+	None,
+	Cards,
+	Cars,
+	CardsAndCars,
+	League,
+	Missions,
+	Store,
+	StoreFreeChests,
+	StoreFreeCoins,
+	StoreFreeGems,
+	StoreFreeCard
+}

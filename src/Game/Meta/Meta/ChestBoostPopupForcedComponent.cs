@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Meta]
+public sealed class ChestBoostPopupForcedComponent : IComponent {
+}

@@ -1,0 +1,8 @@
+public enum ChestType
+{
+    Common,
+    Rare,
+    Epic,
+    Legendary,
+    Advertisement
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Motion]
+public sealed class NextEntityComponent : IComponent {
+    public MotionEntity value;
+}

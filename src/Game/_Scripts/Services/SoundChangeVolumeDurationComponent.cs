@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Sound]
+public sealed class SoundChangeVolumeDurationComponent : IComponent {
+    public float value;
+}

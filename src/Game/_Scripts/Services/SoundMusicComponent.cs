@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Sound, Unique]
+public sealed class SoundMusicComponent : IComponent {
+}

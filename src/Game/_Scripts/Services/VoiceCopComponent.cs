@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Sound]
+public sealed class VoiceCopComponent : IComponent {
+}

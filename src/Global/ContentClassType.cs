@@ -1,0 +1,6 @@
+public enum ContentClassType {
+    Currency,
+    Card,
+    Car,
+    Chest
+}

@@ -1,0 +1,6 @@
+public enum CurrencySpendType {
+    Unlock,
+    Upgrade,
+    BuyChest,
+    SecondBoss
+}

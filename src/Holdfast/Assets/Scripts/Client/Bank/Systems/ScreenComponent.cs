@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ui, Unique]
+public sealed class ScreenComponent : IComponent {
+    public ScreenType type;
+}

@@ -1,0 +1,4 @@
+public enum SoundCategoryType {
+	Sound,
+	Music
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+using UnityEngine;
+
+[Camera]
+public sealed class RawPositionComponent : IComponent {
+    public Vector3 value;
+}

@@ -1,0 +1,4 @@
+using Entitas;
+
+public interface ITimeScaleTarget : IEntity, ITimeScaleEntity {
+}

@@ -1,0 +1,6 @@
+public struct ChestSizeCardPath
+{
+    public string money;
+    public string ability;
+    public string shell;
+}

@@ -1,0 +1,7 @@
+public enum ChestPlacementType {
+    None = 0,
+    Deathmatch,
+    Pursuit,
+    League,
+    Shop
+}

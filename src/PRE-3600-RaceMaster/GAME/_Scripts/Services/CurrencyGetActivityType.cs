@@ -1,0 +1,7 @@
+public enum CurrencyGetActivityType {
+    None,
+    MatchResult,
+    Chest,
+    Mission,
+    Spray
+}

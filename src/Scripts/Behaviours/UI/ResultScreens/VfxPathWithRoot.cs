@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public sealed class VfxPathWithRoot {
+	// Resources path of the vfx prefab.
+	public string path;
+	public Transform root;
+}

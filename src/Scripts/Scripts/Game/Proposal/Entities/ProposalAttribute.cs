@@ -1,0 +1,3 @@
+public sealed class ProposalAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+    public ProposalAttribute() : base("Proposal") {}
+}

@@ -1,0 +1,6 @@
+public enum HarpoonHookState
+{
+	FreeFlight,
+	Overtake,
+	EmptyReel
+}

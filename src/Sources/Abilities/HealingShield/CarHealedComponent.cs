@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Car, Event(EventTarget.Self)]
+public sealed class CarHealedComponent : IComponent {
+    public float value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability]
+public sealed class AbilityTrajectoryRemoveOnArrivedComponent : IComponent {
+}

@@ -1,0 +1,6 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability, Ui, Event(EventTarget.Self)]
+public sealed class HitComponent : IComponent {
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability, Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
+public sealed class RocketLaunchComponent : IComponent {
+    public float time;
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
+public sealed class AbilityPreparationComponent : IComponent {
+    public CardType card;
+}

@@ -1,0 +1,3 @@
+public sealed class SoundAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+    public SoundAttribute() : base("Sound") {}
+}

@@ -1,0 +1,4 @@
+using Entitas;
+
+public interface IBlurrableEntity : IEntity, IBlurEntity, IBlurOrderEntity, IDestroyedEntity, IParentEntity {
+}

@@ -1,0 +1,7 @@
+public enum ChestStateType {
+    Appear,
+    Idle,
+    Jump,
+    Tap,
+    Open
+}

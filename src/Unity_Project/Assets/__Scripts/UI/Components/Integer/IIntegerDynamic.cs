@@ -1,0 +1,4 @@
+using Entitas;
+
+public interface IIntegerDynamic : IEntity, IActualIntegerEntity, IIntegerDynamicChangeValueEntity, IIntegerEntity, INewEntity, IViewEntity {
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ui]
+public sealed class ChestHandlerComponent : IComponent {
+    public MetaEntity value;
+}

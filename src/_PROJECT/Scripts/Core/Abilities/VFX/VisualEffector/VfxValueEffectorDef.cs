@@ -1,0 +1,8 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public sealed class VfxValueEffectorDef {
+	public ParticleSystem system;
+	public IVfxValueEffector effector;
+}

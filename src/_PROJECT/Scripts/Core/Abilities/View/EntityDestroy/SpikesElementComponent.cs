@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Ability, Event(EventTarget.Any)]
+public sealed class SpikesElementComponent : IComponent {
+    public SpikesAbilityInfo info;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+
+public interface IEventListener {
+    void CreateListeners(IEntity entity);
+    void DestroyListeners();
+}

@@ -1,0 +1,7 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Meta, Unique, Event(EventTarget.Any)]
+public sealed class MusicComponent : IComponent {
+    public bool isSelected;
+}

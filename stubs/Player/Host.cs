@@ -1,0 +1,119 @@
+// The host example (stands in for the Unity player running the game's scene): builds the scene's part that the
+// code needs (a GameController object with its UiRoot, LateUiRoot and Game roots), runs the player loop and
+// carries out the commands tap, wait, screen, pause, resume and quit.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class Host {
+	public GameObject Root { get; private set; }
+	public Transform UiRoot { get; private set; }
+
+	// Builds the GameController object inactive, sets its roots, then activates it so that Awake runs as in a scene.
+	public void Boot() {
+		Root = new GameObject("GameController");
+		Root.SetActive(false);
+		UiRoot = NewRoot("UiRoot");
+		Transform lateUiRoot = NewRoot("LateUiRoot");
+		Transform game = NewRoot("Game");
+		new GameObject("Main Camera").AddComponent<Camera>();
+		Type type = Type.GetType("GameController, Game", true);
+		Component controller = Root.AddComponent(type);
+		type.GetField("UiRoot").SetValue(controller, UiRoot);
+		type.GetField("LateUiRoot").SetValue(controller, lateUiRoot);
+		type.GetField("Game").SetValue(controller, game);
+		Root.SetActive(true);
+		PlayerLoop.Frame();
+	}
+
+	static Transform NewRoot(string name) {
+		GameObject go = new GameObject(name);
+		go.AddComponent<RectTransform>();
+		return go.transform;
+	}
+
+	public void Wait(float seconds) {
+		if (PlayerLoop.Paused) PlayerLoop.Advance(seconds);
+		else PlayerLoop.Run(seconds);
+	}
+
+	// Clicks the Button or IPointerClickHandler of the active object at a path (from a scene root, or any path ending).
+	public bool Tap(string path) {
+		GameObject go = FindActive(path);
+		if (go == null) {
+			Console.WriteLine($"tap: no active object '{path}'");
+			return false;
+		}
+		bool handled = ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current), ExecuteEvents.pointerClickHandler);
+		if (!handled) Console.WriteLine($"tap: '{path}' has no click handler");
+		PlayerLoop.Frame();
+		return handled;
+	}
+
+	public GameObject FindActive(string path) {
+		GameObject exact = PlayerLoop.Find("/" + path.TrimStart('/'), true);
+		if (exact != null) return exact;
+		string suffix = "/" + path.TrimStart('/');
+		return AllActive().FirstOrDefault(g => ("/" + PathOf(g)).EndsWith(suffix, StringComparison.Ordinal));
+	}
+
+	public static string PathOf(GameObject go) {
+		string path = go.name;
+		for (Transform t = go.transform.parent; t != null; t = t.parent) path = t.name + "/" + path;
+		return path;
+	}
+
+	IEnumerable<GameObject> AllActive() {
+		var stack = new Stack<Transform>(PlayerLoop.RootObjects.Where(g => g.activeInHierarchy).Select(g => g.transform).Reverse());
+		while (stack.Count > 0) {
+			Transform t = stack.Pop();
+			yield return t.gameObject;
+			for (int i = t.childCount - 1; i >= 0; i--)
+				if (t.GetChild(i).gameObject.activeSelf) stack.Push(t.GetChild(i));
+		}
+	}
+
+	// The active objects under the UI root, indented, with their texts and a mark on the clickable ones.
+	public string Screen() {
+		var sb = new StringBuilder();
+		if (UiRoot != null) Print(UiRoot, 0, sb);
+		return sb.ToString();
+	}
+
+	static void Print(Transform t, int depth, StringBuilder sb) {
+		if (!t.gameObject.activeSelf) return;
+		sb.Append(' ', depth * 2).Append(t.name);
+		if (t.GetComponent<IPointerClickHandler>() != null) sb.Append(" [tap]");
+		foreach (TMPro.TMP_Text text in t.GetComponents<TMPro.TMP_Text>()) sb.Append(" \"").Append(text.text).Append('"');
+		foreach (UnityEngine.UI.Text text in t.GetComponents<UnityEngine.UI.Text>()) sb.Append(" \"").Append(text.text).Append('"');
+		sb.Append('\n');
+		for (int i = 0; i < t.childCount; i++) Print(t.GetChild(i), depth + 1, sb);
+	}
+
+	public void Pause() => PlayerLoop.Pause();
+	public void Resume() {
+		PlayerLoop.Resume();
+		PlayerLoop.Frame();
+	}
+	public void Quit() => PlayerLoop.Quit();
+
+	// Carries out one command line; returns false on quit.
+	public bool Command(string line) {
+		string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) return true;
+		string arg = words.Length > 1 ? words[1].Trim() : "";
+		switch (words[0]) {
+			case "tap": Tap(arg); break;
+			case "wait": Wait(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture)); break;
+			case "screen": Console.Write(Screen()); break;
+			case "pause": Pause(); break;
+			case "resume": Resume(); break;
+			case "quit": Quit(); return false;
+			default: Console.WriteLine($"unknown command '{words[0]}' (tap <path>, wait <seconds>, screen, pause, resume, quit)"); break;
+		}
+		return true;
+	}
+}
