@@ -31,6 +31,7 @@ public sealed class Data : SerializedScriptableSingleton<Data>
 	public static ShakesData Shakes { get { return Instance.shakesData; } }
 	public static MissionsData Missions { get { return Instance.missionsData; } }
 	public static RewardScreenData RewardScreen { get { return Instance.rewardScreenData; } }
+	public static BalancingCommonData BalancingCommon { get { return Instance.balancingCommon; } }
 
 	[SerializeField] private AssetPaths assets;
 	[SerializeField] private ShellsData shells;
@@ -60,4 +61,5 @@ public sealed class Data : SerializedScriptableSingleton<Data>
 	[SerializeField] private ShakesData shakesData;
 	[SerializeField] private MissionsData missionsData;
 	[SerializeField] private RewardScreenData rewardScreenData;
+	[SerializeField] private BalancingCommonData balancingCommon;
 }

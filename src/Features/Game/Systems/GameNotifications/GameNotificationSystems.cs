@@ -6,6 +6,8 @@ public sealed class GameNotificationSystems : Feature {
         Add(new GameNotificationLeagueUpdateSystem(contexts, services));
         Add(new GameNotificationMissionUpdateSystem(contexts, services));
         Add(new GameNotificationUpdateSystem(contexts, services));
+        Add(new GameNotificationLeagueSystem(contexts, services));
+        Add(new GameNotificationStoreButtonsSystem(contexts, services));
         Add(new GameNotificationCleanupSystem(contexts, services));
     }
 }

@@ -38,13 +38,13 @@ public sealed class CreateHarpoonSystem : ReactiveSystem<AbilityEntity> {
             hookHolder.AddHandler(entities[i].handler.value);
             hookHolder.AddAsset(Data.Assets.abilityElements[AbilityElementType.Harpoon]);
             hookHolder.AddCard(entities[i].abilityPreparation.card);
-            hookHolder.AddParent(emitterEntity.abilityRootEmitter.value.GetAppearAbilityRoot(cardType));
+            hookHolder.AddParent(emitterEntity.abilityRootEmitter.value.GetAppearAbilityRoot(cardType), false);
 
             AbilityEntity hook = abilityContext.CreateEntity();
             hook.isHarpoonElement = true;
             hook.AddHarpoonHook(info);
             hook.AddAsset(Data.Assets.abilityElements[AbilityElementType.HarpoonHook]);
-            hook.AddParent(emitterEntity.abilityRootEmitter.value.GetAppearAbilityRoot(cardType).parent);
+            hook.AddParent(emitterEntity.abilityRootEmitter.value.GetAppearAbilityRoot(cardType).parent, false);
             hook.AddHandler(entities[i].handler.value);
             hook.AddAbilityHandler(hookHolder);
             hook.AddCard(entities[i].abilityPreparation.card);

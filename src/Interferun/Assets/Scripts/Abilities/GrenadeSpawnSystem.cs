@@ -42,7 +42,7 @@ public sealed class GrenadeSpawnSystem : ReactiveSystem<AbilityEntity> {
             grenadeEntity.AddGrenadeElement(position);
             grenadeEntity.AddCard(cardType);
             grenadeEntity.AddAsset(Data.Assets.abilityElements[AbilityElementType.Grenade]);
-            grenadeEntity.AddParent(SingletonMonoBehaviour<GameController>.Instance.Game);
+            grenadeEntity.AddParent(SingletonMonoBehaviour<GameController>.Instance.Game, false);
             grenadeEntity.AddHandler(item.handler.value);
             
             EmitterEntity emitterEntity =

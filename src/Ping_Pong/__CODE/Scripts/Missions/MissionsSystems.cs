@@ -12,6 +12,10 @@ public sealed class MissionsSystems : Feature {
 		Add(new IncreaseCompletedMissionsSystem(contexts, services));
 		Add(new ReduceMissionTimeSystem(contexts, services));
 		Add(new MissionTimeRemovedSystem(contexts, services));
+		Add(new MissionInactiveStateSystem(contexts, services));
+		Add(new MissionsHandlerSystem(contexts, services));
+		Add(new AddMissionOnPopupSystem(contexts, services));
+		Add(new RemoveMissionAssetsSystem(contexts, services));
 	}
 
 }

@@ -39,7 +39,7 @@ public class CardInfoButtonBehaviour : MonoBehaviour, IEventListener {
 	}
 	
 	private void SendCardInfoEvent() {
-		Services.sharedInstance.AnalyticsService.CreateFirebaseEvent("card_info");
+		Services.sharedInstance.AnalyticsService.CreateFirebaseEvent("card_info", null);
 	}
 
 	public void CreateListeners(IEntity entity) {

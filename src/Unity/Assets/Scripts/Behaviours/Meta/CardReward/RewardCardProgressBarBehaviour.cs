@@ -1,4 +1,5 @@
 using Entitas;
+using DG.Tweening;
 
 public class RewardCardProgressBarBehaviour : CardUpgradeBarBehaviour,
     IShowRewardCardInfoListener

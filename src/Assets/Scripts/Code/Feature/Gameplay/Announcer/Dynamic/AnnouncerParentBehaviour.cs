@@ -16,7 +16,7 @@ public class AnnouncerParentBehaviour : MonoBehaviour, IEventListener
     {
         foreach (UiEntity announcer in announcersGroup)
         {
-            announcer.ReplaceParent(announcerAppearRoot);
+            announcer.ReplaceParent(announcerAppearRoot, false);
             viewService.SetParent(announcer);
         }
 
@@ -28,7 +28,7 @@ public class AnnouncerParentBehaviour : MonoBehaviour, IEventListener
     {
         foreach (UiEntity announcer in announcersGroup)
         {
-            announcer.ReplaceParent(null);
+            announcer.ReplaceParent(null, false);
             viewService.SetParent(announcer);
         }
 
@@ -45,13 +45,13 @@ public class AnnouncerParentBehaviour : MonoBehaviour, IEventListener
 
     private void AnnouncersGroup_OnEntityAdded(IGroup<UiEntity> group, UiEntity entity, int index, IComponent component)
     {
-        entity.ReplaceParent(announcerAppearRoot);
+        entity.ReplaceParent(announcerAppearRoot, false);
         viewService.SetParent(entity);
     }
 
     private void AnnouncersGroup_OnEntityRemoved(IGroup<UiEntity> group, UiEntity entity, int index, IComponent component)
     {
-        entity.ReplaceParent(null);
+        entity.ReplaceParent(null, false);
         viewService.SetParent(entity);
     }
 }

@@ -40,7 +40,7 @@ public class CreateShieldSystem : ReactiveSystem<AbilityEntity>
             shieldVfxEntity.AddHandler(entity.handler.value);
             shieldVfxEntity.AddAsset(Data.Assets.abilityVfx[AbilityVfxType.Shield]);
             shieldVfxEntity.AddCard(card);
-            shieldVfxEntity.AddParent(emitter.abilityRootEmitter.value.GetAppearAbilityRoot(card));
+            shieldVfxEntity.AddParent(emitter.abilityRootEmitter.value.GetAppearAbilityRoot(card), false);
             shieldVfxEntity.AddTimeRemaining(info.duration);
             shieldVfxEntity.isDestroyOnTimeRemainingRemove = true;
             shieldVfxEntity.isPoolView = true;

@@ -43,7 +43,7 @@ public sealed class CreateShockBulletSystem : ReactiveSystem<AbilityEntity>
 			bulletEntity.AddAsset(Data.Assets.abilityElements[AbilityElementType.ShockBullet]);
 			bulletEntity.AddTarget(entity.target.value);
 			bulletEntity.AddHandler(entity.handler.value);
-			bulletEntity.AddParent(GameController.Instance.Game);
+			bulletEntity.AddParent(GameController.Instance.Game, false);
 			bulletEntity.AddPosition(emitter.abilityRootEmitter.value.GetAppearAbilityRoot(CardType.Shock).position);
 			bulletEntity.AddSpeed(info.shotSpeed);
 			bulletEntity.AddAbilityTrajectory(new LinearTrajectory(false));

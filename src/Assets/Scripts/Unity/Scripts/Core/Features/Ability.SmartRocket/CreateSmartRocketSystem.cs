@@ -48,7 +48,7 @@ public sealed class CreateSmartRocketSystem : ReactiveSystem<AbilityEntity>
             rocketEntity.AddTarget(target);
             rocketEntity.AddSpeed(info.speed);
             rocketEntity.AddAsset(Data.Assets.abilityElements[AbilityElementType.SmartRocket]);
-            rocketEntity.AddParent(GameController.Instance.Game);
+            rocketEntity.AddParent(GameController.Instance.Game, false);
             rocketEntity.AddPosition(emitter.abilityRootEmitter.value.GetAppearAbilityRoot(card).position);
             rocketEntity.AddSlowdown(info.normalizedCurve);
             rocketEntity.isPoolView = true;

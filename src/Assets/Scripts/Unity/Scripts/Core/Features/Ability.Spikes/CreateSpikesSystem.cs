@@ -33,7 +33,7 @@ public sealed class CreateSpikesSystem : ReactiveSystem<AbilityEntity>
 			spikesEntity.AddHandler(entity.handler.value);
 			spikesEntity.AddElementBlink(info.blinkingTime);
 			spikesEntity.AddAsset(Data.Assets.abilityElements[AbilityElementType.Spikes]);
-			spikesEntity.AddParent(GameController.Instance.Game);
+			spikesEntity.AddParent(GameController.Instance.Game, false);
 			spikesEntity.isPoolView = true;
 			
 			entity.isDestroyed = true;

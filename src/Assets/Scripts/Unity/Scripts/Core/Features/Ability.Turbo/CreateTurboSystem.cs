@@ -42,7 +42,7 @@ public sealed class CreateTurboSystem : ReactiveSystem<AbilityEntity>
 			turboVfx.AddAsset(Data.Assets.abilityVfx[AbilityVfxType.TurboFlame]);
 			turboVfx.AddCard(card);
 			turboVfx.AddLevel(entity.level.value);
-			turboVfx.AddParent(emitter.abilityRootEmitter.value.GetAppearAbilityRoot(card));
+			turboVfx.AddParent(emitter.abilityRootEmitter.value.GetAppearAbilityRoot(card), false);
 			turboVfx.AddTimeRemaining(info.duration);
 			turboVfx.isPoolView = true;
 

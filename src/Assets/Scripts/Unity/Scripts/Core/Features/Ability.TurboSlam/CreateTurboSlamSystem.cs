@@ -45,7 +45,7 @@ public sealed class CreateTurboSlamSystem : ReactiveSystem<AbilityEntity>
             turboVfx.AddAsset(Data.Assets.abilityVfx[AbilityVfxType.TurboSlam]);
             turboVfx.AddCard(card);
             turboVfx.AddLevel(entity.level.value);
-            turboVfx.AddParent(emitter.abilityRootEmitter.value.GetAppearAbilityRoot(card));
+            turboVfx.AddParent(emitter.abilityRootEmitter.value.GetAppearAbilityRoot(card), false);
             turboVfx.isDestroyOnTimeRemainingRemove = true;
             turboVfx.isPoolView = true;
             

@@ -1,0 +1,12 @@
+using Entitas;
+
+public sealed class SoundSystems : Feature {
+    public SoundSystems(Contexts contexts, Services services) {
+        Add(new CheckChangeAudioSettingsSystem(contexts, services));
+        Add(new GroupMuteChangeSystem(contexts, services));
+        Add(new GroupPauseChangeSystem(contexts, services));
+        Add(new AbilityPreparationSoundSystem(contexts, services));
+        Add(new CheckDestroyAbilityHandlerSoundsSystem(contexts, services));
+        Add(new CheckDestroyUiHandlerSoundsSystem(contexts, services));
+    }
+}
