@@ -1,3 +1,4 @@
+using Entitas.Unity;
 using UnityEngine;
 using Sirenix.OdinInspector;
 

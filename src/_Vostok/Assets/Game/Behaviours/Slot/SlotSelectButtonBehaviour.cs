@@ -43,7 +43,7 @@ public class SlotSelectButtonBehaviour : MonoBehaviour, IEventListener
             && slotEntity.slot.index == 1
             && OpenedChestsForEvent == statsContext.openedChestsEntity.integer.value)
         {
-            analyticsService.CreateFirebaseEvent("tutorial_3_select_car");
+            analyticsService.CreateFirebaseEvent("tutorial_3_select_car", null);
         }
     }
 }

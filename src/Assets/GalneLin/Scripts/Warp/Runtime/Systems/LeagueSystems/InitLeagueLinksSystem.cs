@@ -35,7 +35,7 @@ public sealed class InitLeagueLinksSystem : IInitializeSystem
 				if (link.IsBorder)
 				{
 					ScreenElementType elementTypeForMedal =
-						currentRank < link.actualValue ? ScreenElementType.LeagueMedalLocked : ScreenElementType.LeagueMedalReceived;
+						currentRank < link.actualValue ? ScreenElementType.LeagueMedal : ScreenElementType.LeagueMedalActive;
 					leagueEntity.AddAsset(Data.Assets.screens[ScreenType.League].elements[elementTypeForMedal]);
 				}
 				else

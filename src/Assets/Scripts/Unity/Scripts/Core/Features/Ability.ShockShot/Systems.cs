@@ -62,7 +62,7 @@ public sealed class ShotEffectByCardSystem : ReactiveSystem<AbilityEntity>
 				abilityVfxEntity.AddAsset(Data.Assets.abilityVfx[vfx.Value]);
 				abilityVfxEntity.AddParent(
 					carsAbilityService.GetEmitterForAbilityWithType(entities[i], EmitterType.Gun).abilityRootEmitter
-						.value.GetAppearAbilityRoot(entities[i].card.type));
+						.value.GetAppearAbilityRoot(entities[i].card.type), false);
 				abilityVfxEntity.AddTimeRemaining(1.5f);
 				abilityVfxEntity.isPoolView = true;
 				abilityVfxEntity.isDestroyOnTimeRemainingRemove = true;

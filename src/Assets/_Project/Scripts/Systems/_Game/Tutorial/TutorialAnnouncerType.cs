@@ -1,0 +1,4 @@
+// Which announcer prefab (AssetPaths.tutorialAnnouncers) a tutorial step shows.
+public enum TutorialAnnouncerType {
+	Default
+}

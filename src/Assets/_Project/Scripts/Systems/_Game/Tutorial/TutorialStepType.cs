@@ -1,0 +1,7 @@
+public enum TutorialStepType {
+	None,
+	Announcer,
+	UseCard,
+	LockAllCards,
+	Finish
+}
