@@ -1,5 +1,8 @@
 public enum UiVfxType {
 	LeagueShine,
 	PursuitStarNew,
-	RedundantRemoved
+	RedundantRemoved,
+	CoinNew,
+	GemNew,
+	GearNew
 }
