@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -12,21 +13,31 @@ public class Host {
 	public GameObject Root { get; private set; }
 	public Transform UiRoot { get; private set; }
 
-	// Builds the GameController object inactive, sets its roots, then activates it so that Awake runs as in a scene.
+	// Starts the game as a fresh process would: new game singletons, then the GameController object built inactive with
+	// its roots and activated, so that Awake runs as in a scene.
 	public void Boot() {
+		Contexts.sharedInstance = new Contexts();
+		Services.sharedInstance = new Services();
+		typeof(SerializedScriptableSingleton<Data>).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		Root = new GameObject("GameController");
 		Root.SetActive(false);
 		UiRoot = NewRoot("UiRoot");
 		Transform lateUiRoot = NewRoot("LateUiRoot");
 		Transform game = NewRoot("Game");
 		new GameObject("Main Camera").AddComponent<Camera>();
-		Type type = Type.GetType("GameController, Game", true);
-		Component controller = Root.AddComponent(type);
-		type.GetField("UiRoot").SetValue(controller, UiRoot);
-		type.GetField("LateUiRoot").SetValue(controller, lateUiRoot);
-		type.GetField("Game").SetValue(controller, game);
+		GameController controller = Root.AddComponent<GameController>();
+		controller.UiRoot = UiRoot;
+		controller.LateUiRoot = lateUiRoot;
+		controller.Game = game;
 		Root.SetActive(true);
 		PlayerLoop.Frame();
+	}
+
+	// Quits and starts again in the same process, with the same saved data.
+	public void Restart() {
+		Quit();
+		PlayerLoop.Reset();
+		Boot();
 	}
 
 	static Transform NewRoot(string name) {

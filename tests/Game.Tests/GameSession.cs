@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// One run of the game as the Player drives it, with its own saved-data folder.
+public sealed class GameSession : IDisposable {
+	public readonly Host Host = new Host();
+	public readonly string PrefsFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+	public GameSession() {
+		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", PrefsFolder);
+		PlayerLoop.Reset();
+		Host.Boot();
+		Host.Wait(1);
+	}
+
+	public Contexts Contexts => Contexts.sharedInstance;
+
+	public void Restart() {
+		Host.Restart();
+		Host.Wait(1);
+	}
+
+	public void Tap(string path) => Assert.True(Host.Tap(path), "tap " + path);
+
+	public void Dispose() {
+		Host.Quit();
+		PlayerLoop.Reset();
+		if (Directory.Exists(PrefsFolder)) Directory.Delete(PrefsFolder, true);
+	}
+}
