@@ -1,3 +1,4 @@
+using Entitas;
 using UnityEngine;
 using Xunit;
 
@@ -15,11 +16,27 @@ public class BootTests {
 	[Fact]
 	public void PauseShiftsARunningTimerByTheTimeAway() {
 		using var game = new GameSession();
-		var timer = game.Contexts.game.CreateEntity();
-		timer.AddTimeRemaining(100f);
+		GameEntity timer = null;
+		foreach (var mode in game.Contexts.game.GetEntities(GameMatcher.GameMode))
+			if (mode.gameMode.value == GameMode.Boss) timer = mode;
+		timer.ReplaceTimeRemaining(100f);
 		game.Host.Pause();
 		game.Host.Wait(60);
 		game.Host.Resume();
-		Assert.InRange(timer.timeRemaining.value, 30f, 41f);
+		Assert.InRange(timer.timeRemaining.value, 38f, 40.5f);
+	}
+}
+
+public class QuitTests {
+	[Fact]
+	public void QuitTearsDownTheFeaturesAndTheServices() {
+		using var game = new GameSession();
+		var slots = game.Contexts.slot.GetEntities();
+		Assert.NotEmpty(slots);
+		game.Host.Quit();
+		Assert.All(slots, slot => Assert.True(!slot.isEnabled || slot.isDestroyed));
+		// Services.OnDestroy unsubscribed the shop from the store: a late store answer reaches nothing.
+		var thrown = Record.Exception(() => LLStoreManager.PurchaseProduct("com.veltano.racemasters.iap.coin_1", null));
+		Assert.Null(thrown);
 	}
 }
