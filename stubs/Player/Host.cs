@@ -12,6 +12,7 @@ using UnityEngine.EventSystems;
 public class Host {
 	public GameObject Root { get; private set; }
 	public Transform UiRoot { get; private set; }
+	public Transform LateUiRoot { get; private set; }
 
 	// Starts the game as a fresh process would: new game singletons, then the GameController object built inactive with
 	// its roots and activated, so that Awake runs as in a scene.
@@ -22,12 +23,13 @@ public class Host {
 		Root = new GameObject("GameController");
 		Root.SetActive(false);
 		UiRoot = NewRoot("UiRoot");
-		Transform lateUiRoot = NewRoot("LateUiRoot");
+		LateUiRoot = NewRoot("LateUiRoot");
 		Transform game = NewRoot("Game");
-		new GameObject("Main Camera").AddComponent<Camera>();
+		new GameObject("Main Camera").AddComponent<CameraEntityBehaviour>(); // with its Camera and UnityView: the scene's main camera entity
+		Contexts.sharedInstance.camera.isPostEffect = true; // the scene's blur camera (BlurSwitchSystem switches it)
 		GameController controller = Root.AddComponent<GameController>();
 		controller.UiRoot = UiRoot;
-		controller.LateUiRoot = lateUiRoot;
+		controller.LateUiRoot = LateUiRoot;
 		controller.Game = game;
 		Root.SetActive(true);
 		PlayerLoop.Frame();
@@ -91,6 +93,7 @@ public class Host {
 	public string Screen() {
 		var sb = new StringBuilder();
 		if (UiRoot != null) Print(UiRoot, 0, sb);
+		if (LateUiRoot != null && LateUiRoot.childCount > 0) Print(LateUiRoot, 0, sb);
 		return sb.ToString();
 	}
 

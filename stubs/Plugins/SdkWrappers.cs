@@ -51,11 +51,11 @@ public static class LLStoreManager {
 	public static void SetConsumableProducts(string[] productIds) =>
 		Debug.Log($"[Store] consumable products: {string.Join(", ", productIds ?? new string[0])}");
 
-	// No store: every requested product comes back invalid.
+	// Every requested product is listed (with no known price), so a purchase can be asked for and then fails.
 	public static void RequestProducts(string[] productIds) {
 		Debug.Log($"[Store] request products: {string.Join(", ", productIds ?? new string[0])}");
 		foreach (var id in (productIds ?? new string[0]).ToArray()) {
-			OnReceiveProduct?.Invoke(id, false);
+			OnReceiveProduct?.Invoke(id, true);
 		}
 	}
 

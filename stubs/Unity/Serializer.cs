@@ -69,7 +69,8 @@ namespace UnityEngine {
 			if (v == null) return null;
 			if (v is Object o) return map.TryGetValue(o, out object m) ? m : o;
 			Type t = v.GetType();
-			if (t.IsValueType || v is string) return v;
+			// Value types are copied as they are, except the game's own structs: their object references are remapped too.
+			if (v is string || t.IsValueType && (t.IsPrimitive || t.IsEnum || Builtin(t) || (t.Namespace ?? "").StartsWith("System"))) return v;
 			if (depth > 10) return Skip;
 			if (!Storable(t)) return Skip;
 			if (v is Array a) {

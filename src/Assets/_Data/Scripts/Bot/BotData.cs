@@ -17,6 +17,10 @@ public sealed class BotData : SerializedScriptableObject
 
 	public string bossChestGiverId;
 
+	// The bots of Default races (their shells) and of Default and Boss races (their presets), given in turn.
+	public BotShellData[] raceShells;
+	public BotPreset[] racePresets;
+
 	public int MaxBotWave
 	{
 		get { return pursuitWaveShells.Length; }

@@ -7,6 +7,7 @@ public sealed class GameFeaturesController : GameStateFeaturesController
         AddUpdateFeature(new ScenarioSystems(contexts, services));
         AddUpdateFeature(new GameSystems(contexts, services));
         AddUpdateFeature(new GameLocationSystems(contexts, services));
+        AddUpdateFeature(new MotionSystems(contexts, services));
         AddUpdateFeature(new GameCarSystems(contexts, services));
         AddUpdateFeature(new CardSystems(contexts, services));
         AddUpdateFeature(new AbilityElementSystems(contexts, services));

@@ -3,6 +3,10 @@ using Entitas;
 public sealed class GameCarSystems : Feature {
 
     public GameCarSystems(Contexts contexts, Services services) {
+        Add(new CarStartInitializeSystem(contexts, services));
+        Add(new ReduceCarTimeSystem(contexts, services));
+        Add(new GameCarLoadSystem(contexts, services));
+        Add(new BotsUpdateSystem(contexts, services));
         Add(new IncreaseAbilityClassUseSystem(contexts, services));
 
         Add(new SlotClassByCardEnergySystem(contexts, services));
@@ -15,6 +19,7 @@ public sealed class GameCarSystems : Feature {
 
         Add(new CreateCarExplosionSystem(contexts, services));
         Add(new CreateCarKilledViewSystem(contexts, services));
+        Add(new CarKilledPositionUpdateSystem(contexts, services));
         Add(new CreateFinishDataOnCarDestroySystem(contexts, services));
 
         Add(new CarsCullingCreateSystem(contexts, services));

@@ -5,5 +5,6 @@ public class ShopSystems : Feature
         Add(new PurchaseRequestReactiveSystem(contexts, services));
         Add(new ShopItemPriceUpdateSystem(contexts, services));
         Add(new FreeItemsPersistSystem(contexts, services));
+        Add(new AdsRequestSystem(contexts, services));
     }
 }

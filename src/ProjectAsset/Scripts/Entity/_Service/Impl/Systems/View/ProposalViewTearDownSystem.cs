@@ -10,6 +10,7 @@ public sealed class ProposalViewTearDownSystem : ITearDownSystem {
         proposalsWithView = contexts.proposal.GetGroup(
             ProposalMatcher.AllOf(
                 ProposalMatcher.Proposal,
+                ProposalMatcher.Asset,
                 ProposalMatcher.View));
         proposalsBuffer = new List<ProposalEntity>();
         viewService = services.ViewService;

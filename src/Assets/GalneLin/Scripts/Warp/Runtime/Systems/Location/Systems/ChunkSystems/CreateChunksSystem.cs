@@ -18,7 +18,7 @@ public sealed class CreateChunksSystem : IExecuteSystem
 			.AnyOf(CarMatcher.CarKilled, CarMatcher.Name).NoneOf(CarMatcher.Destroyed));
 
 		chunks = contexts.location.GetGroup(
-			LocationMatcher.AllOf(LocationMatcher.Chunk, LocationMatcher.Size, LocationMatcher.Position)
+			LocationMatcher.AllOf(LocationMatcher.Chunk, LocationMatcher.Size, LocationMatcher.Position).NoneOf(LocationMatcher.Destroyed)
 		);
 
 		locationService = services.LocationService;
