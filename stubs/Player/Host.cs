@@ -66,7 +66,13 @@ public class Host {
 		return handled;
 	}
 
+	// A path may end with #n to pick the n-th (from 1) of several active objects that it fits.
 	public GameObject FindActive(string path) {
+		int hash = path.LastIndexOf('#');
+		if (hash > 0 && int.TryParse(path.Substring(hash + 1), out int n)) {
+			string fit = "/" + path.Substring(0, hash).TrimStart('/');
+			return AllActive().Where(g => ("/" + PathOf(g)).EndsWith(fit, StringComparison.Ordinal)).Skip(n - 1).FirstOrDefault();
+		}
 		GameObject exact = PlayerLoop.Find("/" + path.TrimStart('/'), true);
 		if (exact != null) return exact;
 		string suffix = "/" + path.TrimStart('/');

@@ -15,7 +15,7 @@ public class CollectionTests {
 		game.Host.Wait(0.2f);
 	}
 
-	[Fact(Skip = "needs GameController.SwitchController to activate the reactive systems before Initialize")]
+	[Fact]
 	public void TheCardsTabIsOpenOnEntry() {
 		using var game = LeagueTests.Start();
 		game.Tap("Buttons/Collection");

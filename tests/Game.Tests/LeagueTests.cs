@@ -45,13 +45,31 @@ public class LeagueTests {
 		Assert.NotNull(game.Host.FindActive("Chest(Clone)/Claimed"));
 	}
 
-	[Fact(Skip = "needs GameController.SwitchController to activate the reactive systems before Initialize")]
+	[Fact]
 	public void TheRankMarkerStandsInTheLinkOfTheCurrentRank() {
 		using var game = Start(25);
 		game.Tap("Buttons/League");
 		game.Host.Wait(0.5f);
 		Assert.Contains("LeagueRank(Clone)", game.Host.Screen());
 		Assert.Equal("25", game.Host.FindActive("Rank/LeagueRank(Clone)/Value").GetComponent<TMPro.TextMeshProUGUI>().text);
+	}
+
+	[Fact]
+	public void ADefaultRaceMovesTheRankByItsPlaceAndCountsForTheMissions() {
+		using var game = Start(10);
+		game.Tap("Buttons/Play");
+		game.Host.Wait(0.5f);
+		game.Tap("Default(Clone)/Play");
+		for (int i = 0; i < 120 && game.Contexts.game.gameState.state != GameState.Result; i++) {
+			game.Host.Wait(1);
+		}
+		Assert.Equal(GameState.Result, game.Contexts.game.gameState.state);
+		int place = Array.Find(game.Contexts.game.GetEntities(GameMatcher.Place), e => e.isPlayer).place.value;
+		int rank = 10 + Services.sharedInstance.RankService.GetRankDeltaForPlaceByLeague(1, place, GameMode.Default);
+		Assert.Equal(rank, game.Contexts.meta.rankEntity.integer.value);
+		Assert.Equal(rank, Prefs.GetInt("K_RANK", 0));
+		MissionEntity races = Array.Find(game.Contexts.mission.GetEntities(MissionMatcher.MissionType), m => m.missionType.value == MissionType.GameModePlay);
+		Assert.Equal(1, races.quantity.value);
 	}
 
 	[Fact]

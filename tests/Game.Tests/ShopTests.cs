@@ -26,9 +26,10 @@ public class ShopTests {
 
 	static int Coins(GameSession game) => game.Contexts.meta.coinsEntity.integer.value;
 	static int Gems(GameSession game) => game.Contexts.meta.gemsEntity.integer.value;
+	static int Balance(GameSession game, CurrencyType type) => type == CurrencyType.Coin ? Coins(game) : Gems(game);
 	static GameState State(GameSession game) => game.Contexts.game.gameState.state;
 
-	[Fact(Skip = "needs GameController.SwitchController to activate the reactive systems before Initialize")]
+	[Fact]
 	public void ShopOpensOnTheChestTabWithItsCells() {
 		using var game = OpenShop(0, 0);
 		Assert.NotNull(game.Host.FindActive("Cells/ShopChestCell(Clone)"));
@@ -36,28 +37,26 @@ public class ShopTests {
 
 	[Fact]
 	public void ChestCardAndCarAreChargedGrantedAndSaved() {
-		using var game = OpenShop(100, 50);
+		using var game = OpenShop(300, 100);
 		TapTab(game, "Coin");
 		TapTab(game, "Chest");
 		game.Tap("ShopChestCell(Clone)/Buy");
-		game.Host.Wait(0.5f);
 		Assert.Equal(GameState.Reward, State(game));
-		Assert.InRange(Gems(game), 50 - 5 + 1, 50 - 5 + 3);
-		Assert.InRange(Coins(game), 120, 140);
-		int coins = Coins(game), gems = Gems(game);
+		Assert.InRange(Gems(game), 100 - 5 + 1, 100 - 5 + 3);
+		Assert.InRange(Coins(game), 320, 340);
+		int coins = Coins(game);
 
 		game.Restart();
 		Assert.Equal(coins, Coins(game));
 		game.Tap("Buttons/Shop");
 		game.Host.Wait(0.5f);
 		TapTab(game, "Card");
-		SavedShopCard card = Data.ShopData.cards.SavedCards.First(c => c.shopCardType == ShopCardType.Currency && c.currencyType == CurrencyType.Coin);
-		int owned = Data.Cards.GetCardData(card.type).Quantity;
-		game.Tap("ShopCard(Clone)/Coins");
-		game.Host.Wait(0.5f);
+		ShopEntity cell = game.Contexts.shop.GetEntities(ShopMatcher.ShopCardData).First(c => c.shopCardData.value.shopCardType == ShopCardType.Currency);
+		SavedShopCard card = cell.shopCardData.value;
+		int owned = Data.Cards.GetCardData(card.type).Quantity, balance = Balance(game, card.currencyType);
+		Click(game, cell.view.value.Transform.Find(card.currencyType == CurrencyType.Coin ? "Coins" : "Gems").gameObject);
 		Assert.Equal(GameState.Reward, State(game));
-		Assert.Equal(coins - card.pricePerCard * card.quantity, Coins(game));
-		coins = Coins(game);
+		Assert.Equal(balance - card.pricePerCard * card.quantity, Balance(game, card.currencyType));
 
 		game.Restart();
 		Assert.True(Data.ShopData.cards.SavedCards.Single(c => c.id == card.id).isBought);
@@ -65,15 +64,16 @@ public class ShopTests {
 		game.Tap("Buttons/Shop");
 		game.Host.Wait(0.5f);
 		TapTab(game, "Car");
-		SavedShopCar car = Data.ShopData.cars.SavedCars.First(c => !c.isHidden && c.currencyType == CurrencyType.Gem);
-		game.Tap("ShopCar(Clone)/Gems");
-		game.Host.Wait(0.5f);
+		cell = game.Contexts.shop.GetEntities(ShopMatcher.ShopCarData).First(c => !c.shopCarData.value.isHidden);
+		SavedShopCar car = cell.shopCarData.value;
+		balance = Balance(game, car.currencyType);
+		Click(game, cell.view.value.Transform.Find(car.currencyType == CurrencyType.Coin ? "Coins" : "Gems").gameObject);
 		Assert.Equal(GameState.Reward, State(game));
-		Assert.Equal(gems - car.price, Gems(game));
+		Assert.Equal(balance - car.price, Balance(game, car.currencyType));
 		Assert.Contains(Data.Shells.Storage.SavedShells, s => s.id == car.shell.id);
 
 		game.Restart();
-		Assert.Equal(gems - car.price, Gems(game));
+		Assert.Equal(balance - car.price, Balance(game, car.currencyType));
 		Assert.True(Data.ShopData.cars.SavedCars.Single(c => c.id == car.id).isBought);
 	}
 
@@ -105,12 +105,12 @@ public class ShopTests {
 		Assert.Equal(GameState.Shop, State(game));
 		Assert.Equal(2, Gems(game));
 
-		popup.isDestroyed = true;
 		TapTab(game, "Card");
-		game.Tap("ShopCard(Clone)/Coins");
-		game.Host.Wait(0.5f);
-		Assert.Equal(PopupType.MiniBankCoins, game.Contexts.ui.GetEntities(UiMatcher.Popup).Single().popup.type);
-		Assert.Equal(0, Coins(game));
+		ShopEntity cell = game.Contexts.shop.GetEntities(ShopMatcher.ShopCardData).First(c => c.shopCardData.value.shopCardType == ShopCardType.Currency);
+		bool coins = cell.shopCardData.value.currencyType == CurrencyType.Coin;
+		Click(game, cell.view.value.Transform.Find(coins ? "Coins" : "Gems").gameObject);
+		Assert.Equal(coins ? PopupType.MiniBankCoins : PopupType.MiniBankGems, game.Contexts.ui.GetEntities(UiMatcher.Popup).Single(p => p != popup).popup.type);
+		Assert.Equal(2, Coins(game) + Gems(game));
 	}
 
 	// No code in the game opens a real-money cell for coins or gems (the mini-bank shows the free cell), so the test

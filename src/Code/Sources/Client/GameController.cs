@@ -40,6 +40,7 @@ public class GameController : SingletonMonoBehaviour<GameController>
         lateGlobalFeatures.Add(new SoundSystems(contexts, services));
         lateGlobalFeatures.Add(new EventSystems(contexts));
         lateGlobalFeatures.Add(new VibrationEventSystems(contexts));
+        lateGlobalFeatures.Add(new AnalyticsSystems(contexts, services));
 
         var hangar = new HangarFeaturesController(contexts, services);
         controllers[GameState.HangarMain] = hangar;
@@ -125,8 +126,8 @@ public class GameController : SingletonMonoBehaviour<GameController>
 
         if (currentController != null)
         {
-            currentController.Initialize();
             currentController.ActivateReactiveSystems();
+            currentController.Initialize();
         }
     }
 

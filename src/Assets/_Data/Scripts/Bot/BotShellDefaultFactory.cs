@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-// Builds the bot's shell and slot exactly as the data gives them.
+// Builds the bot's shell and slot as the data gives them: the bot's cards are the slot's, at the data's level.
 public sealed class BotShellDefaultFactory
 {
 	private readonly BotShellData data;
@@ -14,7 +14,7 @@ public sealed class BotShellDefaultFactory
 	{
 		var slot = new Slot
 		{
-			shell = new Shell(data.carType, data.rarityType, data.level, new List<CardType>(data.abilities)),
+			shell = new Shell(data.carType, data.rarityType, data.level, new List<CardType>()),
 			abilities = new List<CardType>(data.abilities)
 		};
 		slot.SetAbilitiesLevel(cardType => data.abilitiesLevel);

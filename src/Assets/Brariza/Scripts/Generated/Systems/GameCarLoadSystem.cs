@@ -4,8 +4,8 @@ using UnityEngine;
 
 // The race cars that have joined (no join delay left) get their car: the active slot for the player, the next bot
 // shell and preset for the others (Default and Boss races take theirs from Data.Bot here, Pursuit waves set their
-// own), full health, no energy, a free start cell and the race car's view in place of the loading view. They wait
-// (TimeScale 0) until the start. The main camera follows the race's camera targets (its MoveInfo).
+// own), full health, no energy, a sorting order, a free start cell and the race car's view in place of the loading
+// view. Before the start they wait (TimeScale 0). The main camera gets its MoveInfo for the race.
 public sealed class GameCarLoadSystem : IInitializeSystem, IExecuteSystem {
 
 	readonly GameContext gameContext;
@@ -18,6 +18,7 @@ public sealed class GameCarLoadSystem : IInitializeSystem, IExecuteSystem {
 	readonly IGroup<MotionEntity> cells;
 	readonly List<CarEntity> carsBuffer = new List<CarEntity>();
 	readonly List<MotionEntity> cellsBuffer = new List<MotionEntity>();
+	int loadedCount;
 
 	public GameCarLoadSystem(Contexts contexts, Services services) {
 		gameContext = contexts.game;
@@ -32,6 +33,7 @@ public sealed class GameCarLoadSystem : IInitializeSystem, IExecuteSystem {
 
 	public void Initialize() {
 		cameraContext.mainEntity.ReplaceMoveInfo(Data.Camera.playerTargetMoveInfo);
+		loadedCount = 0;
 
 		var mode = gameContext.activeGameMode.value;
 		if (mode == GameMode.Pursuit) {
@@ -56,10 +58,13 @@ public sealed class GameCarLoadSystem : IInitializeSystem, IExecuteSystem {
 
 			car.AddCar(slot.shell.carType, carData, slot);
 			car.AddLevel(slot.shell.level);
+			car.AddCarSortingOrder(loadedCount++);
 			var health = carData.Health.GetHealth(slot.shell.rarityType, slot.shell.level);
 			car.AddCarHealth(health, health);
 			car.AddCarEnergy(0f);
-			car.ReplaceTimeScale(0f);
+			if (!gameContext.isSession) {
+				car.ReplaceTimeScale(0f);
+			}
 			if (!car.isPlayer) {
 				botService.AddBot(car, botContext.botPresetProvider.value.Next());
 			}

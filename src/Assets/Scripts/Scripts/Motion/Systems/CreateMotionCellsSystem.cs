@@ -2,32 +2,27 @@ using Entitas;
 
 // The race's motion cells (CarsMotionService.CreateCellDefinitions, left to right), linked to their neighbours;
 // they move with the motion world.
-public sealed class CreateMotionCellsSystem : IInitializeSystem, ITearDownSystem
-{
+public sealed class CreateMotionCellsSystem : IInitializeSystem, ITearDownSystem {
 	private readonly MotionContext motionContext;
 	private readonly CarsMotionService carsMotionService;
 	private readonly IGroup<MotionEntity> cells;
 
-	public CreateMotionCellsSystem(Contexts contexts, Services services)
-	{
+	public CreateMotionCellsSystem(Contexts contexts, Services services) {
 		motionContext = contexts.motion;
 		carsMotionService = services.CarsMotionService;
 		cells = contexts.motion.GetGroup(MotionMatcher.Cell);
 	}
 
-	public void Initialize()
-	{
+	public void Initialize() {
 		MotionEntity previous = null;
-		foreach (var def in carsMotionService.CreateCellDefinitions())
-		{
+		foreach (var def in carsMotionService.CreateCellDefinitions()) {
 			var cell = motionContext.CreateEntity();
 			cell.isCell = true;
 			cell.AddRelativePosition(def.relativePosition);
 			cell.AddPosition(carsMotionService.GetWorldPositionFromRelativePosition(def.relativePosition));
 			cell.AddLeftEdge(def.leftEdge);
 			cell.AddRightEdge(def.rightEdge);
-			if (previous != null)
-			{
+			if (previous != null) {
 				cell.AddPreviousEntity(previous);
 				previous.AddNextEntity(cell);
 			}
@@ -35,10 +30,8 @@ public sealed class CreateMotionCellsSystem : IInitializeSystem, ITearDownSystem
 		}
 	}
 
-	public void TearDown()
-	{
-		foreach (var cell in cells.GetEntities())
-		{
+	public void TearDown() {
+		foreach (var cell in cells.GetEntities()) {
 			cell.Destroy();
 		}
 	}

@@ -1,9 +1,8 @@
 // The motion world of the race: the world origin moving at its speed with the cars and cells on it, the cars'
-// speed effectors, snapping to cells, offscreen cars, places, and the physics effectors on the car bodies.
-public sealed class MotionSystems : Feature
-{
-	public MotionSystems(Contexts contexts, Services services)
-	{
+// speed effectors, snapping to cells, offscreen cars, places, the physics effectors on the car bodies, and the
+// camera following the cars.
+public sealed class MotionSystems : Feature {
+	public MotionSystems(Contexts contexts, Services services) {
 		Add(new MotionWorldUpdateSystem(contexts, services));
 		Add(new CreateMotionCellsSystem(contexts, services));
 		Add(new MotionSpeedEffectorsUpdateSystem(contexts, services));
@@ -17,5 +16,6 @@ public sealed class MotionSystems : Feature
 		Add(new BodyEffectorsLimitSystem(contexts, services));
 		Add(new BodyEffectorsStartSystem(contexts, services));
 		Add(new BodyEffectorsUpdateSystem(contexts, services));
+		Add(new CameraFollowSystem(contexts, services));
 	}
 }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Entitas;
 
-// When the connection-lost popup is closed the stopped race ends: time runs again and the player's car is destroyed (the race is lost).
+// When the connection-lost popup shows, the stopped race ends: time runs again and the player's car is destroyed (the race is lost).
 public sealed class ConnectionLostFinishGameSystem : ReactiveSystem<UiEntity> {
 
 	readonly GameContext gameContext;
@@ -14,11 +14,11 @@ public sealed class ConnectionLostFinishGameSystem : ReactiveSystem<UiEntity> {
 	}
 
 	protected override ICollector<UiEntity> GetTrigger(IContext<UiEntity> context) {
-		return context.CreateCollector(UiMatcher.Destroyed.Added());
+		return context.CreateCollector(UiMatcher.Popup.Added());
 	}
 
 	protected override bool Filter(UiEntity entity) {
-		return entity.isDestroyed && entity.hasPopup && entity.popup.type == PopupType.ConnectionLost;
+		return entity.hasPopup && entity.popup.type == PopupType.ConnectionLost;
 	}
 
 	protected override void Execute(List<UiEntity> entities) {

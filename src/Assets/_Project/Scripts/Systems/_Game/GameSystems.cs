@@ -4,6 +4,7 @@ public sealed class GameSystems : Feature {
 
     public GameSystems(Contexts contexts, Services services) {
         // Game
+        Add(new GameMusicSystem(contexts, services));
         Add(new StartToPlayStateSystem(contexts, services));
         Add(new TimeToStartGameSystem(contexts, services));
         Add(new StartGameSystem(contexts, services));

@@ -8,5 +8,6 @@ public sealed class SoundSystems : Feature {
         Add(new AbilityPreparationSoundSystem(contexts, services));
         Add(new CheckDestroyAbilityHandlerSoundsSystem(contexts, services));
         Add(new CheckDestroyUiHandlerSoundsSystem(contexts, services));
+        Add(new DestroyStoppedSoundsSystem(contexts, services));
     }
 }

@@ -85,7 +85,7 @@ public sealed class ShellPopupUseButtonBehaviour : MonoBehaviour, IEventListener
             {"after_car", shellEntity.shell.value.carType.ToString()}
         });
         
-        slot.ReplaceSlot(slot.slot.index, slot.slot.type, newSlot);
+        slot.ReplaceSlot(slot.slot.index, slot.slot.type, Data.Shells.Storage.ReplaceSlot(slot.slot.index, shellEntity));
 
         slot.isSelected = true;
 

@@ -19,7 +19,7 @@ public sealed class DestroyChunksSystem : ICleanupSystem
 
 	public void Cleanup()
 	{
-		float minX = float.MaxValue;
+		float minX = positionables.count > 0 ? float.MaxValue : 0.0f;
 
 		foreach (CarEntity positionable in positionables)
 		{

@@ -1,0 +1,7 @@
+using Entitas;
+
+public sealed class AnalyticsSystems : Feature {
+    public AnalyticsSystems(Contexts contexts, Services services) {
+        Add(new CurrencyAnalyticsCleanupSystem(contexts, services));
+    }
+}

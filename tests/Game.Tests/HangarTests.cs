@@ -1,0 +1,200 @@
+using System.Linq;
+using Entitas;
+using UnityEngine;
+using Xunit;
+
+// Issue 4: the hangar's deck of cards, cars (shells), dusting and the card popup.
+public class HangarTests {
+	// A saved game after the first race with five spare cars from chests (as RewardService grants them): the first fills
+	// the empty second slot, and of the four left in the garage one is too many (capacity 3).
+	static GameSession WithSpareCars() {
+		var game = new GameSession();
+		Data.Shells.Storage.AddShells(Shell("hummer_1", CarType.Hummer, RarityType.Common, 1, CardType.Mine, CardType.Ghost),
+			Shell("beetle_1", CarType.Beetle, RarityType.Common, 1, CardType.Turbo, CardType.Roll),
+			Shell("truck_4", CarType.MonsterTruck, RarityType.Uncommon, 4, CardType.Grenade, CardType.Shield),
+			Shell("hummer_2", CarType.Hummer, RarityType.Common, 1, CardType.Spikes, CardType.Flash),
+			Shell("beetle_2", CarType.Beetle, RarityType.Rare, 1, CardType.Emp, CardType.Drone));
+		PlayerPrefs.SetInt("K_TUTORIAL_INDEX", 1);
+		game.Restart();
+		return game;
+	}
+
+	static Shell Shell(string id, CarType car, RarityType rarity, int level, params CardType[] cards) =>
+		new Shell(car, rarity, level, cards.ToList()) { id = id };
+
+	// Nothing in the game opens the Shell and ShellDust popups (their opener is not in the tree): opened here as
+	// CardInfoButtonBehaviour opens the card popup.
+	static void OpenPopup(GameSession game, PopupType type, string shellId) {
+		UiEntity popup = game.Contexts.ui.CreateEntity();
+		popup.AddPopup(type);
+		popup.AddShellHandler(ScrollShell(game, shellId));
+		popup.AddAsset(Data.Assets.popups[type].popup);
+		popup.AddParent(GameController.Instance.UiRoot, false);
+		popup.isBlur = true;
+		game.Host.Wait(0.5f);
+	}
+
+	static ShellEntity ScrollShell(GameSession game, string id) =>
+		game.Contexts.shell.GetEntities(ShellMatcher.ScrollIndex).Single(s => s.shell.value.id == id);
+	static SlotEntity Slot(GameSession game, int index) => game.Contexts.slot.GetEntities(SlotMatcher.Slot).Single(s => s.slot.index == index);
+	static CardEntity[] SlotCards(GameSession game, int index) =>
+		game.Contexts.card.GetEntities(CardMatcher.SlotHandler).Where(c => c.slotHandler.handler.slot.index == index).OrderBy(c => c.lockNumber.value).ToArray();
+	static CardEntity ScrollCard(GameSession game, CardType type) =>
+		game.Contexts.card.GetEntities(CardMatcher.Card).Single(c => c.card.type == type && !c.hasSlotHandler && !c.hasShellHandler && !c.hasUiHandler);
+	static int Gears(GameSession game) => game.Contexts.meta.gearsEntity.integer.value;
+
+	// Taps the announcer's Continue until its tutorial step is over (the first tap may only finish the speech).
+	static void Dismiss(GameSession game) {
+		game.Host.Wait(0.5f);
+		var step = game.Contexts.game.tutorialEntity.tutorialInfo.value;
+		for (int i = 0; i < 3 && game.Contexts.game.hasTutorial && game.Contexts.game.tutorialEntity.tutorialInfo.value == step; i++)
+			game.Tap("Announcer(Clone)/Continue");
+		game.Host.Wait(0.5f);
+	}
+
+	[Fact]
+	public void DeckLosesACardMarksCandidatesAndIsSaved() {
+		using var game = new GameSession();
+		game.Tap("Buttons/Cards");
+		Assert.Equal(GameState.HangarCards, game.Contexts.game.gameState.state);
+		Assert.False(ScrollCard(game, CardType.Turbo).hasActiveInScroll);
+		Assert.True(ScrollCard(game, CardType.Shield).isUnavailable);
+		Assert.Equal(0f, ScrollCard(game, CardType.Mine).energy.value); // a Damage card on the Damage class truck costs 1 less
+
+		game.Tap("SlotCard(Clone)/Delete");
+		Assert.Empty(Slot(game, 0).slot.slot.abilities);
+		Assert.Contains("\"abilities\":[]", PlayerPrefs.GetString("saved_slots"));
+		Assert.True(ScrollCard(game, CardType.Turbo).hasActiveInScroll);
+
+		game.Tap("SlotCard(Clone)/Empty");
+		Assert.True(SlotCards(game, 0)[0].isUseCandidate);
+		Assert.True(ScrollCard(game, CardType.Turbo).isRemoveCandidate);
+		Assert.False(ScrollCard(game, CardType.Shield).isRemoveCandidate);
+
+		game.Restart();
+		Assert.Empty(Slot(game, 0).slot.slot.abilities);
+		Assert.Equal(CardType.None, SlotCards(game, 0)[0].card.type);
+	}
+
+	[Fact]
+	public void SelectedSlotIsSavedAndFiltersTheDeckByItsCar() {
+		using var game = WithSpareCars();
+		Assert.Equal("hummer_1", Slot(game, 1).slot.slot.shell.id);
+		game.Tap("Buttons/Cards");
+		game.Tap("Slot(Clone)/Root/Select#2");
+		Assert.False(Slot(game, 0).isSelected);
+		Assert.Equal(1, PlayerPrefs.GetInt("active_slot_index"));
+		Assert.True(ScrollCard(game, CardType.Mine).isUnavailable);
+		Assert.False(ScrollCard(game, CardType.Shield).isUnavailable);
+		Assert.Equal(1f, ScrollCard(game, CardType.Shield).energy.value); // Defense card on the Defense class Hummer
+
+		game.Restart();
+		Assert.True(Slot(game, 1).isSelected);
+	}
+
+	[Fact]
+	public void UsingASpareCarSwapsItWithTheSlotsCar() {
+		using var game = WithSpareCars();
+		game.Tap("Buttons/Cars");
+		OpenPopup(game, PopupType.Shell, "beetle_1");
+		game.Tap("LateUiRoot/Shell(Clone)/Use");
+		Assert.Equal(GameState.HangarCards, game.Contexts.game.gameState.state);
+		Assert.Null(game.Host.FindActive("LateUiRoot/Shell(Clone)/Use"));
+		Assert.Equal(CarType.Beetle, game.Contexts.car.GetEntities(CarMatcher.SlotHandler).Single(c => c.slotHandler.handler.slot.index == 0).car.data.type);
+		Assert.Equal("default_shell", Data.Shells.Storage.SavedShells[0].id);
+
+		game.Restart();
+		Assert.Equal("beetle_1", Slot(game, 0).slot.slot.shell.id);
+		Assert.Empty(Slot(game, 0).slot.slot.abilities);
+	}
+
+	[Fact]
+	public void UpgradeSpendsGearsRaisesTheLevelAndOpensACardPlace() {
+		using var game = new GameSession();
+		game.Contexts.meta.gearsEntity.ReplaceInteger(12);
+		game.Tap("Buttons/Cars");
+		game.Tap("SlotShell(Clone)/Upgrade");
+		Assert.Equal(7, Gears(game));
+		Assert.Contains("\"level\":2", PlayerPrefs.GetString("saved_slots"));
+		Assert.Contains("lvl 2", game.Host.Screen());
+		Assert.Equal(CardType.None, SlotCards(game, 0)[1].card.type);
+
+		game.Tap("SlotShell(Clone)/Upgrade"); // 10 gears for level 3: too few
+		Assert.Equal(7, Gears(game));
+		Assert.Equal(2, game.Contexts.shell.GetEntities(ShellMatcher.SlotHandler).Single().level.value);
+		game.Restart();
+		Assert.Equal(7, Gears(game));
+		Assert.Equal(2, Slot(game, 0).slot.slot.shell.level);
+	}
+
+	[Fact]
+	public void PopupUpgradeOfASpareCarStopsAtTheLastLevel() {
+		using var game = WithSpareCars();
+		game.Contexts.meta.gearsEntity.ReplaceInteger(100);
+		OpenPopup(game, PopupType.Shell, "truck_4");
+		Assert.Contains("NextLevel \"lvl 5\"", game.Host.Screen());
+		game.Tap("LateUiRoot/Shell(Clone)/Upgrade");
+		Assert.Equal(20, Gears(game));
+		Assert.Equal(5, Data.Shells.Storage.SavedShells.Single(s => s.id == "truck_4").level);
+		Assert.Null(game.Host.FindActive("LateUiRoot/Shell(Clone)/Upgrade")); // no price for a sixth level: the button goes
+	}
+
+	[Fact]
+	public void DustingASpareCarGivesItsGears() {
+		using var game = WithSpareCars();
+		Assert.True(ScrollShell(game, "beetle_2").isRedundant);
+		game.Tap("Buttons/Dusting");
+		game.Host.Wait(0.5f);
+		Assert.Equal(GameState.HangarCarsDusting, game.Contexts.game.gameState.state);
+		Assert.Equal(1f, ScrollShell(game, "beetle_2").view.value.Transform.Find("Gears").GetComponent<CanvasGroup>().alpha);
+		OpenPopup(game, PopupType.ShellDust, "beetle_2");
+		Assert.Contains("Price \"30\"", game.Host.Screen());
+		game.Tap("LateUiRoot/ShellDust(Clone)/Dust");
+		Assert.Equal(30, Gears(game));
+		Assert.Equal(30, PlayerPrefs.GetInt("K_GEARS"));
+		Assert.DoesNotContain(Data.Shells.Storage.SavedShells, s => s.id == "beetle_2");
+		Assert.Null(game.Host.FindActive("LateUiRoot/ShellDust(Clone)/Dust"));
+
+		game.Restart();
+		Assert.Empty(game.Contexts.shell.GetEntities(ShellMatcher.Redundant));
+	}
+
+	[Fact]
+	public void TooManyCarsLockTheRaceAndTheTutorialLeadsToDusting() {
+		using var game = WithSpareCars();
+		string Speech() => game.Contexts.game.tutorialEntity.tutorialInfo.value.speech;
+		game.Tap("Buttons/Play");
+		Assert.Contains(game.Contexts.ui.GetEntities(UiMatcher.Popup), p => p.popup.type == PopupType.ModeSelectLocked);
+		Assert.Equal(Data.Tutorial.GetFirstStepInfo(TutorialType.RedundantShells).speech, Speech());
+		Dismiss(game);
+		Assert.False(game.Contexts.game.hasTutorial);
+
+		// The locked popup has no close button in the tree: closed as it would be.
+		game.Contexts.ui.GetEntities(UiMatcher.Popup).Single(p => p.popup.type == PopupType.ModeSelectLocked).isDestroyed = true;
+		game.Host.Wait(0.5f);
+		Assert.Equal(Data.Tutorial.GetFirstStepInfo(TutorialType.ShellDusting).speech, Speech());
+		game.Tap("Buttons/Cars");
+		Dismiss(game);
+		Assert.Equal(Data.Tutorial.GetFirstStepInfo(TutorialType.ShellDustButton).speech, Speech());
+		Assert.Equal(1, PlayerPrefs.GetInt("mode_select_locked_tutorial_shown"));
+	}
+
+	[Fact]
+	public void CardPopupShowsTheFeaturesAtTheCardsLevel() {
+		using var game = new GameSession();
+		Data.Cards.GetCardData(CardType.Rocket).IncreaseQuantity(2);
+		game.Restart();
+		game.Tap("Buttons/Cards");
+		game.Host.Wait(0.5f);
+		Assert.Equal("2/2", game.Host.FindActive("Card(Clone)/Bar/Count").GetComponent<TMPro.TMP_Text>().text);
+		Assert.NotNull(game.Host.FindActive("Card(Clone)/Bar/Upgrade"));
+		game.Tap("Card(Clone)/Info");
+		UiEntity popup = game.Contexts.ui.GetEntities(UiMatcher.Popup).Single();
+		Assert.Equal(CardType.Rocket, popup.cardHandler.handler.card.type);
+		game.Host.Wait(0.5f);
+		string screen = game.Host.Screen();
+		Assert.Contains("Name \"Damage\"", screen);
+		Assert.Contains("Current \"25 \"", screen);
+		Assert.Contains("Next \"30 \"", screen); // shown: the card has enough copies to level up
+	}
+}
