@@ -101,7 +101,7 @@ namespace DG.Tweening {
 			}
 		}
 
-		// Jumps to the end (of the current loop when it loops forever) and completes.
+		// Jumps to the end (of the current loop when it loops forever) and completes; as in DOTween, OnUpdate runs too.
 		internal void Complete() {
 			if (!active || complete) {
 				return;
@@ -112,6 +112,7 @@ namespace DG.Tweening {
 			}
 			Render(pos, Duration);
 			pos = Duration;
+			onUpdate?.Invoke();
 			Finish();
 		}
 

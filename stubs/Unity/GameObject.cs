@@ -46,6 +46,12 @@ namespace UnityEngine {
 		}
 		internal Component AddRaw(Type type, bool required) {
 			if (type.IsAbstract || !typeof(Component).IsAssignableFrom(type)) throw new ArgumentException("Cannot add component of type " + type);
+			if (type == typeof(RectTransform) || type == typeof(Transform)) { if (type == typeof(RectTransform)) MakeRect(); return tr; }
+			var c = (Component)Activator.CreateInstance(type, true);
+			c.go = this;
+			comps.Add(c);
+			if (inScene && c is MonoBehaviour mb) PlayerLoop.behaviours.Add(mb);
+			// Required components after the component itself, so that two components requiring each other find each other.
 			if (required) {
 				foreach (RequireComponent rc in type.GetCustomAttributes<RequireComponent>(true))
 					foreach (Type rt in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
@@ -53,11 +59,6 @@ namespace UnityEngine {
 							if (rt == typeof(RectTransform)) MakeRect(); else AddComponent(rt);
 						}
 			}
-			if (type == typeof(RectTransform) || type == typeof(Transform)) { if (type == typeof(RectTransform)) MakeRect(); return tr; }
-			var c = (Component)Activator.CreateInstance(type, true);
-			c.go = this;
-			comps.Add(c);
-			if (inScene && c is MonoBehaviour mb) PlayerLoop.behaviours.Add(mb);
 			return c;
 		}
 		internal void MakeRect() {

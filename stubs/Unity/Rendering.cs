@@ -172,7 +172,7 @@ namespace UnityEngine {
 		public float time => playing ? (float)(Time.timeD - startAt) : 0;
 		public bool isPlaying {
 			get {
-				if (playing && !loop && clip != null && clip.length > 0 && Time.timeD - startAt >= clip.length) playing = false;
+				if (playing && !loop && (clip == null || Time.timeD - startAt >= clip.length)) playing = false;
 				return playing && !paused;
 			}
 		}

@@ -178,6 +178,7 @@ public class RaceTests {
 		int coins = game.Contexts.meta.coinsEntity.integer.value;
 		Services.sharedInstance.GameService.SetGameStateWithSwitchPlane(GameState.HangarMain);
 		WaitFor(game, GameState.HangarMain, 3f);
+		game.Host.Wait(0.1f); // the controllers switch in the frame after the state's change
 		Assert.Empty(game.Contexts.motion.GetEntities(MotionMatcher.Cell));
 		StartDefaultRace(game);
 		Assert.Equal(Data.Cars.carsCount, Cars(game).Length);

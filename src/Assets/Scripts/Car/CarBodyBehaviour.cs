@@ -1,14 +1,18 @@
 using Entitas;
 using UnityEngine;
 
-// The race car's body: it follows the car's position and gives it to the code as the car's BodyPosition.
+// The race car's body: the car's object follows the car's position; its body (a child with the car's rigidbody, which
+// jumps, rolls and takes impulses) is the car's BodyPosition and BodyRotationRoot for the code.
 public sealed class CarBodyBehaviour : MonoBehaviour, IEventListener, ICarPositionListener, IPositionProvider {
+	[SerializeField] private Rigidbody2D body;
+
 	private CarEntity carEntity;
 
 	public void CreateListeners(IEntity entity) {
 		carEntity = (CarEntity)entity;
 		carEntity.AddCarPositionListener(this);
 		carEntity.ReplaceBodyPosition(this);
+		carEntity.ReplaceBodyRotationRoot(body.gameObject);
 	}
 
 	public void DestroyListeners() {
@@ -20,10 +24,10 @@ public sealed class CarBodyBehaviour : MonoBehaviour, IEventListener, ICarPositi
 	}
 
 	public Vector3 GetPosition() {
-		return transform.position;
+		return body.transform.position;
 	}
 
 	public Transform GetRoot() {
-		return transform;
+		return body.transform;
 	}
 }

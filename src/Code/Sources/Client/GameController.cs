@@ -33,6 +33,7 @@ public class GameController : SingletonMonoBehaviour<GameController>
         globalFeatures.Add(new GameNotificationSystems(contexts, services));
         globalFeatures.Add(new SettingsSystems(contexts, services));
         globalFeatures.Add(new UiSystems(contexts, services));
+        globalFeatures.Add(new IntegerDynamicSystems(contexts, services));
         globalFeatures.Add(new LoadingViewSystems(contexts, services));
 
         lateGlobalFeatures.Add(new CreateScreenFeature(contexts, services));

@@ -36,6 +36,13 @@ public sealed class RocketLaunchSystem : IExecuteSystem
 				Launch(ability);
 			}
 
+			// A flight given its last part (a new target point) arrives anew.
+			if (ability.isAbilityTrajectoryLastCalculatePart)
+			{
+				ability.isAbilityTrajectoryLastCalculatePart = false;
+				ability.isArrivedOnTrajectoryPoint = false;
+			}
+
 			Vector3 point;
 			if (!ability.hasAbilityTrajectory || !TryGetTargetPoint(ability, out point))
 				continue;

@@ -39,11 +39,18 @@ public sealed class StatsService : Service {
 		CreateCounter("VideoWatched", e => e.isVideoWatched = true);
 		StatsEntity sessions = CreateCounter("SessionsCount", e => e.isSessionsCount = true);
 		sessions.ReplaceInteger(sessions.integer.value + 1);
+
+		// The play time is saved with each counter and when the game is paused (sent to the background).
+		contexts.game.GetGroup(GameMatcher.GamePause).OnEntityAdded += (group, entity, index, component) => SaveGameSeconds();
 	}
 
 	// Seconds played over all sessions.
 	public int TotalGameSeconds {
 		get { return savedGameSeconds + (int) (Time.realtimeSinceStartup - sessionStart); }
+	}
+
+	void SaveGameSeconds() {
+		prefsService.SetInt(KTotalGameSeconds, TotalGameSeconds);
 	}
 
 	StatsEntity CreateCounter(string name, Action<StatsEntity> mark) {
@@ -53,7 +60,7 @@ public sealed class StatsService : Service {
 		entity.OnComponentReplaced += (e, index, previousComponent, newComponent) => {
 			if (newComponent is IntegerComponent integer) {
 				prefsService.SetInt(KStats + name, integer.value);
-				prefsService.SetInt(KTotalGameSeconds, TotalGameSeconds);
+				SaveGameSeconds();
 			}
 		};
 		return entity;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// The car jumps and turns over once while the roll lasts.
+// The car jumps and turns over once while the roll lasts; the body lands where and as it was.
 public sealed class RollBodyEffector : IBodyEffector
 {
 	readonly RollAbilityInfo info;
@@ -19,17 +19,21 @@ public sealed class RollBodyEffector : IBodyEffector
 		this.body = body;
 		gravity = Mathf.Abs(Physics2D.gravity.y) * body.gravityScale;
 		time = 0f;
-		FixedUpdate(0f);
 	}
 
+	// The velocities give the body, over this physics step, the rise and the turn of the part of the roll it covers.
 	public bool FixedUpdate(float secondsPassed)
 	{
-		time += secondsPassed;
-		if (time >= info.duration)
+		float step = Mathf.Min(secondsPassed, info.duration - time);
+		if (step <= 0f)
+		{
+			Stop();
 			return true;
+		}
 
-		body.velocity = new Vector2(body.velocity.x, gravity * (info.duration * 0.5f - time));
-		body.angularVelocity = -360f / info.duration;
+		body.velocity = new Vector2(body.velocity.x, gravity * step * (info.duration * 0.5f - time - step * 0.5f) / secondsPassed);
+		body.angularVelocity = -360f * step / info.duration / secondsPassed;
+		time += step;
 		return false;
 	}
 

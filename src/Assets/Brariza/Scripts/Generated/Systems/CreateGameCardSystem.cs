@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using Entitas;
 using UnityEngine;
 
-// The race hand: every car that gets its Car (type, data, slot) gets one card per ability of its shell and of its slot.
+// The race hand: every car that gets its Car (type, data, slot) gets one card per ability of its shell and of its slot,
+// at the player's card levels for the player and at the levels its slot was given for a bot.
 // Only the player's cards have a view (the Game screen's card element).
 public sealed class CreateGameCardSystem : ReactiveSystem<CarEntity> {
 
@@ -31,7 +32,9 @@ public sealed class CreateGameCardSystem : ReactiveSystem<CarEntity> {
 				CreateCard(car, shellAbilities[i], level);
 			}
 
-			slot.SetAbilitiesLevel(type => Data.Cards.GetCardData(type).Level);
+			if (car.isPlayer) {
+				slot.SetAbilitiesLevel(type => Data.Cards.GetCardData(type).Level);
+			}
 			slot.EnumerateAbilities((type, level) => CreateCard(car, type, level));
 		}
 	}

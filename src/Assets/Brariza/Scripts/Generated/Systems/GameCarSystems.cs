@@ -24,6 +24,8 @@ public sealed class GameCarSystems : Feature {
 
         Add(new CarsCullingCreateSystem(contexts, services));
         Add(new CarsCullingScaleSystem(contexts, services));
+        Add(new PursuitCopOffscreenSetSystem(contexts, services));
+        Add(new PursuitCopOffscreenDestroySystem(contexts, services));
         Add(new CarsCullingDestroySystem(contexts, services));
 
         Add(new CarEmitterShakeSystem(contexts, services));
@@ -43,6 +45,7 @@ public sealed class GameCarSystems : Feature {
         Add(new DestroyMotionEffectorsByHandlerSystem(contexts, services));
         Add(new BodyEffectorStopSystem(contexts, services));
 
+        Add(new PursuitEnergyBoostSystem(contexts, services));
         Add(new PursuitNextCopCreateSystem(contexts, services));
         Add(new PursuitWaveCarsRemainingSystem(contexts, services));
         Add(new PursuitCopDestroyScoreSystem(contexts, services));

@@ -4,7 +4,7 @@ public sealed class GameSystems : Feature {
 
     public GameSystems(Contexts contexts, Services services) {
         // Game
-        Add(new GameMusicSystem(contexts, services));
+        Add(new GameMusicSystem(contexts, services, AudioKeys.BackgroundMusic.BACKGROUND_MUSIC_INGAME));
         Add(new StartToPlayStateSystem(contexts, services));
         Add(new TimeToStartGameSystem(contexts, services));
         Add(new StartGameSystem(contexts, services));
@@ -24,6 +24,8 @@ public sealed class GameSystems : Feature {
         Add(new IncreaseEnemiesDestroyedSystem(contexts, services));
         Add(new IncreaseEnemiesWithClassDestroySystem(contexts, services));
         Add(new ResultDynamicsSystem(contexts, services));
+        Add(new BossResultAfterDelayActionSystem(contexts, services));
+        Add(new BossRewardFillSystem(contexts, services));
 
         Add(new DestroyResultChestSystem(contexts, services));
 

@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using Entitas;
 
-// A stopped sound (SoundStop) is over: its entity goes, so that a new music can be the only SoundMusic.
+// A stopped sound (SoundStop) is over: its view goes back to the pool and its entity goes, so that a new music can be the only SoundMusic.
 public sealed class DestroyStoppedSoundsSystem : ReactiveSystem<SoundEntity> {
+	readonly SoundService soundService;
+
 	public DestroyStoppedSoundsSystem(Contexts contexts, Services services) : base(contexts.sound) {
+		soundService = services.SoundService;
 	}
 
 	protected override ICollector<SoundEntity> GetTrigger(IContext<SoundEntity> context) {
@@ -16,7 +19,7 @@ public sealed class DestroyStoppedSoundsSystem : ReactiveSystem<SoundEntity> {
 
 	protected override void Execute(List<SoundEntity> entities) {
 		foreach (SoundEntity sound in entities) {
-			sound.Destroy();
+			soundService.DestroySoundView(sound);
 		}
 	}
 }

@@ -12,6 +12,7 @@ public sealed class CarAbilitiesSystems : Feature {
         Add(new CreateFlashSystem(contexts, services));
         Add(new ReduceFlashImmortalityTimeSystem(contexts, services));
         Add(new TurboTrailDetachSystem(contexts, services));
+        Add(new RemoveAbilityTrailsByMotionEdgeSystem(contexts, services));
         Add(new CreateTurboSystem(contexts, services));
         Add(new CreateTurboSlamSystem(contexts, services));
         Add(new CreateSlowdownSystem(contexts, services));
@@ -22,8 +23,10 @@ public sealed class CarAbilitiesSystems : Feature {
         Add(new CreateRocketSwarmSystem(contexts, services));
         Add(new CreateSpikesSystem(contexts, services));
 
+        Add(new ReduceShieldTimeSystem(contexts, services));
         Add(new CreateShieldSystem(contexts, services));
         Add(new CreateHealingShieldSystem(contexts, services));
+        Add(new ShockPreparationSystem(contexts, services));
         Add(new CreateShockBulletSystem(contexts, services));
         Add(new CreateShockSystem(contexts, services));
         Add(new CreateRegenerationSystem(contexts, services));

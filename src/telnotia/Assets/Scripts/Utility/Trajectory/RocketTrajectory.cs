@@ -1,6 +1,7 @@
 using UnityEngine;
 
-// Homing flight: the heading turns towards the target ever faster, the speed grows to full over accelerationTime.
+// Homing flight in the moving race: the rocket goes along with the motion world and its heading turns towards the
+// target ever faster, its own speed growing to full over accelerationTime.
 public sealed class RocketTrajectory : ITrajectory {
 	const float ArrivedDistance = 0.1f;
 	const float StartSpeedFactor = 0.2f;
@@ -17,7 +18,8 @@ public sealed class RocketTrajectory : ITrajectory {
 	}
 
 	public Vector3 EvaluatePosition(Transform transformFrom, AbilityEntity fromAbilityEntity, Vector3 toPosition, float speed, float deltaTime, out Quaternion quaternion) {
-		Vector3 position = fromAbilityEntity.position.value;
+		MotionContext motion = Contexts.sharedInstance.motion;
+		Vector3 position = fromAbilityEntity.position.value + Vector3.right * (motion.hasCarsMotionWorld ? motion.carsMotionWorld.speed * deltaTime : 0f);
 		toPosition.z = position.z;
 		if (time == 0f) {
 			rotation = transformFrom.rotation;

@@ -9,7 +9,7 @@ public sealed class InitTutorialSystem : IInitializeSystem {
     }
 
     public void Initialize() {
-        if(gameContext.gameState.state == Data.Tutorial.State) {
+        if(gameContext.gameState.state == Data.Tutorial.State && !gameContext.hasTutorial) {
             GameEntity tutorialEntity = gameContext.CreateEntity();
             tutorialEntity.AddTutorial(Data.Tutorial.CurrentTutorial);
             tutorialEntity.AddTutorialInfo(Data.Tutorial.CurrentTutorialInfo);

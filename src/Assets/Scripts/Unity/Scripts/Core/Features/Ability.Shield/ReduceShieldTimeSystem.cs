@@ -20,7 +20,7 @@ public sealed class ReduceShieldTimeSystem : IExecuteSystem, ICleanupSystem
     {
         foreach (var entity in shieldedCars)
         {
-            entity.shield.time -= timeService.DeltaTime();
+            entity.shield.time -= timeService.DeltaTime() * (!entity.hasTimeScale ? 1f : entity.timeScale.value);
         }
     }
 

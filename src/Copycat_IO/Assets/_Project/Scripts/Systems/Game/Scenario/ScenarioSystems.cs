@@ -16,9 +16,12 @@ public class ScenarioSystems : Feature
         Add(new AbilityActivatorSystem(contexts, services));
         Add(new AbilityAwaitSystem(contexts, services));
         Add(new EnergyAwaitSystem(contexts, services));
+        Add(new TurboFinishAwaitSystem(contexts, services));
+        Add(new SendScenarioTutorialEventSystem(contexts, services));
         
         Add(new TimeScaleSystem(contexts, services));
         
         Add(new TutorialNextStepSystem(contexts, services));
+        Add(new TutorialCleanupSystem(contexts, services));
     }
 }

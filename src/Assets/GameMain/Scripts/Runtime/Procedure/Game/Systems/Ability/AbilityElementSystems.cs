@@ -16,6 +16,8 @@ public sealed class AbilityElementSystems : Feature
         Add(new GrenadeSpawnSystem(contexts, services));
         // Common
         Add(new ReduceElementTimeSystem(contexts, services));
+        Add(new RemoveAbilityByTimeSystem(contexts, services));
         Add(new ReduceBlinkTimeSystem(contexts, services));
+        Add(new TearDownAbilitySystem(contexts, services));
     }
 }
