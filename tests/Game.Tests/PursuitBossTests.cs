@@ -140,6 +140,20 @@ public class PursuitBossTests {
 	}
 
 	[Fact]
+	public void ACarPastTheFinishLineTakesNoDamageSoTheBossRaceHasOneResult() {
+		using var game = Racer();
+		Play(game, "Boss");
+		foreach (CarEntity car in Cars(game)) car.ReplaceCarHealth(1e6f, 1e6f);
+		CarEntity player = Player(game);
+		Until(game, () => State(game) == GameState.Result, 60f);
+		Assert.True(player.isFinished);
+		player.ReplaceCarDamage(1e7f);
+		game.Host.Wait(1f);
+		Assert.True(player.isEnabled && !player.isDestroyed);
+		Assert.Single(game.Contexts.game.GetEntities(GameMatcher.Place), p => p.isPlayer);
+	}
+
+	[Fact]
 	public void TheNextBossIsTheCurrentLevelsAndABossWithNothingToUnlockLeadsBackToTheHangar() {
 		using var game = Racer();
 		Data.Bot.CurrentBossLevel = 2;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 // Takes the car's damage (less its resistance) from its health and gathers it for the damage number;
-// a car without health left is destroyed. CarDamage is reset to 0 (not removed) so that its listeners still hear of the hit.
+// a car without health left is destroyed. A car past the finish line is out of the race and takes no damage. CarDamage is reset to 0 (not removed) so that its listeners still hear of the hit.
 public sealed class CarDamageSystem : ReactiveSystem<CarEntity>
 {
 	public CarDamageSystem(Contexts contexts, Services services) : base(contexts.car)
@@ -17,7 +17,7 @@ public sealed class CarDamageSystem : ReactiveSystem<CarEntity>
 
 	protected override bool Filter(CarEntity entity)
 	{
-		return entity.hasCarDamage && entity.carDamage.amount > 0f && entity.hasCarHealth && !entity.isDestroyed;
+		return entity.hasCarDamage && entity.carDamage.amount > 0f && entity.hasCarHealth && !entity.isDestroyed && !entity.isFinished;
 	}
 
 	protected override void Execute(List<CarEntity> entities)
