@@ -22,17 +22,17 @@ public static class LLIronSourceManager {
 
 namespace QuadeRen {
 	public static class QuadeRenMgr {
-		// The status every ad callback gets: non-zero = not watched. A test may set 0 ("watched").
-		public static int TestAdStatus = 1;
+		// The status every ad callback gets: no video, so never 0 ("watched").
+		const int NotWatched = 1;
 
 		public static void showAD(string placement, Action<int> callback) {
-			Debug.Log($"[QuadeRen] showAD {placement} -> {TestAdStatus}");
-			callback?.Invoke(TestAdStatus);
+			Debug.Log($"[QuadeRen] showAD {placement} -> {NotWatched}");
+			callback?.Invoke(NotWatched);
 		}
 
 		public static void showTriggerCDAD(string placement, Action<int> callback) {
-			Debug.Log($"[QuadeRen] showTriggerCDAD {placement} -> {TestAdStatus}");
-			callback?.Invoke(TestAdStatus);
+			Debug.Log($"[QuadeRen] showTriggerCDAD {placement} -> {NotWatched}");
+			callback?.Invoke(NotWatched);
 		}
 
 		public static void hideBanner() => Debug.Log("[QuadeRen] hideBanner");

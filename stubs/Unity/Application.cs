@@ -17,9 +17,6 @@ namespace UnityEngine {
 		public static NetworkReachability reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static NetworkReachability internetReachability => reachability;
 		public static bool isPlaying => true;
-		public static string version = "1.0.0";
-		public static SystemLanguage systemLanguage = SystemLanguage.English;
-		public static int targetFrameRate { get; set; } = -1;
 		public static string persistentDataPath => Path.GetFullPath(Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH") is string p && p.Length > 0 ? p : "./persistent");
 		public static event Action<string, string, LogType> logMessageReceived;
 		internal static void Raise(string text, string stack, LogType type) => logMessageReceived?.Invoke(text, stack, type);
@@ -58,7 +55,6 @@ namespace UnityEngine {
 		public static string GetString(string key, string defaultValue = "") => Prefs.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
 		public static bool HasKey(string key) => Prefs.ContainsKey(key);
 		public static void DeleteKey(string key) { if (Prefs.Remove(key)) Save(); }
-		public static void DeleteAll() { Prefs.Clear(); Save(); }
 	}
 
 	public static class Random {

@@ -25,7 +25,6 @@ namespace UnityEngine {
 	public class Sprite : Object {
 		public Texture2D texture { get; set; } = new Texture2D();
 		public Rect rect { get; set; } = new Rect(0, 0, 100, 100);
-		public float pixelsPerUnit { get; set; } = 100;
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect };
 	}
 
@@ -56,8 +55,4 @@ namespace UnityEngine {
 	public class AudioClip : Object {
 		public float length { get; set; }
 	}
-}
-
-namespace UnityEngine {
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
 }

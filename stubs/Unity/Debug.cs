@@ -30,8 +30,6 @@ namespace UnityEngine {
 	public static class Gizmos {
 		public static Color color { get; set; }
 		public static void DrawSphere(Vector3 center, float radius) { }
-		public static void DrawWireSphere(Vector3 center, float radius) { }
 		public static void DrawLine(Vector3 a, Vector3 b) { }
-		public static void DrawWireCube(Vector3 center, Vector3 size) { }
 	}
 }

@@ -38,8 +38,6 @@ namespace UnityEngine.Events {
 	public abstract class UnityEventBase {
 		internal List<PersistentCall> calls = new List<PersistentCall>();
 		[NonSerialized] internal List<Delegate> listeners = new List<Delegate>();
-		public int GetPersistentEventCount() => calls.Count;
-		public void RemoveAllListeners() => listeners.Clear();
 		protected void Call(object arg, bool hasArg, Action<Delegate> invoke) {
 			foreach (PersistentCall c in calls.ToArray()) c.Invoke(arg, hasArg);
 			foreach (Delegate d in listeners.ToArray()) invoke(d);

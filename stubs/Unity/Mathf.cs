@@ -6,7 +6,6 @@ namespace UnityEngine {
 		public const float PI = MathF.PI;
 		public const float Deg2Rad = MathF.PI / 180f;
 		public const float Rad2Deg = 180f / MathF.PI;
-		public const float Infinity = float.PositiveInfinity;
 		public const float NegativeInfinity = float.NegativeInfinity;
 		public static readonly float Epsilon = float.Epsilon;
 		public static float Abs(float v) => Math.Abs(v);
@@ -26,20 +25,14 @@ namespace UnityEngine {
 		public static float Max(params float[] v) { float m = v.Length > 0 ? v[0] : 0; foreach (float x in v) m = Math.Max(m, x); return m; }
 		public static float Round(float v) => MathF.Round(v, MidpointRounding.ToEven);
 		public static int RoundToInt(float v) => (int)MathF.Round(v, MidpointRounding.ToEven);
-		public static float Floor(float v) => MathF.Floor(v);
 		public static int FloorToInt(float v) => (int)MathF.Floor(v);
-		public static float Ceil(float v) => MathF.Ceiling(v);
 		public static int CeilToInt(float v) => (int)MathF.Ceiling(v);
 		public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
 		public static int Clamp(int v, int min, int max) => v < min ? min : v > max ? max : v;
 		public static float Clamp01(float v) => v < 0 ? 0 : v > 1 ? 1 : v;
 		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
 		public static float LerpUnclamped(float a, float b, float t) => a + (b - a) * t;
-		public static float InverseLerp(float a, float b, float v) => a != b ? Clamp01((v - a) / (b - a)) : 0;
 		public static float MoveTowards(float a, float b, float d) => Math.Abs(b - a) <= d ? b : a + Sign(b - a) * d;
-		public static float Repeat(float t, float len) => Clamp(t - Floor(t / len) * len, 0, len);
-		public static float DeltaAngle(float a, float b) { float d = Repeat(b - a, 360); return d > 180 ? d - 360 : d; }
-		public static float LerpAngle(float a, float b, float t) => a + DeltaAngle(a, b) * Clamp01(t);
 		public static bool Approximately(float a, float b) => Math.Abs(b - a) < Math.Max(1e-6f * Math.Max(Math.Abs(a), Math.Abs(b)), 1.1754944e-38f * 8);
 		public static float SmoothDamp(float cur, float target, ref float vel, float smoothTime, float maxSpeed, float dt) {
 			smoothTime = Math.Max(0.0001f, smoothTime);

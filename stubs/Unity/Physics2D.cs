@@ -19,7 +19,6 @@ namespace UnityEngine {
 			if (i < 0 && !string.IsNullOrEmpty(name) && names.Count < 32) { names.Add(name); i = names.Count - 1; }
 			return i;
 		}
-		public static string LayerToName(int layer) => layer >= 0 && layer < names.Count ? names[layer] : "";
 		public static int GetMask(params string[] layerNames) {
 			int m = 0;
 			foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; }
@@ -36,7 +35,6 @@ namespace UnityEngine {
 		[NonSerialized] internal Vector2 force;
 		[NonSerialized] internal float torque;
 		[NonSerialized] internal Vector2? movePos;
-		public bool isKinematic { get => bodyType == RigidbodyType2D.Kinematic; set => bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic; }
 		public Vector2 position { get => transform.position; set => transform.position = new Vector3(value.x, value.y, transform.position.z); }
 		public float rotation { get => transform.eulerAngles.z; set { Vector3 e = transform.eulerAngles; transform.rotation = Quaternion.Euler(e.x, e.y, value); } }
 		public void AddForce(Vector2 f, ForceMode2D mode = ForceMode2D.Force) {

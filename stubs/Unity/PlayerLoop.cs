@@ -23,7 +23,6 @@ namespace UnityEngine {
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
 		public static IEnumerable<GameObject> RootObjects => scene.Where(g => g.tr.parentT == null).ToArray();
-		internal static int RootIndex(GameObject g) => scene.Where(o => o.tr.parentT == null).ToList().IndexOf(g);
 
 		// Finds a scene object by '/'-separated path (Unity's GameObject.Find rules: a leading '/' means from a root).
 		public static GameObject Find(string path, bool activeOnly = false) {

@@ -6,8 +6,6 @@ namespace UnityEngine {
 	public sealed class Camera : Behaviour {
 		public bool orthographic = true;
 		public float orthographicSize = 5, fieldOfView = 60, nearClipPlane = 0.3f, farClipPlane = 1000, depth;
-		public Color backgroundColor = Color.black;
-		public int cullingMask = -1;
 		public static Camera main {
 			get {
 				foreach (GameObject g in PlayerLoop.scene)
@@ -18,20 +16,10 @@ namespace UnityEngine {
 			}
 		}
 		public float aspect => (float)Screen.width / Screen.height;
-		public int pixelWidth => Screen.width;
-		public int pixelHeight => Screen.height;
-		public Vector3 ViewportToWorldPoint(Vector3 v) {
-			Vector3 p = transform.position;
-			return new Vector3(p.x + (v.x * 2 - 1) * orthographicSize * aspect, p.y + (v.y * 2 - 1) * orthographicSize, p.z + v.z);
-		}
 		public Vector3 WorldToViewportPoint(Vector3 w) {
 			Vector3 p = transform.position;
 			return new Vector3(((w.x - p.x) / (orthographicSize * aspect) + 1) / 2, ((w.y - p.y) / orthographicSize + 1) / 2, w.z - p.z);
 		}
-		public Vector3 ScreenToWorldPoint(Vector3 s) => ViewportToWorldPoint(new Vector3(s.x / Screen.width, s.y / Screen.height, s.z));
-		public Vector3 WorldToScreenPoint(Vector3 w) { Vector3 v = WorldToViewportPoint(w); return new Vector3(v.x * Screen.width, v.y * Screen.height, v.z); }
-		public Vector3 ScreenToViewportPoint(Vector3 s) => new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
-		public Vector3 ViewportToScreenPoint(Vector3 v) => new Vector3(v.x * Screen.width, v.y * Screen.height, v.z);
 	}
 
 	public class Renderer : Component {
@@ -40,7 +28,6 @@ namespace UnityEngine {
 		public string sortingLayerName = "Default";
 		public Material sharedMaterial;
 		public Material material { get => sharedMaterial ??= new Material(); set => sharedMaterial = value; }
-		public Material[] materials { get => new[] { material }; set => sharedMaterial = value.Length > 0 ? value[0] : null; }
 		public bool isVisible => enabled && gameObject.activeInHierarchy;
 		public Bounds bounds => new Bounds(transform.position, Vector3.zero);
 		public void SetPropertyBlock(MaterialPropertyBlock block) { }
@@ -54,28 +41,24 @@ namespace UnityEngine {
 		public void SetTexture(string name, Texture value) { }
 		public void Clear() { }
 	}
-	public enum SpriteDrawMode { Simple, Sliced, Tiled }
 	public sealed class SpriteRenderer : Renderer {
 		public Sprite sprite;
 		public Color color = Color.white;
-		public bool flipX, flipY;
+		public bool flipX;
 		public Vector2 size = Vector2.one;
-		public SpriteDrawMode drawMode;
 	}
 	public sealed class MeshRenderer : Renderer { }
 	public sealed class LineRenderer : Renderer {
 		Vector3[] positions = new Vector3[0];
 		public float startWidth = 1, endWidth = 1, widthMultiplier = 1;
-		public Color startColor = Color.white, endColor = Color.white;
-		public bool useWorldSpace = true, loop;
+		public Color endColor = Color.white;
+		public bool loop;
 		public int positionCount { get => positions.Length; set => Array.Resize(ref positions, value); }
 		public void SetPosition(int index, Vector3 p) => positions[index] = p;
 		public Vector3 GetPosition(int index) => positions[index];
-		public void SetPositions(Vector3[] ps) { positions = (Vector3[])ps.Clone(); }
 	}
 	public sealed class TrailRenderer : Renderer {
 		public float time = 5, startWidth = 1, endWidth = 1;
-		public bool emitting = true;
 		public void Clear() { }
 	}
 	public sealed class ParticleSystemRenderer : Renderer { }
@@ -147,16 +130,10 @@ namespace UnityEngine {
 				return playing && !paused;
 			}
 		}
-		public bool isStopped => !isPlaying && !paused;
-		public bool isPaused => paused;
-		public bool isEmitting => isPlaying && data.emission;
-		public int particleCount => isPlaying ? 1 : 0;
 		public void Play(bool withChildren = true) { Each(withChildren, p => { p.started = p.playing = true; p.paused = false; p.playAt = Time.timeD; }); }
 		public void Stop(bool withChildren = true) { Each(withChildren, p => { p.started = true; p.playing = p.paused = false; }); }
 		public void Pause(bool withChildren = true) { Each(withChildren, p => p.paused = true); }
 		public void Clear(bool withChildren = true) { }
-		public void Simulate(float t, bool withChildren = true, bool restart = true) { }
-		public void Emit(int count) { }
 		void Each(bool children, Action<ParticleSystem> a) {
 			if (!children) { a(this); return; }
 			foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>(true)) a(p);
@@ -180,7 +157,6 @@ namespace UnityEngine {
 		public void Stop() { playing = paused = false; }
 		public void Pause() { paused = true; }
 		public void UnPause() { paused = false; }
-		public void PlayOneShot(AudioClip c, float volumeScale = 1) { }
 	}
 	public sealed class AudioListener : Behaviour {
 		public static float volume = 1;

@@ -6,9 +6,7 @@ namespace UnityEngine {
 		internal static bool inFixed;
 		internal static double timeD => inFixed ? ft : t;
 		public static float time => (float)timeD;
-		public static float unscaledTime => (float)ut;
 		public static float realtimeSinceStartup => (float)rt;
-		public static float fixedTime => (float)ft;
 		public static float deltaTime => inFixed ? fixedDeltaTime : dt;
 		public static float unscaledDeltaTime => udt;
 		public static float fixedDeltaTime { get; set; } = 0.02f;

@@ -18,7 +18,6 @@ namespace UnityEngine {
 		public int childCount => children.Count;
 		public Transform GetChild(int index) => children[index];
 		public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
-		public bool hasChanged { get; set; }
 
 		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays) {
@@ -41,7 +40,6 @@ namespace UnityEngine {
 			parentT = p;
 			if (p != null) p.children.Insert(index < 0 ? p.children.Count : index, this);
 		}
-		public int GetSiblingIndex() => parentT != null ? parentT.children.IndexOf(this) : PlayerLoop.RootIndex(go);
 		public void SetSiblingIndex(int index) {
 			if (parentT == null) return;
 			parentT.children.Remove(this);
@@ -49,7 +47,6 @@ namespace UnityEngine {
 		}
 		public void SetAsFirstSibling() => SetSiblingIndex(0);
 		public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 		public Transform Find(string path) {
 			Transform t = this;
 			foreach (string part in path.Split('/')) {
@@ -60,12 +57,10 @@ namespace UnityEngine {
 			}
 			return t;
 		}
-		public void DetachChildren() { foreach (Transform ch in children.ToArray()) ch.SetParent(null, true); }
 
 		public Vector3 localPosition { get => lpos; set => lpos = value; }
 		public Quaternion localRotation { get => lrot; set => lrot = value; }
 		public Vector3 localScale { get => lscale; set => lscale = value; }
-		public Vector3 localEulerAngles { get => lrot.eulerAngles; set => lrot = Quaternion.Euler(value); }
 		public Vector3 position {
 			get => parentT == null ? lpos : parentT.TransformPoint(lpos);
 			set => lpos = parentT == null ? value : parentT.InverseTransformPoint(value);
@@ -90,9 +85,6 @@ namespace UnityEngine {
 			return new Vector3(Div(v.x, lscale.x), Div(v.y, lscale.y), Div(v.z, lscale.z));
 		}
 		public Vector3 TransformDirection(Vector3 d) => rotation * d;
-		public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-		public Vector3 TransformVector(Vector3 v) => TransformPoint(v) - TransformPoint(Vector3.zero);
-		public Vector3 InverseTransformVector(Vector3 v) => InverseTransformPoint(v) - InverseTransformPoint(Vector3.zero);
 
 		public void Translate(Vector3 d, Space space = Space.Self) => position += space == Space.Self ? TransformDirection(d) : d;
 		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
@@ -115,7 +107,6 @@ namespace UnityEngine {
 		public Vector2 pivot { get => pivotF; set => pivotF = value; }
 		public Vector2 sizeDelta { get => sizeDeltaF; set => sizeDeltaF = value; }
 		public Vector2 anchoredPosition { get => lpos; set => lpos = new Vector3(value.x, value.y, lpos.z); }
-		public Vector3 anchoredPosition3D { get => lpos; set => lpos = value; }
 		public Vector2 offsetMin {
 			get => anchoredPosition - Vector2.Scale(sizeDeltaF, pivotF);
 			set { Vector2 d = value - offsetMin; sizeDeltaF -= d; anchoredPosition += Vector2.Scale(d, Vector2.one - pivotF); }
@@ -125,16 +116,5 @@ namespace UnityEngine {
 			set { Vector2 d = value - offsetMax; sizeDeltaF += d; anchoredPosition += Vector2.Scale(d, pivotF); }
 		}
 		public Rect rect => new Rect(-pivotF.x * sizeDeltaF.x, -pivotF.y * sizeDeltaF.y, sizeDeltaF.x, sizeDeltaF.y);
-		public enum Axis { Horizontal, Vertical }
-		public void SetSizeWithCurrentAnchors(Axis axis, float size) {
-			if (axis == Axis.Horizontal) sizeDeltaF.x = size; else sizeDeltaF.y = size;
-		}
-		public void GetWorldCorners(Vector3[] corners) {
-			Rect r = rect;
-			corners[0] = TransformPoint(new Vector3(r.xMin, r.yMin));
-			corners[1] = TransformPoint(new Vector3(r.xMin, r.yMax));
-			corners[2] = TransformPoint(new Vector3(r.xMax, r.yMax));
-			corners[3] = TransformPoint(new Vector3(r.xMax, r.yMin));
-		}
 	}
 }

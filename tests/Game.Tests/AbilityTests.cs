@@ -8,9 +8,7 @@ using Xunit;
 // Issue 6: ability cards in a race: the race card, energy and cooldown, every card's effect on the cars, damage rules.
 public class AbilityTests {
 	static GameSession Race() {
-		var game = new GameSession();
-		PlayerPrefs.SetInt("K_TUTORIAL_INDEX", 1);
-		game.Restart();
+		var game = GameSession.PastTutorial();
 		game.Tap("Buttons/Play");
 		game.Tap("Default(Clone)/Play");
 		for (int i = 0; i < 240 && game.Contexts.game.gameState.state != GameState.Game; i++) game.Host.Wait(0.25f);

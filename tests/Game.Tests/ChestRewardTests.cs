@@ -17,7 +17,6 @@ public class ChestRewardTests {
 		return game;
 	}
 
-	static GameState State(GameSession game) => game.Contexts.game.gameState.state;
 	static string Text(GameSession game, string path) => game.Host.FindActive(path).GetComponent<TMPro.TextMeshProUGUI>().text;
 	static List<ChestSerialized> Saved => Services.sharedInstance.ChestsService.SavedChests;
 	static MetaEntity Slot(GameSession game, string giver) =>
@@ -37,13 +36,13 @@ public class ChestRewardTests {
 	static void RaceToResult(GameSession game) {
 		game.Tap("Buttons/Play");
 		game.Tap("Default(Clone)/Play");
-		WaitFor(game, () => State(game) == GameState.Result && game.Host.FindActive("Result(Clone)") != null, 90f);
+		WaitFor(game, () => game.State == GameState.Result && game.Host.FindActive("Result(Clone)") != null, 90f);
 	}
 
 	// Taps the reward screen every pause seconds until it closes; returns the big cards in the order they were shown.
 	static List<BaseRewardCardResult> TapThrough(GameSession game, float pause) {
 		var shown = new List<BaseRewardCardResult>();
-		for (int i = 0; i < 40 && State(game) == GameState.Reward; i++) {
+		for (int i = 0; i < 40 && game.State == GameState.Reward; i++) {
 			game.Host.Wait(pause);
 			CardEntity big = game.Contexts.card.GetEntities(CardMatcher.RewardCardBig).SingleOrDefault(c => !c.isDestroyed);
 			if (big != null && !shown.Contains(big.rewardCardResult.value)) shown.Add(big.rewardCardResult.value);
@@ -66,7 +65,7 @@ public class ChestRewardTests {
 
 		game.Tap("Right/Claim");
 		Assert.Contains(game.Contexts.ui.GetEntities(UiMatcher.Popup), p => p.popup.type == PopupType.SwitchPlane);
-		WaitFor(game, () => State(game) == GameState.HangarMain, 3f);
+		WaitFor(game, () => game.State == GameState.HangarMain, 3f);
 		game.Restart();
 		ChestSerialized chest = Saved.Single();
 		Assert.Equal(("CommonChest", ChestType.Common, 0, ChestSerialized.State.TapToUnlock), (chest.idChestGiver, chest.chestType, chest.slotIdx, chest.state));
@@ -86,7 +85,7 @@ public class ChestRewardTests {
 
 		game.Tap("Right/OpenForVideo");
 		Assert.Contains(game.Contexts.ui.GetEntities(UiMatcher.Popup), p => p.hasText && p.text.value == "No video available");
-		WaitFor(game, () => State(game) == GameState.HangarMain, 3f);
+		WaitFor(game, () => game.State == GameState.HangarMain, 3f);
 		Assert.Equal(gems, game.Contexts.meta.gemsEntity.integer.value);
 		Assert.Equal(4, Saved.Count);
 	}
@@ -99,7 +98,7 @@ public class ChestRewardTests {
 		Assert.Null(game.Host.FindActive("Right/Claim"));
 		WaitFor(game, () => game.Host.FindActive("Result(Clone)/TapToContinue") != null, 5f);
 		game.Tap("Result(Clone)/TapToContinue");
-		WaitFor(game, () => State(game) == GameState.HangarMain, 3f);
+		WaitFor(game, () => game.State == GameState.HangarMain, 3f);
 		Assert.Equal(4, Saved.Count);
 	}
 
@@ -134,10 +133,10 @@ public class ChestRewardTests {
 		int coins = game.Contexts.meta.coinsEntity.integer.value;
 		Services.sharedInstance.RewardService.AddRewardsFromChest(common);
 		game.Host.Wait(0.5f);
-		Assert.Equal(GameState.Reward, State(game));
+		Assert.Equal(GameState.Reward, game.State);
 		Assert.Equal("RareChest", Saved.Single().idChestGiver);
 		List<BaseRewardCardResult> shown = TapThrough(game, 1.5f);
-		Assert.Equal(GameState.HangarMain, State(game));
+		Assert.Equal(GameState.HangarMain, game.State);
 		int won = shown.OfType<MoneyRewardCardResult>().Where(m => m.currencyType == CurrencyType.Coin).Sum(m => m.quantity);
 		Assert.InRange(won, 10, 20);
 		Assert.Equal(coins + won, game.Contexts.meta.coinsEntity.integer.value);
@@ -170,7 +169,7 @@ public class ChestRewardTests {
 		Assert.NotNull(game.Host.FindActive("Reward(Clone)/Big/BigMoney(Clone)"));
 		List<BaseRewardCardResult> shown = TapThrough(game, 0.05f);
 		Assert.Equal(all.AsEnumerable().Reverse(), shown);
-		Assert.Equal(GameState.Shop, State(game));
+		Assert.Equal(GameState.Shop, game.State);
 
 		game.Restart();
 		Assert.Equal(gears, game.Contexts.meta.gearsEntity.integer.value);
@@ -190,11 +189,11 @@ public class ChestRewardTests {
 		SavedShopCar car = cell.shopCarData.value;
 		Click(game, cell.view.value.Transform.Find(car.currencyType == CurrencyType.Coin ? "Coins" : "Gems").gameObject);
 		game.Host.Wait(1f);
-		Assert.Equal(GameState.Reward, State(game));
+		Assert.Equal(GameState.Reward, game.State);
 		Assert.Equal(Data.Cars.GetCarData(car.shell.carType).name, Text(game, "Big/BigShell(Clone)/Name"));
 		Assert.Equal(car.shell.abilities.Count, game.Host.FindActive("Big/BigShell(Clone)/Cards").transform.childCount);
 		game.Tap("Reward(Clone)/Tap");
 		game.Host.Wait(0.5f);
-		Assert.Equal(GameState.Shop, State(game));
+		Assert.Equal(GameState.Shop, game.State);
 	}
 }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using Entitas;
 using UnityEngine;
 using Xunit;
 
@@ -17,7 +19,19 @@ public sealed class GameSession : IDisposable {
 		Host.Wait(1);
 	}
 
+	// A player past the first-race tutorial (saved), in the hangar.
+	public static GameSession PastTutorial() {
+		var game = new GameSession();
+		PlayerPrefs.SetInt("K_TUTORIAL_INDEX", 1);
+		game.Restart();
+		return game;
+	}
+
 	public Contexts Contexts => Contexts.sharedInstance;
+	public GameState State => Contexts.game.gameState.state;
+
+	public UiEntity[] Popups(PopupType type) =>
+		Contexts.ui.GetEntities(UiMatcher.Popup).Where(p => p.popup.type == type && !p.isDestroyed).ToArray();
 
 	public void Restart() {
 		Host.Restart();

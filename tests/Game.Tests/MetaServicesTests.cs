@@ -7,23 +7,10 @@ using Xunit;
 
 // Issue 11: tutorial, time validation, badges, local notifications, settings, rate-us, sound, stats and analytics.
 static class Meta {
-	// A player past the first-race tutorial, in the hangar.
-	public static GameSession Veteran() {
-		var game = new GameSession();
-		PlayerPrefs.SetInt("K_TUTORIAL_INDEX", 1);
-		game.Restart();
-		return game;
-	}
-
-	public static GameState State(GameSession game) => game.Contexts.game.gameState.state;
-
 	public static void WaitFor(GameSession game, Func<bool> done, float seconds = 60f) {
 		for (float t = 0; t < seconds && !done(); t += 0.25f) game.Host.Wait(0.25f);
 		Assert.True(done());
 	}
-
-	public static UiEntity[] Popups(GameSession game, PopupType type) =>
-		game.Contexts.ui.GetEntities(UiMatcher.Popup).Where(p => p.popup.type == type && !p.isDestroyed).ToArray();
 
 	public static AudioSource Source(SoundEntity sound) => ((MonoBehaviour)sound.view.value).GetComponent<AudioSource>();
 }
@@ -43,7 +30,7 @@ public class SoundTests {
 
 	[Fact]
 	public void TheHangarMusicLoopsAndTheSettingsAndTheGroupMuteIt() {
-		using var game = Meta.Veteran();
+		using var game = GameSession.PastTutorial();
 		SoundEntity music = game.Contexts.sound.soundMusicEntity;
 		Assert.Equal("Music/background_music_hangar", music.asset.name);
 		AudioSource source = Meta.Source(music);
@@ -78,19 +65,19 @@ public class SoundTests {
 
 	[Fact]
 	public void TheRaceMusicTakesOverAndFadesOutAtTheFinish() {
-		using var game = Meta.Veteran();
+		using var game = GameSession.PastTutorial();
 		game.Tap("Buttons/Play");
 		game.Tap("Default(Clone)/Play");
-		Meta.WaitFor(game, () => Meta.State(game) == GameState.Game);
+		Meta.WaitFor(game, () => game.State == GameState.Game);
 		SoundEntity music = game.Contexts.sound.soundMusicEntity;
 		Assert.Equal("Music/background_music_ingame", music.asset.name);
 		Assert.Empty(Sounds(game, "Music/background_music_hangar"));
-		Meta.WaitFor(game, () => Meta.State(game) == GameState.Result);
+		Meta.WaitFor(game, () => game.State == GameState.Result);
 		game.Host.Wait(2.5f);
 		Assert.Equal(0f, Meta.Source(music).volume);
 		Assert.Empty(game.Contexts.sound.GetEntities(SoundMatcher.SoundVolumeChanger));
 		Services.sharedInstance.GameService.SetGameStateWithSwitchPlane(GameState.HangarMain);
-		Meta.WaitFor(game, () => Meta.State(game) == GameState.HangarMain, 3f);
+		Meta.WaitFor(game, () => game.State == GameState.HangarMain, 3f);
 		game.Host.Wait(0.1f);
 		Assert.Equal("Music/background_music_hangar", game.Contexts.sound.soundMusicEntity.asset.name);
 		Assert.True(Meta.Source(game.Contexts.sound.soundMusicEntity).isPlaying);
@@ -112,7 +99,7 @@ public class StatsAnalyticsTests {
 	[Fact]
 	public void TheEventsThatTheGameCreatesReachTheAnalyticsStandIns() {
 		using var log = new LogLines();
-		using var game = Meta.Veteran();
+		using var game = GameSession.PastTutorial();
 		game.Tap("Buttons/Settings");
 		Assert.True(log.Has("[Firebase] event settings_open"));
 		Assert.Empty(game.Contexts.analytics.GetEntities(AnalyticsMatcher.FirebaseEvent));
@@ -141,7 +128,7 @@ public class TutorialTests {
 		Assert.Null(game.Host.FindActive("Announcer(Clone)"));
 
 		game.Tap("Buttons/Play");
-		Meta.WaitFor(game, () => Meta.State(game) == GameState.Game);
+		Meta.WaitFor(game, () => game.State == GameState.Game);
 		Assert.Equal(Resources.Load<ScenarioDef>("Scenarios/FirstRace").carsCount, game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.Car, CarMatcher.Name)).Length);
 		CarEntity player = game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.Car, CarMatcher.Player)).Single();
 		CardEntity[] cards = game.Contexts.card.GetEntities(CardMatcher.AllOf(CardMatcher.Card, CardMatcher.Handler)).Where(c => c.handler.value == player).ToArray();
@@ -154,10 +141,10 @@ public class TutorialTests {
 		Assert.Equal(1, PlayerPrefs.GetInt("K_TUTORIAL_INDEX", 0));
 		Assert.Contains(cards, c => c.card.type != CardType.Rocket && Services.sharedInstance.CardService.CanUseCard(c));
 
-		Meta.WaitFor(game, () => Meta.State(game) == GameState.Result);
+		Meta.WaitFor(game, () => game.State == GameState.Result);
 		Assert.Equal(1, game.Contexts.stats.countRaceEntity.integer.value);
 		Services.sharedInstance.GameService.SetGameStateWithSwitchPlane(GameState.HangarMain);
-		Meta.WaitFor(game, () => Meta.State(game) == GameState.HangarMain, 3f);
+		Meta.WaitFor(game, () => game.State == GameState.HangarMain, 3f);
 		game.Host.Wait(0.5f);
 		Assert.False(context.hasTutorial);
 		Assert.NotEmpty(game.Contexts.mission.GetEntities(MissionMatcher.Button));
@@ -165,7 +152,7 @@ public class TutorialTests {
 		game.Restart();
 		Assert.False(context.hasTutorial);
 		game.Tap("Buttons/Play");
-		Assert.Single(Meta.Popups(game, PopupType.ModeSelect));
+		Assert.Single(game.Popups(PopupType.ModeSelect));
 	}
 
 	[Fact]
@@ -177,7 +164,7 @@ public class TutorialTests {
 		game.Host.Wait(0.5f);
 		game.Tap("Shop(Clone)/Buttons/Main");
 		game.Host.Wait(0.5f);
-		Assert.Equal(GameState.HangarMain, Meta.State(game));
+		Assert.Equal(GameState.HangarMain, game.State);
 		Assert.Single(game.Contexts.game.GetEntities(GameMatcher.Tutorial));
 		Assert.Equal(TutorialStepType.UseCard, game.Contexts.game.tutorial.type);
 		game.Restart();
@@ -188,13 +175,13 @@ public class TutorialTests {
 public class TimeValidationTests {
 	[Fact]
 	public void ACooldownModeStartsOnTheServersClockAndNotWithoutIt() {
-		using var game = Meta.Veteran();
+		using var game = GameSession.PastTutorial();
 		GameEntity boss = game.Contexts.game.GetEntities(GameMatcher.GameMode).Single(m => m.gameMode.value == GameMode.Boss);
 		try {
 			Environment.SetEnvironmentVariable("TIME_SERVER_OFFSET", "none");
 			game.Tap("Buttons/Play");
 			game.Tap("Boss(Clone)/Play");
-			Assert.Single(Meta.Popups(game, PopupType.Message));
+			Assert.Single(game.Popups(PopupType.Message));
 			Assert.False(game.Contexts.game.hasActiveGameMode);
 			Assert.False(boss.isTimeValidationRequested || boss.hasTimeValidationStatus || boss.hasTimeRemaining);
 
@@ -246,7 +233,7 @@ public class LocalNotificationTests {
 	[Fact]
 	public void AnUnlockingChestSchedulesItsNotificationAndTheSettingStopsThemAll() {
 		using var log = new LogLines();
-		using var game = Meta.Veteran();
+		using var game = GameSession.PastTutorial();
 		Services.sharedInstance.ChestsService.AddChestToPlayer(Data.Chests.firstRacesChestGivers[0], false);
 		game.Restart();
 		MetaEntity chest = game.Contexts.meta.GetEntities(MetaMatcher.AllOf(MetaMatcher.OpeningChest, MetaMatcher.ChestHangarState)).Single();
@@ -275,9 +262,9 @@ public class LocalNotificationTests {
 public class SettingsTests {
 	[Fact]
 	public void TheTogglesAreSavedAndApplyAfterARestart() {
-		using var game = Meta.Veteran();
+		using var game = GameSession.PastTutorial();
 		game.Tap("Buttons/Settings");
-		Assert.Single(Meta.Popups(game, PopupType.Settings));
+		Assert.Single(game.Popups(PopupType.Settings));
 		MetaContext meta = game.Contexts.meta;
 		Assert.True(meta.sounds.isSelected && meta.music.isSelected && meta.vibration.isSelected && meta.notification.isSelected);
 		// The popup's toggles are not in the tree: each one replaces its setting as here.
@@ -310,12 +297,12 @@ public class RateUsTests {
 	[Fact]
 	public void RateOpensTheStorePageOnlineAndIsRemembered() {
 		using var log = new LogLines();
-		using var game = Meta.Veteran();
+		using var game = GameSession.PastTutorial();
 		UiEntity popup = Open(game);
 		try {
 			Application.reachability = NetworkReachability.NotReachable;
 			game.Tap("RateUs(Clone)/Rate");
-			Assert.Single(Meta.Popups(game, PopupType.Message));
+			Assert.Single(game.Popups(PopupType.Message));
 			Assert.False(Services.sharedInstance.PrefsService.GetBool("K_APP_RATED", false) || popup.isDestroyed);
 		} finally {
 			Application.reachability = NetworkReachability.ReachableViaLocalAreaNetwork;

@@ -6,21 +6,11 @@ using Xunit;
 
 // Issue 7: pursuit races against waves of cops, and boss races, to their result screens.
 public class PursuitBossTests {
-	static GameSession Racer() {
-		var game = new GameSession();
-		PlayerPrefs.SetInt("K_TUTORIAL_INDEX", 1);
-		game.Restart();
-		return game;
-	}
-
-	static GameState State(GameSession game) => game.Contexts.game.gameState.state;
 	static CarEntity[] Cars(GameSession game) =>
 		game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.Car, CarMatcher.Name).NoneOf(CarMatcher.Destroyed));
 	static CarEntity Player(GameSession game) => Cars(game).Single(c => c.isPlayer);
 	static CarEntity[] Cops(GameSession game) => Cars(game).Where(c => c.hasWaveNumber).ToArray();
 	static GameEntity PlayerPlace(GameSession game) => game.Contexts.game.GetEntities(GameMatcher.Place).Single(p => p.isPlayer);
-	static UiEntity[] Popups(GameSession game, PopupType type) =>
-		game.Contexts.ui.GetEntities(UiMatcher.Popup).Where(p => p.popup.type == type && !p.isDestroyed).ToArray();
 	static int Stars(GameSession game) => game.Contexts.proposal.pursuitStarsEntity.integer.value;
 	static PursuitData.WaveDef[] Waves => Data.Pursuit.waveDefs;
 
@@ -40,7 +30,7 @@ public class PursuitBossTests {
 		game.Tap("Buttons/Play");
 		game.Tap(mode + "(Clone)/Play");
 		string tutorial = $"K_{mode.ToUpper()}_TUTORIAL_SHOWN";
-		Until(game, () => State(game) == GameState.Game && Services.sharedInstance.PrefsService.GetBool(tutorial, false)
+		Until(game, () => game.State == GameState.Game && Services.sharedInstance.PrefsService.GetBool(tutorial, false)
 			&& !game.Contexts.game.hasTutorial);
 	}
 
@@ -52,7 +42,7 @@ public class PursuitBossTests {
 
 	[Fact]
 	public void ClearingEveryWaveOfCopsWinsThePursuitWithAStarAWave() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		PlayPursuit(game);
 		PursuitEntity wave = game.Contexts.pursuit.waveEntity;
 		CarEntity cop = Cops(game).Single();
@@ -67,21 +57,21 @@ public class PursuitBossTests {
 		Assert.Equal(Data.Pursuit.energyBoostByPlace[Player(game).place.value - 1], Player(game).energyBoost.value);
 		Until(game, () => Cops(game).Length == Waves[1].carsCount);
 
-		Until(game, () => State(game) == GameState.Result, Waves[1].duration + 5f);
+		Until(game, () => game.State == GameState.Result, Waves[1].duration + 5f);
 		Assert.True(wave.isFinished);
 		Assert.Equal(1, PlayerPlace(game).place.value);
 		Assert.Equal(RaceResultType.AllBotsDestroyed, PlayerPlace(game).raceResult.type);
 		Assert.Equal(Waves.Length, Stars(game));
 		Assert.Equal(Waves.Length, PlayerPrefs.GetInt("K_PROPOSAL_PURSUIT_STARS_COUNT"));
 		game.Tap("Pursuit(Clone)/Continue");
-		Until(game, () => State(game) == GameState.HangarMain && game.Host.FindActive("Hangar(Clone)") != null, 3f);
+		Until(game, () => game.State == GameState.HangarMain && game.Host.FindActive("Hangar(Clone)") != null, 3f);
 		game.Host.Wait(1f);
 		Assert.Empty(game.Contexts.car.GetEntities(CarMatcher.WaveNumber));
 	}
 
 	[Fact]
 	public void ThePlayerDestroyedFailsThePursuitWithTheStarsOfTheWavesCleared() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		PlayPursuit(game);
 		PursuitEntity wave = game.Contexts.pursuit.waveEntity;
 		CarEntity firstCop = Cops(game).Single();
@@ -95,7 +85,7 @@ public class PursuitBossTests {
 		Until(game, () => !firstCop.isEnabled, 5f);
 		Assert.False(plan.isEnabled);
 		Player(game).ReplaceCarDamage(1e7f);
-		Until(game, () => State(game) == GameState.Result, 10f);
+		Until(game, () => game.State == GameState.Result, 10f);
 		Assert.True(wave.isFailed);
 		Assert.Equal(RaceResultType.PlayerDestroyed, PlayerPlace(game).raceResult.type);
 		Assert.Equal(1, Stars(game));
@@ -104,18 +94,18 @@ public class PursuitBossTests {
 
 	[Fact]
 	public void APursuitAddsNoStarsWhileTheStarsChestCoolsDown() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		game.Contexts.proposal.pursuitStarsEntity.AddTimeRemaining(1000f);
 		PlayPursuit(game);
 		Cops(game).Single().ReplaceCarDamage(1e6f);
-		Until(game, () => State(game) == GameState.Result, Waves[1].duration + 5f);
+		Until(game, () => game.State == GameState.Result, Waves[1].duration + 5f);
 		Assert.True(game.Contexts.pursuit.waveEntity.isFinished);
 		Assert.Equal(0, Stars(game));
 	}
 
 	[Fact]
 	public void BeatingTheBossUnlocksItsCardsAndCarsRaisesTheBossLevelAndShowsTheReward() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		Play(game, "Boss");
 		Assert.Equal(2, Cars(game).Length);
 		CarEntity boss = Cars(game).Single(c => !c.isPlayer);
@@ -125,7 +115,7 @@ public class PursuitBossTests {
 		Assert.Equal(shell.playerDamageResistance, Player(game).carDamageResistance.value);
 		Assert.False(Data.Cards.GetCardData(CardType.AtomicRocket).IsUnlockedByBoss);
 		boss.ReplaceCarDamage(1e6f);
-		Until(game, () => State(game) == GameState.Result, 10f);
+		Until(game, () => game.State == GameState.Result, 10f);
 
 		Assert.Equal(1, PlayerPlace(game).place.value);
 		Assert.Equal(2, Data.Bot.CurrentBossLevel);
@@ -133,7 +123,7 @@ public class PursuitBossTests {
 		Assert.True(Data.Cars.GetCarData(CarType.Beetle).IsUnlockedByBoss);
 		Assert.Equal(0, Services.sharedInstance.GameService.GetCooldownModeUnlockTime(GameMode.Boss));
 		Assert.NotNull(game.Host.FindActive("BossResult(Clone)"));
-		Until(game, () => Popups(game, PopupType.BossReward).Length == 1, 10f);
+		Until(game, () => game.Popups(PopupType.BossReward).Length == 1, 10f);
 		game.Host.Wait(0.1f);
 		Assert.Contains("\"Atomic Rocket\"", game.Host.Screen());
 		Assert.Equal("Beetle", game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.CarType, CarMatcher.UiHandler)).Single().carType.value.ToString());
@@ -141,11 +131,11 @@ public class PursuitBossTests {
 
 	[Fact]
 	public void ACarPastTheFinishLineTakesNoDamageSoTheBossRaceHasOneResult() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		Play(game, "Boss");
 		foreach (CarEntity car in Cars(game)) car.ReplaceCarHealth(1e6f, 1e6f);
 		CarEntity player = Player(game);
-		Until(game, () => State(game) == GameState.Result, 60f);
+		Until(game, () => game.State == GameState.Result, 60f);
 		Assert.True(player.isFinished);
 		player.ReplaceCarDamage(1e7f);
 		game.Host.Wait(1f);
@@ -155,25 +145,25 @@ public class PursuitBossTests {
 
 	[Fact]
 	public void TheNextBossIsTheCurrentLevelsAndABossWithNothingToUnlockLeadsBackToTheHangar() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		Data.Bot.CurrentBossLevel = 2;
 		Play(game, "Boss");
 		CarEntity boss = Cars(game).Single(c => !c.isPlayer);
 		Assert.Equal("头目 LVL 2", boss.name.value);
 		Assert.Equal(Data.Bot.GetBossData(2).BossShellData.carType, boss.car.type);
 		boss.ReplaceCarDamage(1e6f);
-		Until(game, () => State(game) == GameState.HangarMain, 20f);
+		Until(game, () => game.State == GameState.HangarMain, 20f);
 		Assert.Equal(3, Data.Bot.CurrentBossLevel);
-		Assert.Empty(Popups(game, PopupType.BossReward));
+		Assert.Empty(game.Popups(PopupType.BossReward));
 	}
 
 	[Fact]
 	public void ALostBossRaceRecordsTheFailureAndARetryCostsTenGemsOrAVideo() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		var gameService = Services.sharedInstance.GameService;
 		Play(game, "Boss");
 		Player(game).ReplaceCarDamage(1e7f);
-		Until(game, () => State(game) == GameState.Result, 10f);
+		Until(game, () => game.State == GameState.Result, 10f);
 		Assert.Equal(2, PlayerPlace(game).place.value);
 		Assert.Equal(1, Data.Bot.CurrentBossLevel);
 		Assert.Equal(1, gameService.FailedBossLevel);
@@ -181,27 +171,27 @@ public class PursuitBossTests {
 		Assert.InRange(Services.sharedInstance.TimeValidationService.ServerTimestamp() - failedAt, 0, 5);
 		Assert.Equal(1, gameService.TryCountForBossLevel(1));
 		Assert.False(Data.Cards.GetCardData(CardType.AtomicRocket).IsUnlockedByBoss);
-		Until(game, () => State(game) == GameState.HangarMain && Popups(game, PopupType.SwitchPlane).Length == 0, 20f);
-		Assert.Empty(Popups(game, PopupType.BossReward));
+		Until(game, () => game.State == GameState.HangarMain && game.Popups(PopupType.SwitchPlane).Length == 0, 20f);
+		Assert.Empty(game.Popups(PopupType.BossReward));
 
 		game.Tap("Buttons/Play");
 		game.Tap("Boss(Clone)/Timer");
 		game.Host.Wait(0.5f);
-		Assert.Single(Popups(game, PopupType.ModeSelectSpeedUp));
+		Assert.Single(game.Popups(PopupType.ModeSelectSpeedUp));
 		game.Tap("ModeSelectSpeedUp(Clone)/Ads");
-		Assert.Equal("No video available", Popups(game, PopupType.Message).Single().text.value);
+		Assert.Equal("No video available", game.Popups(PopupType.Message).Single().text.value);
 		game.Tap("ModeSelectSpeedUp(Clone)/Gems");
-		Assert.Single(Popups(game, PopupType.MiniBankGems));
+		Assert.Single(game.Popups(PopupType.MiniBankGems));
 		Assert.False(game.Contexts.game.hasActiveGameMode);
 
 		game.Contexts.meta.gemsEntity.ReplaceInteger(12);
 		game.Tap("ModeSelectSpeedUp(Clone)/Gems");
 		Assert.Equal(2, game.Contexts.meta.gemsEntity.integer.value);
 		Assert.Equal(GameMode.Boss, game.Contexts.game.activeGameMode.value);
-		Until(game, () => State(game) == GameState.Game);
+		Until(game, () => game.State == GameState.Game);
 		// A second loss at the level keeps the first failure's time.
 		Player(game).ReplaceCarDamage(1e7f);
-		Until(game, () => State(game) == GameState.Result, 10f);
+		Until(game, () => game.State == GameState.Result, 10f);
 		Assert.Equal(failedAt, gameService.FailedBossTimestamp);
 	}
 }

@@ -6,22 +6,12 @@ using Xunit;
 
 // Issue 5: picking a mode, a default race against bots to the result, and a race lost with the connection.
 public class RaceTests {
-	// A player past the first-race tutorial, in the hangar.
-	static GameSession Racer() {
-		var game = new GameSession();
-		PlayerPrefs.SetInt("K_TUTORIAL_INDEX", 1);
-		game.Restart();
-		return game;
-	}
-
-	static GameState State(GameSession game) => game.Contexts.game.gameState.state;
-
 	static void WaitFor(GameSession game, GameState state, float seconds = 60f, Action each = null) {
-		for (float t = 0; t < seconds && State(game) != state; t += 0.25f) {
+		for (float t = 0; t < seconds && game.State != state; t += 0.25f) {
 			game.Host.Wait(0.25f);
 			each?.Invoke();
 		}
-		Assert.Equal(state, State(game));
+		Assert.Equal(state, game.State);
 	}
 
 	static void StartDefaultRace(GameSession game) {
@@ -32,31 +22,29 @@ public class RaceTests {
 
 	static CarEntity[] Cars(GameSession game) => game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.Car, CarMatcher.Name));
 	static CarEntity Player(GameSession game) => Cars(game).Single(c => c.isPlayer);
-	static UiEntity[] Popups(GameSession game, PopupType type) =>
-		game.Contexts.ui.GetEntities(UiMatcher.Popup).Where(p => p.popup.type == type && !p.isDestroyed).ToArray();
 	static GameEntity PlayerPlace(GameSession game) => game.Contexts.game.GetEntities(GameMatcher.Place).Single(p => p.isPlayer);
 	static GameEntity Mode(GameSession game, GameMode mode) =>
 		game.Contexts.game.GetEntities(GameMatcher.GameMode).Single(m => m.gameMode.value == mode);
 
 	[Fact]
 	public void PlayShowsTheModesAndTheDefaultModeLaunchesTheSlotCarIntoARace() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		game.Tap("Buttons/Play");
-		Assert.Single(Popups(game, PopupType.ModeSelect));
+		Assert.Single(game.Popups(PopupType.ModeSelect));
 		Assert.NotNull(game.Host.FindActive("ModeSelect(Clone)/Buttons/Default(Clone)/Play"));
 		game.Tap("Default(Clone)/Play");
 		Assert.Equal(GameMode.Default, game.Contexts.game.activeGameMode.value);
-		Assert.Empty(Popups(game, PopupType.ModeSelect));
+		Assert.Empty(game.Popups(PopupType.ModeSelect));
 		Assert.True(game.Contexts.slot.selectedEntity.isLaunched);
 		game.Host.Wait(2f);
-		Assert.Equal(GameState.HangarMain, State(game));
+		Assert.Equal(GameState.HangarMain, game.State);
 		WaitFor(game, GameState.Start, 3f);
 		Assert.NotNull(game.Host.FindActive("Game(Clone)/Energy"));
 	}
 
 	[Fact]
 	public void ABossModeStartsAfterTheTimeCheckThenCoolsDownAndOffersTheSpeedUp() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		game.Tap("Buttons/Play");
 		game.Tap("Boss(Clone)/Play");
 		game.Host.Wait(0.5f);
@@ -69,14 +57,14 @@ public class RaceTests {
 		Assert.Null(game.Host.FindActive("Boss(Clone)/Play"));
 		game.Tap("Boss(Clone)/Timer");
 		game.Host.Wait(0.5f);
-		Assert.Single(Popups(game, PopupType.ModeSelectSpeedUp));
+		Assert.Single(game.Popups(PopupType.ModeSelectSpeedUp));
 		Assert.Contains("Price \"10\"", game.Host.Screen());
 		Assert.False(game.Contexts.game.hasActiveGameMode);
 	}
 
 	[Fact]
 	public void ADefaultRaceAgainstBotsRunsToTheResultWithPlaceCoinsAndRank() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		int coins = game.Contexts.meta.coinsEntity.integer.value, rank = game.Contexts.meta.rankEntity.integer.value;
 		var announcers = new System.Collections.Generic.HashSet<AnnouncerType>();
 		game.Tap("Buttons/Play");
@@ -115,26 +103,26 @@ public class RaceTests {
 
 	[Fact]
 	public void PausingARaceLosesTheConnectionAndTheRace() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		StartDefaultRace(game);
 		game.Host.Pause();
 		game.Host.Wait(2f);
 		game.Host.Resume();
 		game.Host.Wait(0.5f);
-		Assert.Equal("连接丢失", Popups(game, PopupType.ConnectionLost).Single().text.value);
-		Assert.Equal(GameState.Result, State(game));
+		Assert.Equal("连接丢失", game.Popups(PopupType.ConnectionLost).Single().text.value);
+		Assert.Equal(GameState.Result, game.State);
 		Assert.Equal(RaceResultType.PlayerDestroyed, PlayerPlace(game).raceResult.type);
 		Assert.Equal(Data.Cars.carsCount, PlayerPlace(game).place.value);
 	}
 
 	[Fact]
 	public void TheInternetDecidesWhetherARaceAgainstBotsStartsAndGoesOn() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		try {
 			Application.reachability = NetworkReachability.NotReachable;
 			game.Tap("Buttons/Play");
 			game.Tap("Default(Clone)/Play");
-			Assert.Single(Popups(game, PopupType.Message));
+			Assert.Single(game.Popups(PopupType.Message));
 			Assert.False(game.Contexts.game.hasActiveGameMode);
 
 			Application.reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
@@ -142,8 +130,8 @@ public class RaceTests {
 			WaitFor(game, GameState.Game);
 			Application.reachability = NetworkReachability.NotReachable;
 			game.Host.Wait(0.5f);
-			Assert.Single(Popups(game, PopupType.ConnectionLost));
-			Assert.Equal(GameState.Result, State(game));
+			Assert.Single(game.Popups(PopupType.ConnectionLost));
+			Assert.Equal(GameState.Result, game.State);
 		} finally {
 			Application.reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		}
@@ -151,7 +139,7 @@ public class RaceTests {
 
 	[Fact]
 	public void ABlastDamagesTheCarsAroundAndAKilledCarIsPlacedLast() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		StartDefaultRace(game);
 		CarEntity bomber = Cars(game).Single(c => c.car.type == CarType.Hummer && !c.isPlayer);
 		CardEntity card = game.Contexts.card.GetEntities(CardMatcher.Card).Single(c => c.handler.value == bomber && c.card.type == CardType.SelfDestruction);
@@ -172,7 +160,7 @@ public class RaceTests {
 
 	[Fact]
 	public void ASecondRaceAfterTheResultRunsToItsOwnResult() {
-		using var game = Racer();
+		using var game = GameSession.PastTutorial();
 		StartDefaultRace(game);
 		WaitFor(game, GameState.Result);
 		int coins = game.Contexts.meta.coinsEntity.integer.value;

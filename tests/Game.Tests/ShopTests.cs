@@ -27,7 +27,6 @@ public class ShopTests {
 	static int Coins(GameSession game) => game.Contexts.meta.coinsEntity.integer.value;
 	static int Gems(GameSession game) => game.Contexts.meta.gemsEntity.integer.value;
 	static int Balance(GameSession game, CurrencyType type) => type == CurrencyType.Coin ? Coins(game) : Gems(game);
-	static GameState State(GameSession game) => game.Contexts.game.gameState.state;
 
 	[Fact]
 	public void ShopOpensOnTheChestTabWithItsCells() {
@@ -41,7 +40,7 @@ public class ShopTests {
 		TapTab(game, "Coin");
 		TapTab(game, "Chest");
 		game.Tap("ShopChestCell(Clone)/Buy");
-		Assert.Equal(GameState.Reward, State(game));
+		Assert.Equal(GameState.Reward, game.State);
 		Assert.InRange(Gems(game), 100 - 5 + 1, 100 - 5 + 3);
 		Assert.InRange(Coins(game), 320, 340);
 		int coins = Coins(game);
@@ -55,7 +54,7 @@ public class ShopTests {
 		SavedShopCard card = cell.shopCardData.value;
 		int owned = Data.Cards.GetCardData(card.type).Quantity, balance = Balance(game, card.currencyType);
 		Click(game, cell.view.value.Transform.Find(card.currencyType == CurrencyType.Coin ? "Coins" : "Gems").gameObject);
-		Assert.Equal(GameState.Reward, State(game));
+		Assert.Equal(GameState.Reward, game.State);
 		Assert.Equal(balance - card.pricePerCard * card.quantity, Balance(game, card.currencyType));
 
 		game.Restart();
@@ -68,7 +67,7 @@ public class ShopTests {
 		SavedShopCar car = cell.shopCarData.value;
 		balance = Balance(game, car.currencyType);
 		Click(game, cell.view.value.Transform.Find(car.currencyType == CurrencyType.Coin ? "Coins" : "Gems").gameObject);
-		Assert.Equal(GameState.Reward, State(game));
+		Assert.Equal(GameState.Reward, game.State);
 		Assert.Equal(balance - car.price, Balance(game, car.currencyType));
 		Assert.Contains(Data.Shells.Storage.SavedShells, s => s.id == car.shell.id);
 
@@ -102,7 +101,7 @@ public class ShopTests {
 		Assert.Equal(PopupType.MiniBankGems, popup.popup.type);
 		Assert.Equal(5 - 2, popup.miniBankDifference.value);
 		Assert.NotNull(game.Host.FindActive("MiniBankGems(Clone)/Cells/ShopFreeCurrencyCell(Clone)"));
-		Assert.Equal(GameState.Shop, State(game));
+		Assert.Equal(GameState.Shop, game.State);
 		Assert.Equal(2, Gems(game));
 
 		TapTab(game, "Card");
