@@ -24,6 +24,11 @@ public class Host {
 		Root.SetActive(false);
 		UiRoot = NewRoot("UiRoot");
 		LateUiRoot = NewRoot("LateUiRoot");
+		foreach (Transform ui in new[] { UiRoot, LateUiRoot }) { // the scene's UI canvases, scaled by the screen's aspect
+			ui.gameObject.AddComponent<Canvas>();
+			ui.gameObject.AddComponent<UnityEngine.UI.CanvasScaler>();
+			ui.gameObject.AddComponent<CanvasScalerMatchSetter>();
+		}
 		Transform game = NewRoot("Game");
 		new GameObject("Main Camera").AddComponent<CameraEntityBehaviour>(); // with its Camera and UnityView: the scene's main camera entity
 		Contexts.sharedInstance.camera.isPostEffect = true; // the scene's blur camera (BlurSwitchSystem switches it)
