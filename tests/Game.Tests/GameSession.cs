@@ -19,10 +19,12 @@ public sealed class GameSession : IDisposable {
 		Host.Wait(1);
 	}
 
-	// A player past the first-race tutorial (saved), in the hangar.
+	// A player past the first-race tutorial (saved), in the hangar, at rank 10 where Pursuit and Boss are open.
 	public static GameSession PastTutorial() {
 		var game = new GameSession();
 		PlayerPrefs.SetInt("K_TUTORIAL_INDEX", 1);
+		PlayerPrefs.SetInt("K_RANK", 10);
+		PlayerPrefs.SetInt("K_MAX_ACHIEVED_RANK", 10);
 		game.Restart();
 		return game;
 	}

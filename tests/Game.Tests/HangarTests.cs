@@ -54,7 +54,7 @@ public class HangarTests {
 
 	[Fact]
 	public void DeckLosesACardMarksCandidatesAndIsSaved() {
-		using var game = new GameSession();
+		using var game = GameSession.PastTutorial();
 		game.Tap("Buttons/Cards");
 		Assert.Equal(GameState.HangarCards, game.Contexts.game.gameState.state);
 		Assert.False(ScrollCard(game, CardType.Turbo).hasActiveInScroll);
@@ -181,7 +181,7 @@ public class HangarTests {
 
 	[Fact]
 	public void CardPopupShowsTheFeaturesAtTheCardsLevel() {
-		using var game = new GameSession();
+		using var game = GameSession.PastTutorial();
 		Data.Cards.GetCardData(CardType.Rocket).IncreaseQuantity(2);
 		game.Restart();
 		game.Tap("Buttons/Cards");

@@ -98,6 +98,8 @@ public class LeagueTests {
 	[Fact]
 	public void ClansSendOnlyTheirEventAndAVideoRequest() {
 		using var game = Start();
+		Services.sharedInstance.PrefsService.SetBool("LEAGUE_REWARD_50", true); // the Clans link's reward claimed: the button opens
+		game.Restart();
 		var events = new List<string>();
 		game.Contexts.analytics.GetGroup(AnalyticsMatcher.FirebaseEvent).OnEntityAdded += (g, e, i, c) => events.Add(e.firebaseEvent.name);
 		var logs = new List<string>();

@@ -160,9 +160,9 @@ public class TutorialTests {
 		using var game = new GameSession();
 		game.Tap("Announcer(Clone)/Continue");
 		game.Tap("Announcer(Clone)/Continue");
-		game.Tap("Buttons/Shop");
+		game.Tap("Buttons/Cars"); // the tutorial hides the buttons that lead out of the hangar
 		game.Host.Wait(0.5f);
-		game.Tap("Shop(Clone)/Buttons/Main");
+		game.Tap("Buttons/Main");
 		game.Host.Wait(0.5f);
 		Assert.Equal(GameState.HangarMain, game.State);
 		Assert.Single(game.Contexts.game.GetEntities(GameMatcher.Tutorial));

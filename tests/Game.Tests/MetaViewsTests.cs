@@ -100,8 +100,8 @@ public class MetaViewsTests {
 		Assert.True(game.Host.FindActive("Buttons/Clans").GetComponent<UnityEngine.UI.Button>().IsInteractable());
 	}
 
-	static readonly string[] HiddenInTutorial = { "Main", "Cards", "League", "Shop", "Collection", "Clans", "Settings" };
-	static readonly string[] ShownInTutorial = { "Play", "Cars", "Dusting" };
+	static readonly string[] HiddenInTutorial = { "Cards", "League", "Shop", "Collection", "Clans", "Settings" };
+	static readonly string[] ShownInTutorial = { "Play", "Main", "Cars", "Dusting" };
 
 	static void AssertButtons(GameSession game, bool tutorial) {
 		foreach (string button in HiddenInTutorial) Assert.Equal(tutorial, game.Host.FindActive("Hangar(Clone)/Buttons/" + button) == null);

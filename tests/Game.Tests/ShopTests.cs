@@ -7,7 +7,7 @@ using Xunit;
 // Issue 9: the shop, the mini-bank, real-money purchases and video requests.
 public class ShopTests {
 	static GameSession OpenShop(int coins, int gems) {
-		var game = new GameSession();
+		var game = GameSession.PastTutorial();
 		game.Contexts.meta.coinsEntity.ReplaceInteger(coins);
 		game.Contexts.meta.gemsEntity.ReplaceInteger(gems);
 		game.Tap("Buttons/Shop");
