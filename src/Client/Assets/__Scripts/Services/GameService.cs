@@ -54,6 +54,9 @@ public sealed class GameService : Service {
 
 	// Shows the SwitchPlane transition, which sets the state while the screen is covered.
 	public void SetGameStateWithSwitchPlane(GameState state) {
+		if (state == GameState.HangarMain && contexts.game.gameState.state == GameState.Result) {
+			Services.sharedInstance.RateService.ShowRateUsPopupAfterFirstPlace();
+		}
 		UiEntity popup = contexts.ui.CreateEntity();
 		popup.AddPopup(PopupType.SwitchPlane);
 		popup.AddAsset(Data.Assets.popups[PopupType.SwitchPlane].popup);

@@ -26,6 +26,7 @@ public sealed class GameSystems : Feature {
         Add(new ResultDynamicsSystem(contexts, services));
         Add(new BossResultAfterDelayActionSystem(contexts, services));
         Add(new BossRewardFillSystem(contexts, services));
+        Add(new BossRewardClosedSystem(contexts, services));
 
         Add(new DestroyResultChestSystem(contexts, services));
 
