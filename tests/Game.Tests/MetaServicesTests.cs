@@ -267,10 +267,9 @@ public class SettingsTests {
 		Assert.Single(game.Popups(PopupType.Settings));
 		MetaContext meta = game.Contexts.meta;
 		Assert.True(meta.sounds.isSelected && meta.music.isSelected && meta.vibration.isSelected && meta.notification.isSelected);
-		// The popup's toggles are not in the tree: each one replaces its setting as here.
-		meta.ReplaceSounds(false);
-		meta.ReplaceMusic(false);
-		meta.ReplaceVibration(false);
+		game.Tap("Settings(Clone)/Sounds");
+		game.Tap("Settings(Clone)/Music");
+		game.Tap("Settings(Clone)/Vibration");
 		game.Host.Wait(0.1f);
 
 		game.Restart();
@@ -284,14 +283,12 @@ public class SettingsTests {
 }
 
 public class RateUsTests {
-	// Nothing in the game opens the rate-us popup (its opener is not in the tree): opened here as the other popups are.
+	// Opened as the game opens it: back in the hangar from the first place that the rate data sets.
 	static UiEntity Open(GameSession game) {
-		UiEntity popup = game.Contexts.ui.CreateEntity();
-		popup.AddPopup(PopupType.RateUs);
-		popup.AddAsset(Data.Assets.popups[PopupType.RateUs].popup);
-		popup.AddParent(GameController.Instance.UiRoot, false);
-		game.Host.Wait(0.1f);
-		return popup;
+		PlayerPrefs.SetInt("K_STATS_FirstPlaceRaceCount", Data.RateData.firstPlaceRaceCountForFirstShow - 1);
+		game.Restart();
+		PopupTests.DefaultRace(game, true);
+		return game.Popups(PopupType.RateUs).Single();
 	}
 
 	[Fact]
@@ -312,5 +309,11 @@ public class RateUsTests {
 		Assert.True(Services.sharedInstance.PrefsService.GetBool("K_APP_RATED", false));
 		Assert.True(log.Has("Application.OpenURL: market://details?id=com.veltano.racemasters"));
 		Assert.True(log.Has("[Firebase] event rate_us"));
+
+		// Rated: the popup does not come again.
+		PlayerPrefs.SetInt("K_STATS_FirstPlaceRaceCount", Data.RateData.firstPlaceRaceCountForFirstShow + Data.RateData.firstPlaceRaceCountForShow - 1);
+		game.Restart();
+		PopupTests.DefaultRace(game, true);
+		Assert.Empty(game.Popups(PopupType.RateUs));
 	}
 }
