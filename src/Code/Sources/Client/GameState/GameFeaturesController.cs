@@ -7,11 +7,11 @@ public sealed class GameFeaturesController : GameStateFeaturesController
     {
         AddUpdateFeature(new ScenarioSystems(contexts, services));
         AddUpdateFeature(new GameSystems(contexts, services));
-        AddUpdateFeature(new GameLocationSystems(contexts, services));
         AddUpdateFeature(new MotionSystems(contexts, services));
         AddUpdateFeature(new AbilityElementSystems(contexts, services));
         AddUpdateFeature(new AbilityRocketSystems(contexts, services));
         AddUpdateFeature(new GameCarSystems(contexts, services));
+        AddUpdateFeature(new GameLocationSystems(contexts, services));
         AddUpdateFeature(new CardSystems(contexts, services));
         AddUpdateFeature(new PursuitSystems(contexts, services));
         AddUpdateFeature(new AnnouncerSystems(contexts, services));
