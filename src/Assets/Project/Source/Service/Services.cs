@@ -76,5 +76,6 @@ public class Services
         CameraService.OnDestroy();
         AdsService.OnDestroy();
         ShopService.OnDestroy();
+        StatsService.OnDestroy();
     }
 }

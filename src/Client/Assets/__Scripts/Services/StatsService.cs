@@ -10,12 +10,14 @@ public sealed class StatsService : Service {
 
 	readonly PrefsService prefsService;
 	readonly int savedGameSeconds;
-	readonly float sessionStart;
+	float runSeconds;
+	float runStart;
+	bool paused;
 
 	public StatsService(Contexts contexts, PrefsService prefsService, AnalyticsService analyticsService, InternetService internetService) : base(contexts) {
 		this.prefsService = prefsService;
 		savedGameSeconds = prefsService.GetInt(KTotalGameSeconds, 0);
-		sessionStart = Time.realtimeSinceStartup;
+		runStart = Time.realtimeSinceStartup;
 
 		string today = DateTime.Now.ToString("yyyy-MM-dd");
 		if (prefsService.GetString(KStatsDay, today) != today) {
@@ -40,13 +42,26 @@ public sealed class StatsService : Service {
 		StatsEntity sessions = CreateCounter("SessionsCount", e => e.isSessionsCount = true);
 		sessions.ReplaceInteger(sessions.integer.value + 1);
 
-		// The play time is saved with each counter and when the game is paused (sent to the background).
-		contexts.game.GetGroup(GameMatcher.GamePause).OnEntityAdded += (group, entity, index, component) => SaveGameSeconds();
+		// The play time is saved with each counter, when the game is paused (sent to the background) and at quit;
+		// it stands still while the game is paused.
+		contexts.game.GetGroup(GameMatcher.GamePause).OnEntityAdded += (group, entity, index, component) => {
+			runSeconds += Time.realtimeSinceStartup - runStart;
+			paused = true;
+			SaveGameSeconds();
+		};
+		contexts.game.GetGroup(GameMatcher.GamePause).OnEntityRemoved += (group, entity, index, component) => {
+			runStart = Time.realtimeSinceStartup;
+			paused = false;
+		};
 	}
 
 	// Seconds played over all sessions.
 	public int TotalGameSeconds {
-		get { return savedGameSeconds + (int) (Time.realtimeSinceStartup - sessionStart); }
+		get { return savedGameSeconds + (int) (runSeconds + (paused ? 0 : Time.realtimeSinceStartup - runStart)); }
+	}
+
+	public void OnDestroy() {
+		SaveGameSeconds();
 	}
 
 	void SaveGameSeconds() {
