@@ -37,6 +37,27 @@ public class ScenarioStatsTests {
 	}
 
 	[Fact]
+	public void AScriptLeftUnfinishedEndsWithItsRaceAndTheNextTutorialRaceRunsItAgain() {
+		using var game = new GameSession();
+		game.Tap("Announcer(Clone)/Continue");
+		game.Tap("Announcer(Clone)/Continue");
+		game.Tap("Buttons/Play");
+		Meta.WaitFor(game, () => game.State == GameState.Game);
+		game.Host.Wait(3f);
+		Player(game).ReplaceCarDamage(1e6f);
+		Meta.WaitFor(game, () => game.State == GameState.Result && game.Host.FindActive("Claim") != null);
+		game.Tap("Claim");
+		Meta.WaitFor(game, () => game.State == GameState.HangarMain);
+		game.Host.Wait(2f);
+		Assert.Empty(game.Contexts.scenario.GetEntities());
+
+		game.Tap("Buttons/Play");
+		Meta.WaitFor(game, () => game.State == GameState.Game);
+		Assert.True(game.Contexts.scenario.hasTimeline);
+		Assert.Equal(3, Cars(game).Length);
+	}
+
+	[Fact]
 	public void ThePlayTimeStandsStillDuringAPauseAndIsKeptAtQuit() {
 		using var game = new GameSession();
 		game.Host.Wait(5f);

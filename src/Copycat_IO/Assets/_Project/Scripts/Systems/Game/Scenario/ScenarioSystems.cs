@@ -23,5 +23,6 @@ public class ScenarioSystems : Feature
         
         Add(new TutorialNextStepSystem(contexts, services));
         Add(new TutorialCleanupSystem(contexts, services));
+        Add(new TearDownScenarioSystem(contexts, services));
     }
 }
