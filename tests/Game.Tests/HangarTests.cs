@@ -22,17 +22,19 @@ public class HangarTests {
 	static Shell Shell(string id, CarType car, RarityType rarity, int level, params CardType[] cards) =>
 		new Shell(car, rarity, level, cards.ToList()) { id = id };
 
-	// Nothing in the game opens the Shell and ShellDust popups (their opener is not in the tree): opened here as
-	// CardInfoButtonBehaviour opens the card popup.
-	static void OpenPopup(GameSession game, PopupType type, string shellId) {
-		UiEntity popup = game.Contexts.ui.CreateEntity();
-		popup.AddPopup(type);
-		popup.AddShellHandler(ScrollShell(game, shellId));
-		popup.AddAsset(Data.Assets.popups[type].popup);
-		popup.AddParent(GameController.Instance.UiRoot, false);
-		popup.isBlur = true;
+	// Taps a button of the cell that shows an entity: the cells are clones of one prefab, so the path picks the cell by its
+	// place among the clones in its container, as the Player does.
+	static void TapCell(GameSession game, IView view, string button) {
+		Transform cell = view.Transform, container = cell.parent;
+		int n = 1;
+		for (int i = 0; container.GetChild(i) != cell; i++)
+			if (container.GetChild(i).name == cell.name) n++;
+		game.Tap(container.name + "/" + cell.name + "/" + button + "#" + n);
 		game.Host.Wait(0.5f);
 	}
+
+	// A tap on a spare car opens its Shell popup, or its ShellDust popup in the dusting tab.
+	static void OpenPopup(GameSession game, string shellId) => TapCell(game, ScrollShell(game, shellId).view.value, "Info");
 
 	static ShellEntity ScrollShell(GameSession game, string id) =>
 		game.Contexts.shell.GetEntities(ShellMatcher.ScrollIndex).Single(s => s.shell.value.id == id);
@@ -96,7 +98,8 @@ public class HangarTests {
 	public void UsingASpareCarSwapsItWithTheSlotsCar() {
 		using var game = WithSpareCars();
 		game.Tap("Buttons/Cars");
-		OpenPopup(game, PopupType.Shell, "beetle_1");
+		OpenPopup(game, "beetle_1");
+		Assert.Single(game.Popups(PopupType.Shell));
 		game.Tap("LateUiRoot/Shell(Clone)/Use");
 		Assert.Equal(GameState.HangarCards, game.Contexts.game.gameState.state);
 		Assert.Null(game.Host.FindActive("LateUiRoot/Shell(Clone)/Use"));
@@ -131,7 +134,8 @@ public class HangarTests {
 	public void PopupUpgradeOfASpareCarStopsAtTheLastLevel() {
 		using var game = WithSpareCars();
 		game.Contexts.meta.gearsEntity.ReplaceInteger(100);
-		OpenPopup(game, PopupType.Shell, "truck_4");
+		game.Tap("Buttons/Cars");
+		OpenPopup(game, "truck_4");
 		Assert.Contains("NextLevel \"lvl 5\"", game.Host.Screen());
 		game.Tap("LateUiRoot/Shell(Clone)/Upgrade");
 		Assert.Equal(20, Gears(game));
@@ -147,7 +151,8 @@ public class HangarTests {
 		game.Host.Wait(0.5f);
 		Assert.Equal(GameState.HangarCarsDusting, game.Contexts.game.gameState.state);
 		Assert.Equal(1f, ScrollShell(game, "beetle_2").view.value.Transform.Find("Gears").GetComponent<CanvasGroup>().alpha);
-		OpenPopup(game, PopupType.ShellDust, "beetle_2");
+		OpenPopup(game, "beetle_2");
+		Assert.Single(game.Popups(PopupType.ShellDust));
 		Assert.Contains("Price \"30\"", game.Host.Screen());
 		game.Tap("LateUiRoot/ShellDust(Clone)/Dust");
 		Assert.Equal(30, Gears(game));

@@ -1,3 +1,4 @@
+using System.Linq;
 using Entitas;
 
 // Game modes and their cooldowns, boss tries, game state switches and the hangar notification badges.
@@ -13,17 +14,11 @@ public sealed class GameService : Service {
 	readonly PrefsService prefsService;
 	readonly IGroup<ShopEntity> shopItems;
 	readonly IGroup<MissionEntity> missions;
-	readonly IGroup<CardEntity> newCards;
-	readonly IGroup<ShellEntity> newScrollShells;
-	readonly IGroup<SlotEntity> newSlotShells;
 
 	public GameService(Contexts contexts, PrefsService prefsService, ITimeService timeService) : base(contexts) {
 		this.prefsService = prefsService;
 		shopItems = contexts.shop.GetGroup(ShopMatcher.AnyOf(ShopMatcher.FreeCoins, ShopMatcher.FreeGems, ShopMatcher.FreeChest, ShopMatcher.FreeCard));
 		missions = contexts.mission.GetGroup(MissionMatcher.MissionState);
-		newCards = contexts.card.GetGroup(CardMatcher.AllOf(CardMatcher.Card, CardMatcher.New, CardMatcher.ActiveInScroll));
-		newScrollShells = contexts.shell.GetGroup(ShellMatcher.AllOf(ShellMatcher.Shell, ShellMatcher.New, ShellMatcher.ScrollIndex));
-		newSlotShells = contexts.slot.GetGroup(SlotMatcher.AllOf(SlotMatcher.Slot, SlotMatcher.New));
 	}
 
 	public int FailedBossLevel {
@@ -129,21 +124,24 @@ public sealed class GameService : Service {
 		entity.AddGameNotificationQuantity(quantity);
 	}
 
+	// Counted from the saved data: the screens ask before the hangar and the shop have made their entities.
 	public int GetGameNotificationQuantity(GameNotificationType type) {
 		switch (type) {
 			case GameNotificationType.Cards:
-				return newCards.count;
+				return Data.Cards.cards.Count(c => c.IsNew && c.IsUnlocked);
 			case GameNotificationType.Cars:
-				return newScrollShells.count;
+				return Data.Shells.Storage.NewShellsScrollCount;
 			case GameNotificationType.CardsAndCars:
-				return newCards.count + newScrollShells.count + newSlotShells.count;
+				return GetGameNotificationQuantity(GameNotificationType.Cards) + Data.Shells.Storage.NewShellsScrollCount +
+					Data.Shells.Storage.NewShellsSlotCount;
 			case GameNotificationType.League:
 				return Data.Rank.AchievedNotClaimedRewardsCount;
 			case GameNotificationType.Missions:
 				return CountMissions(MissionState.Completed);
 			case GameNotificationType.Store:
-				return GetGameNotificationQuantity(GameNotificationType.StoreFreeChests) + GetGameNotificationQuantity(GameNotificationType.StoreFreeCoins) +
-					GetGameNotificationQuantity(GameNotificationType.StoreFreeGems) + GetGameNotificationQuantity(GameNotificationType.StoreFreeCard);
+				BankService bankService = Services.sharedInstance.BankService;
+				return bankService.GetCountFreeItems(ShopType.Chest) + bankService.GetCountFreeItems(ShopType.Coin) +
+					bankService.GetCountFreeItems(ShopType.Gem) + bankService.GetCountFreeItems(ShopType.Card);
 			case GameNotificationType.StoreFreeChests:
 			case GameNotificationType.StoreFreeCoins:
 			case GameNotificationType.StoreFreeGems:
