@@ -44,6 +44,11 @@ public class HangarTests {
 	static CardEntity ScrollCard(GameSession game, CardType type) =>
 		game.Contexts.card.GetEntities(CardMatcher.Card).Single(c => c.card.type == type && !c.hasSlotHandler && !c.hasShellHandler && !c.hasUiHandler);
 	static int Gears(GameSession game) => game.Contexts.meta.gearsEntity.integer.value;
+	static string Text(GameSession game, string path) => game.Host.FindActive(path)?.GetComponent<TMPro.TMP_Text>().text;
+	static Transform[] Cells(GameSession game, string container) {
+		Transform root = game.Host.FindActive(container).transform;
+		return Enumerable.Range(0, root.childCount).Select(root.GetChild).Where(c => c.gameObject.activeSelf).ToArray();
+	}
 
 	// Taps the announcer's Continue until its tutorial step is over (the first tap may only finish the speech).
 	static void Dismiss(GameSession game) {
@@ -201,5 +206,78 @@ public class HangarTests {
 		Assert.Contains("Name \"Damage\"", screen);
 		Assert.Contains("Current \"25 \"", screen);
 		Assert.Contains("Next \"30 \"", screen); // shown: the card has enough copies to level up
+	}
+
+	[Fact]
+	public void TheCellsSitInTheirTabsAndCarsTheirCards() {
+		using var game = WithSpareCars();
+		Assert.Equal(2, Cells(game, "Cards/Slots").Length);
+		Assert.Equal(new[] { "Turbo", "", "" }, Cells(game, "Slot(Clone)/Root/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
+		Assert.Equal(3, Cells(game, "Slot(Clone)/Root/Cards#2").Length);
+		Assert.Equal(Data.Cards.cards.Count, Cells(game, "Cards/Deck").Count(c => c.name == "Card(Clone)"));
+		Assert.Equal(new[] { "Beetle", "Monster Truck", "Hummer", "Beetle", "", "" }, // in the scroll's order, then the free places and the add button
+			Cells(game, "Cars/Shells").Select(c => c.Find("Name")?.GetComponent<TMPro.TMP_Text>().text ?? ""));
+		Assert.Equal(new[] { "EmptyShells(Clone)", "AddShell(Clone)" }, Cells(game, "Cars/Shells").Skip(4).Select(c => c.name));
+		Assert.Equal(new[] { "Turbo", "Roll" }, Cells(game, "Shells/Shell(Clone)/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
+		Assert.Equal(new[] { "Rocket", "Shield" }, Cells(game, "SlotShells/SlotShell(Clone)/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
+	}
+
+	[Fact]
+	public void ACardTappedForAnEmptySlotCardFillsItAndIsSaved() {
+		using var game = GameSession.PastTutorial();
+		game.Tap("Buttons/Cards");
+		game.Tap("SlotCard(Clone)/Delete");
+		game.Tap("SlotCard(Clone)/Empty");
+		TapCell(game, ScrollCard(game, CardType.Shield).view.value, "Select"); // one of the truck's own cards: not for its slot
+		Assert.Equal(CardType.None, SlotCards(game, 0)[0].card.type);
+		TapCell(game, ScrollCard(game, CardType.Roll).view.value, "Select");
+		Assert.Equal(CardType.Roll, SlotCards(game, 0)[0].card.type);
+		Assert.False(SlotCards(game, 0)[0].isUseCandidate);
+		Assert.False(ScrollCard(game, CardType.Roll).hasActiveInScroll);
+		Assert.Equal("Roll", Text(game, "Slot(Clone)/Root/Cards/SlotCard(Clone)/Name"));
+
+		game.Restart();
+		Assert.Equal(new[] { CardType.Roll }, Slot(game, 0).slot.slot.abilities);
+		Assert.Equal(CardType.Roll, SlotCards(game, 0)[0].card.type);
+	}
+
+	[Fact]
+	public void AFullCardIsUpgradedFromItsPopupAndItsLevelAndQuantityAreSaved() {
+		using var game = GameSession.PastTutorial();
+		Data.Cards.GetCardData(CardType.Roll).IncreaseQuantity(2);
+		game.Restart();
+		game.Tap("Buttons/Cards");
+		TapCell(game, ScrollCard(game, CardType.Roll).view.value, "Info");
+		game.Tap("LateUiRoot/Card(Clone)/Upgrade");
+		Assert.Equal(2, ScrollCard(game, CardType.Roll).level.value);
+		Assert.Equal(0, ScrollCard(game, CardType.Roll).quantity.value);
+		game.Host.Wait(0.5f);
+		Assert.Equal("lvl 2", Text(game, "Deck/Card(Clone)/Level#" + (Cells(game, "Cards/Deck").ToList().IndexOf(ScrollCard(game, CardType.Roll).view.value.Transform) + 1)));
+
+		Data.Cards.GetCardData(CardType.Roll).IncreaseQuantity(2);
+		game.Tap("LateUiRoot/Card(Clone)/Upgrade"); // full again, but at the last level
+		Assert.Equal(2, Data.Cards.GetCardData(CardType.Roll).Level);
+		game.Restart();
+		Assert.Equal(2, ScrollCard(game, CardType.Roll).level.value);
+		Assert.Equal(2, ScrollCard(game, CardType.Roll).quantity.value);
+	}
+
+	[Fact]
+	public void TheBadgesCountTheNewCardsAndCarsOnEveryHangarEntry() {
+		using var game = WithSpareCars();
+		int newCards = game.Contexts.card.GetEntities(CardMatcher.AllOf(CardMatcher.Card, CardMatcher.New, CardMatcher.ActiveInScroll)).Length; // as GameNotificationUpdateSystem counts
+		Assert.True(newCards > 0);
+		Assert.Equal(newCards.ToString(), Text(game, "Buttons/Cards/Alert/Count"));
+		Assert.Equal("4", Text(game, "Buttons/Cars/Alert/Count"));
+
+		game.Tap("Buttons/Cars");
+		OpenPopup(game, "beetle_1");
+		game.Tap("LateUiRoot/Shell(Clone)/Use"); // the truck that goes back to the garage is not new
+		game.Tap("Buttons/Shop");
+		game.Host.Wait(0.5f);
+		game.Tap("Shop(Clone)/Buttons/Main");
+		game.Host.Wait(0.5f);
+		Assert.Equal(newCards.ToString(), Text(game, "Buttons/Cards/Alert/Count"));
+		Assert.Equal("3", Text(game, "Buttons/Cars/Alert/Count"));
 	}
 }

@@ -126,6 +126,7 @@ public class PursuitBossTests {
 		Until(game, () => game.Popups(PopupType.BossReward).Length == 1, 10f);
 		game.Host.Wait(0.1f);
 		Assert.Contains("\"Atomic Rocket\"", game.Host.Screen());
+		Assert.NotNull(game.Host.FindActive("BossReward(Clone)/Cars/BossRewardCellCar(Clone)"));
 		Assert.Equal("Beetle", game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.CarType, CarMatcher.UiHandler)).Single().carType.value.ToString());
 	}
 
