@@ -110,6 +110,9 @@ public class HangarTests {
 		Assert.Null(game.Host.FindActive("LateUiRoot/Shell(Clone)/Use"));
 		Assert.Equal(CarType.Beetle, game.Contexts.car.GetEntities(CarMatcher.SlotHandler).Single(c => c.slotHandler.handler.slot.index == 0).car.data.type);
 		Assert.Equal("default_shell", Data.Shells.Storage.SavedShells[0].id);
+		game.Host.Wait(0.5f);
+		Assert.Equal(new[] { "Rocket", "Shield" }, // the truck's own cards, in the garage now
+			Cells(game, "Shells/Shell(Clone)/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
 
 		game.Restart();
 		Assert.Equal("beetle_1", Slot(game, 0).slot.slot.shell.id);

@@ -63,7 +63,7 @@ public sealed class ShellPopupUseButtonBehaviour : MonoBehaviour, IEventListener
             {
                 foreach (var cardEntity in shellCards.GetEntities())
                 {
-                    if (cardEntity.shellHandler.handler == slotShell)
+                    if (cardEntity.shellHandler.handler == slotShell || cardEntity.shellHandler.handler == shellEntity)
                     {
                         cardEntity.isDestroyed = true;
                     }
