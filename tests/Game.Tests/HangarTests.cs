@@ -111,6 +111,7 @@ public class HangarTests {
 		Assert.Equal(CarType.Beetle, game.Contexts.car.GetEntities(CarMatcher.SlotHandler).Single(c => c.slotHandler.handler.slot.index == 0).car.data.type);
 		Assert.Equal("default_shell", Data.Shells.Storage.SavedShells[0].id);
 		game.Host.Wait(0.5f);
+		Assert.Equal(3, SlotCards(game, 0).Length); // the truck's locked places went with it
 		Assert.Equal(new[] { "Rocket", "Shield" }, // the truck's own cards, in the garage now
 			Cells(game, "Shells/Shell(Clone)/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
 
@@ -276,11 +277,14 @@ public class HangarTests {
 		game.Tap("Buttons/Cars");
 		OpenPopup(game, "beetle_1");
 		game.Tap("LateUiRoot/Shell(Clone)/Use"); // the truck that goes back to the garage is not new
+		game.Host.Wait(0.5f);
+		game.Tap("SlotCard(Clone)/Empty");
+		TapCell(game, ScrollCard(game, CardType.Mine).view.value, "Select"); // a new card in the deck is not new in the scroll
 		game.Tap("Buttons/Shop");
 		game.Host.Wait(0.5f);
 		game.Tap("Shop(Clone)/Buttons/Main");
 		game.Host.Wait(0.5f);
-		Assert.Equal(newCards.ToString(), Text(game, "Buttons/Cards/Alert/Count"));
+		Assert.Equal((newCards - 1).ToString(), Text(game, "Buttons/Cards/Alert/Count"));
 		Assert.Equal("3", Text(game, "Buttons/Cars/Alert/Count"));
 	}
 }

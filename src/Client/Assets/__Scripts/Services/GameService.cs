@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Entitas;
 
@@ -128,7 +129,8 @@ public sealed class GameService : Service {
 	public int GetGameNotificationQuantity(GameNotificationType type) {
 		switch (type) {
 			case GameNotificationType.Cards:
-				return Data.Cards.cards.Count(c => c.IsNew && c.IsUnlocked);
+				List<CardType> slotCards = Data.Shells.Storage.SavedSlots[Data.Shells.Storage.ActiveSlotIndex].abilities;
+				return Data.Cards.cards.Count(c => c.IsNew && c.IsUnlocked && !slotCards.Contains(c.type));
 			case GameNotificationType.Cars:
 				return Data.Shells.Storage.NewShellsScrollCount;
 			case GameNotificationType.CardsAndCars:

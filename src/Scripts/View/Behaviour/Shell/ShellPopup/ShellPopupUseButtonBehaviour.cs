@@ -24,7 +24,7 @@ public sealed class ShellPopupUseButtonBehaviour : MonoBehaviour, IEventListener
         slotCars = Contexts.sharedInstance.car.GetGroup(
             CarMatcher.AllOf(CarMatcher.Car, CarMatcher.SlotHandler));
         slotCards = Contexts.sharedInstance.card.GetGroup(
-            CardMatcher.AllOf(CardMatcher.Card, CardMatcher.SlotHandler));
+            CardMatcher.SlotHandler);
         shellCards = Contexts.sharedInstance.card.GetGroup(
             CardMatcher.AllOf(CardMatcher.Card, CardMatcher.ShellHandler));
 
