@@ -215,7 +215,7 @@ public class GameNotificationTests {
 		int rewards = Data.Rank.AchievedNotClaimedRewardsCount;
 		Assert.True(rewards > 1);
 		Assert.Equal(rewards.ToString(), Badge(game, "League"));
-		Assert.Null(Badge(game, "Shop"));
+		Assert.Equal("5", Badge(game, "Shop")); // free coins, gems and chest, a free and a video card: counted before the shop opens
 
 		game.Tap("Buttons/League");
 		game.Host.Wait(0.5f);
