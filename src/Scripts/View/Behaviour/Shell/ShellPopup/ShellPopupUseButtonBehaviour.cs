@@ -24,7 +24,7 @@ public sealed class ShellPopupUseButtonBehaviour : MonoBehaviour, IEventListener
         slotCars = Contexts.sharedInstance.car.GetGroup(
             CarMatcher.AllOf(CarMatcher.Car, CarMatcher.SlotHandler));
         slotCards = Contexts.sharedInstance.card.GetGroup(
-            CardMatcher.AllOf(CardMatcher.Card, CardMatcher.SlotHandler));
+            CardMatcher.SlotHandler);
         shellCards = Contexts.sharedInstance.card.GetGroup(
             CardMatcher.AllOf(CardMatcher.Card, CardMatcher.ShellHandler));
 
@@ -63,7 +63,7 @@ public sealed class ShellPopupUseButtonBehaviour : MonoBehaviour, IEventListener
             {
                 foreach (var cardEntity in shellCards.GetEntities())
                 {
-                    if (cardEntity.shellHandler.handler == slotShell)
+                    if (cardEntity.shellHandler.handler == slotShell || cardEntity.shellHandler.handler == shellEntity)
                     {
                         cardEntity.isDestroyed = true;
                     }
