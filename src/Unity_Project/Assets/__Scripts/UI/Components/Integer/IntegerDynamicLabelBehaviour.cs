@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Entitas;
 using TMPro;
 using UnityEngine;
@@ -34,6 +35,10 @@ public abstract class IntegerDynamicLabelBehaviour : MonoBehaviour, IEventListen
 		} else if (valueEntity is ProposalEntity proposalEntity) {
 			proposalEntity.RemoveProposalAnyActualIntegerListener(this);
 			proposalEntity.RemoveProposalNewListener(this);
+		}
+		// The value's view goes away with this label: a popup flying to it ends now, the next label starts another.
+		foreach (UiEntity popup in new List<UiEntity>(Contexts.sharedInstance.ui.GetEntitiesWithIntegerDynamicTarget(valueEntity))) {
+			Services.sharedInstance.ViewService.DestroyView((IDestroyableEntity) popup);
 		}
 	}
 
