@@ -4,8 +4,8 @@ using Entitas.CodeGeneration.Attributes;
 [Game, Meta, Shop, Event(EventTarget.Self)]
 public sealed class AdsResultComponent : IComponent {
     public enum Type {
-        Success,
         Watched,
+        Success = Watched,
         Skipped
     }
 

@@ -167,8 +167,38 @@ public sealed class MissionsService : Service {
 		List<DailyMissionReward> looped = Data.Missions.loopedDailyRewards;
 		DailyMissionReward data = index < sequence.Count ? sequence[index] : looped[(index - sequence.Count) % looped.Count];
 		return new DailyMissionReward {
-			missionsCount = data.missionsCount, fullfilledMissions = prefsService.GetInt(KDailyRewardFullfilled, 0)
+			missionsCount = data.missionsCount, reward = data.reward, fullfilledMissions = prefsService.GetInt(KDailyRewardFullfilled, 0)
 		};
+	}
+
+	// The fulfilled daily reward is claimed: the next step starts with no mission done.
+	public void ClaimDailyReward(MissionEntity rewardEntity) {
+		ClaimReward(rewardEntity.dailyMissionReward.value.reward);
+		CurrentDailyRewardIndex += 1;
+		CompletedMissionsCounter = 0;
+		contexts.mission.completedMissionsCountEntity.ReplaceInteger(0);
+		prefsService.SetInt(KDailyRewardFullfilled, 0);
+		DailyMissionReward next = GetDailyMissionReward();
+		rewardEntity.ReplaceDailyMissionReward(next);
+		rewardEntity.ReplaceQuantity(0, next.missionsCount);
+	}
+
+	// A mission's or the daily reward is granted on the reward screen, which then opens the popup again.
+	public void ClaimReward(MissionRewardWeight reward) {
+		BaseRewardCardResult result;
+		if (reward.type == MissionRewardWeightType.Card) {
+			List<CardData> cards = Data.Cards.cards.FindAll(c => c.cardRarityType == reward.rarityType && c.IsUnlockedByBoss);
+			result = new AbilityRewardCardResult { abilityType = cards[UnityEngine.Random.Range(0, cards.Count)].type, quantity = reward.count };
+		} else {
+			result = new MoneyRewardCardResult { currencyType = reward.currencyType, quantity = reward.count };
+		}
+		Services.sharedInstance.RewardService.AddRewardsToPlayer(new List<BaseRewardCardResult> { result }, true,
+			new RewardService.RewardInfo(RewardService.RewardType.Mission, ChestType.Advertisement), PopupType.DailyMissions);
+	}
+
+	public string GetRewardText(MissionRewardWeight reward) {
+		string name = reward.type == MissionRewardWeightType.Card ? reward.rarityType.ToString() : GetCurrencyName(reward.currencyType);
+		return "+" + reward.count + " " + name;
 	}
 
 	public void SaveDailyMissionReward(MissionEntity rewardEntity) {

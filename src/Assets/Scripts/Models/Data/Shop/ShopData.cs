@@ -166,6 +166,8 @@ public sealed class ShopData : SerializedScriptableObject
     }
 
     public ShopType[] buttonsOrder;
+    // Seconds until a taken free item (free coins, gems or chest, the video card) can be taken again.
+    public long freeItemSeconds;
     public Dictionary<ShopType, ShopButtonDataActive> buttons;
 
     [Space]

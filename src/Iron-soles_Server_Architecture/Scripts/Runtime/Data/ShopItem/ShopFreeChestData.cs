@@ -5,5 +5,6 @@ public sealed class ShopFreeChestData : BaseShopItemData
 {
     public new string name;
     public ChestType type;
+    public string chestGiverId;
     public int rankForShow;
 }
