@@ -102,36 +102,43 @@ public class ChestRewardTests {
 		Assert.Equal(4, Saved.Count);
 	}
 
-	// No first-commit behaviour handles a tap on a hangar slot: the test asks for the time check and opens the chest as
-	// such a handler would (isTimeValidationRequested, RewardService.AddRewardsFromChest).
+	// The slot's tap asks for the time check, then opens the chest. The timer's clock is the test's own time: the saved
+	// end is in whole seconds and a restart goes on from the quit at its next whole second, so the timer comes back up
+	// to two seconds shorter, then the restart's own second runs.
 	[Fact]
 	public void AHangarChestUnlocksOnAValidatedTimerThatSurvivesARestartThenOpensIntoItsRewards() {
 		using var game = Player("CommonChest", "RareChest");
 		try {
 			Application.reachability = NetworkReachability.NotReachable;
-			Slot(game, "CommonChest").isTimeValidationRequested = true;
+			game.Tap("Chests/Chest(Clone)");
 			game.Host.Wait(0.2f);
 			Assert.Contains(game.Contexts.ui.GetEntities(UiMatcher.Popup), p => p.hasText && p.text.value == "请稍后再试");
 			Assert.Equal(ChestSerialized.State.TapToUnlock, Slot(game, "CommonChest").chestHangarState.state);
 		} finally {
 			Application.reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		}
-		Slot(game, "CommonChest").isTimeValidationRequested = true;
+		game.Tap("Chests/Chest(Clone)");
 		game.Host.Wait(0.2f);
 		Assert.Equal(ChestSerialized.State.TimeRemaining, Slot(game, "CommonChest").chestHangarState.state);
+		game.Tap("Chests/Chest(Clone)#2");
 		Assert.Equal(ChestSerialized.State.Locked, Slot(game, "RareChest").chestHangarState.state);
+		game.Host.Wait(2f);
+		float before = Slot(game, "CommonChest").timeRemaining.value;
 
 		game.Restart();
 		MetaEntity common = Slot(game, "CommonChest");
 		Assert.Equal(ChestSerialized.State.TimeRemaining, common.chestHangarState.state);
-		Assert.InRange(common.timeRemaining.value, 3f, 5.5f);
-		game.Host.Wait(5.5f);
+		Assert.InRange(common.timeRemaining.value, before - 3f, before - 1f);
+		game.Tap("Chests/Chest(Clone)");
+		game.Host.Wait(common.timeRemaining.value - 0.3f);
+		Assert.Equal(ChestSerialized.State.TimeRemaining, common.chestHangarState.state);
+		game.Host.Wait(0.6f);
 		Assert.Equal(ChestSerialized.State.Open, common.chestHangarState.state);
 		Assert.Equal(ChestSerialized.State.TapToUnlock, Slot(game, "RareChest").chestHangarState.state);
 		Assert.NotNull(game.Host.FindActive("Chests/Chest(Clone)/Vfx/Common_ShineIdle(Clone)"));
 
 		int coins = game.Contexts.meta.coinsEntity.integer.value;
-		Services.sharedInstance.RewardService.AddRewardsFromChest(common);
+		game.Tap("Chests/Chest(Clone)");
 		game.Host.Wait(0.5f);
 		Assert.Equal(GameState.Reward, game.State);
 		Assert.Equal("RareChest", Saved.Single().idChestGiver);

@@ -76,5 +76,6 @@ public class Services
         CameraService.OnDestroy();
         AdsService.OnDestroy();
         ShopService.OnDestroy();
+        TimeService.OnDestroy();
     }
 }

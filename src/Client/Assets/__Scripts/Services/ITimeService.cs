@@ -5,4 +5,5 @@ public interface ITimeService {
 	float GameTime();
 	long Timestamp();
 	void SetTimeScale(float timeScale);
+	void OnDestroy();
 }
