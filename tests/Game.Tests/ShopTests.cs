@@ -155,32 +155,98 @@ public class ShopTests {
 		Assert.False(popup.isEnabled);
 	}
 
+	// Taps the reward screen until it closes.
+	static void TapThrough(GameSession game) {
+		for (int i = 0; i < 20 && game.State == GameState.Reward; i++) {
+			game.Tap("Reward(Clone)/Tap");
+			game.Host.Wait(0.5f);
+		}
+	}
+
+	static string Label(GameSession game, string counter) =>
+		game.Host.FindActive("Shop(Clone)/Counters/" + counter + "/Value").GetComponent<TMPro.TMP_Text>().text;
+
 	[Fact]
-	public void AVideoRequestMeetsNoVideoEndsSkippedAndGrantsNothing() {
-		using var game = new GameSession();
-		GameEntity mode = game.Contexts.game.GetEntities(GameMatcher.GameMode).First();
-		mode.isAdsRequested = true;
-		game.Host.Wait(0.5f);
-		UiEntity popup = game.Contexts.ui.GetEntities(UiMatcher.Popup).Single();
-		Assert.Equal(PopupType.Message, popup.popup.type);
-		Assert.Equal("No video available", popup.text.value);
-		Assert.False(mode.isAdsRequested);
-		Assert.Equal(AdsResultComponent.Type.Skipped, mode.adsResult.value);
-		Assert.Equal(0, Gems(game));
+	public void TheVideoCardMeetsNoVideoEndsSkippedAndGrantsNothing() {
+		using var game = OpenShop(0, 0);
+		TapTab(game, "Card");
+		ShopEntity cell = game.Contexts.shop.GetEntities(ShopMatcher.ShopCardData).Single(c => c.shopCardData.value.shopCardType == ShopCardType.Ads);
+		int owned = Data.Cards.GetCardData(cell.shopCardData.value.type).Quantity;
+		for (int i = 0; i < 2; i++) {
+			game.Tap("ShopCardFree(Clone)/Video");
+			game.Host.Wait(0.5f);
+			Assert.Equal("No video available", game.Contexts.ui.GetEntities(UiMatcher.Popup).Last().text.value);
+			Assert.False(cell.isAdsRequested || cell.hasAdsResult || cell.hasShopAdsResultListener || cell.isFreeItemGet);
+		}
+		Assert.Equal(GameState.Shop, game.State);
+		Assert.Equal(owned, Data.Cards.GetCardData(cell.shopCardData.value.type).Quantity);
+		Assert.False(Services.sharedInstance.PrefsService.HasKey("K_FREE_CARD_OPEN_TIME"));
 	}
 
 	[Fact]
-	public void AFreeItemWaitsForItsSavedOpenTime() {
+	public void AFreeItemIsGrantedOnceThenWaitsForItsSavedOpenTime() {
 		using var game = OpenShop(0, 0);
-		long now = Services.sharedInstance.TimeService.Timestamp();
-		Services.sharedInstance.PrefsService.SetLong("K_FREE_COINS_OPEN_TIME", now + 100);
 		TapTab(game, "Coin");
-		ShopEntity coins = game.Contexts.shop.GetEntities(ShopMatcher.FreeCoins).Single();
-		Assert.InRange(coins.timeRemaining.value, 98f, 100f);
+		game.Tap("ShopFreeCurrencyCell(Clone)/Get");
+		Assert.Equal(GameState.Reward, game.State);
+		Assert.Equal(20, Coins(game));
+		TapThrough(game);
+		long now = Services.sharedInstance.TimeService.Timestamp();
+		Assert.InRange(Services.sharedInstance.PrefsService.GetLong("K_FREE_COINS_OPEN_TIME") - now, 55, 60);
+		game.Tap("ShopFreeCurrencyCell(Clone)/Get");
+		Assert.Equal(GameState.Shop, game.State);
 		Assert.Null(game.Host.FindActive("ShopFreeCurrencyCell(Clone)/New"));
 
 		TapTab(game, "Gem");
 		Assert.False(game.Contexts.shop.GetEntities(ShopMatcher.FreeGems).Single().hasTimeRemaining);
 		Assert.NotNull(game.Host.FindActive("ShopFreeCurrencyCell(Clone)/New"));
+		game.Restart();
+		Assert.Equal(20, Coins(game));
+		game.Tap("Buttons/Shop");
+		game.Host.Wait(0.5f);
+		TapTab(game, "Coin");
+		Assert.InRange(game.Contexts.shop.GetEntities(ShopMatcher.FreeCoins).Single().timeRemaining.value, 50f, 60f);
+	}
+
+	[Fact]
+	public void TheFreeChestOpensItsGiverAndTheFreeCardLeavesTheShopOnceTaken() {
+		using var game = OpenShop(0, 0);
+		game.Tap("ShopFreeChestCell(Clone)/Get");
+		Assert.Equal(GameState.Reward, game.State);
+		Assert.Equal(ChestType.Common, game.Contexts.ui.GetGroup(UiMatcher.Rewards).GetSingleEntity().rewardsFromChest.chestType);
+		TapThrough(game);
+		Assert.True(Services.sharedInstance.PrefsService.GetLong("K_FREE_CHEST_OPEN_TIME") > Services.sharedInstance.TimeService.Timestamp());
+
+		TapTab(game, "Card");
+		SavedShopCard free = game.Contexts.shop.GetEntities(ShopMatcher.ShopCardData).Single(c => c.shopCardData.value.shopCardType == ShopCardType.Free).shopCardData.value;
+		int owned = Data.Cards.GetCardData(free.type).Quantity;
+		game.Tap("ShopCardFree(Clone)/Free");
+		Assert.Equal(GameState.Reward, game.State);
+		TapThrough(game);
+		Assert.Equal(owned + free.quantity, Data.Cards.GetCardData(free.type).Quantity);
+		Assert.DoesNotContain(game.Contexts.shop.GetEntities(ShopMatcher.ShopCardData),
+			c => c.uiHandler.handler == game.Contexts.ui.screenEntity && c.shopCardData.value.id == free.id);
+	}
+
+	// The Reward screen takes the shop's counters away while their popups run; back in the shop they count again.
+	[Fact]
+	public void TheCountersMatchTheSaveAfterAShopChest() {
+		using var game = OpenShop(0, 100);
+		game.Tap("ShopChestCell(Clone)/Buy");
+		Assert.Equal(GameState.Reward, game.State);
+		TapThrough(game);
+		Assert.Equal(GameState.Shop, game.State);
+		game.Host.Wait(4);
+		Assert.Empty(game.Contexts.ui.GetEntities(UiMatcher.IntegerDynamicTarget));
+		Assert.Equal(Coins(game).ToString(), Label(game, "Coins"));
+		Assert.Equal(Gems(game).ToString(), Label(game, "Gems"));
+		int coins = Coins(game);
+		Assert.True(coins > 0);
+
+		game.Restart();
+		Assert.Equal(coins, Coins(game));
+		game.Tap("Buttons/Shop");
+		game.Host.Wait(0.5f);
+		Assert.Equal(coins.ToString(), Label(game, "Coins"));
 	}
 }
