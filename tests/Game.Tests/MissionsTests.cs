@@ -12,6 +12,22 @@ public class MissionsTests {
 
 	static MissionState SavedState(int slot) => (MissionState) int.Parse(Prefs.GetString("K_MISSION_" + slot, "").Split(',')[1]);
 
+	static string Text(GameSession game, string path) => game.Host.FindActive(path).GetComponent<TMPro.TMP_Text>().text;
+
+	static void OpenPopup(GameSession game) {
+		game.Tap("Missions/DailyMissionsButton(Clone)");
+		game.Host.Wait(0.5f);
+	}
+
+	// Taps the reward screen until the game is back in the hangar.
+	static void TapThrough(GameSession game) {
+		for (int i = 0; i < 20 && game.State == GameState.Reward; i++) {
+			game.Tap("Reward(Clone)/Tap");
+			game.Host.Wait(0.5f);
+		}
+		Assert.Equal(GameState.HangarMain, game.State);
+	}
+
 	// What a race leaves for the missions: the player's result in the active mode.
 	static void FinishRace(GameSession game, RaceResultType result) {
 		game.Contexts.game.ReplaceActiveGameMode(GameMode.Default);
@@ -35,6 +51,21 @@ public class MissionsTests {
 		Assert.All(shown, m => Assert.True(m.hasView));
 		Assert.Contains(game.Contexts.mission.dailyMissionRewardEntity, shown);
 		Assert.DoesNotContain(Mission(game, MissionType.EnemyDestroy), shown);
+		Transform cells = game.Host.FindActive("DailyMissions(Clone)/Missions").transform;
+		Assert.Equal(5, cells.childCount);
+		Assert.Equal("0/2", Text(game, "Missions/DailyMissionReward(Clone)/Progress"));
+		Assert.Equal("+5 宝石", Text(game, "Missions/DailyMissionReward(Clone)/Reward"));
+		MissionEntity first = Mission(game, MissionType.GameModePlay);
+		Assert.Equal(cells.GetChild(1), first.view.value.Transform);
+		Assert.Equal("GameModePlay", Text(game, "Missions/DailyMission(Clone)/Description"));
+		Assert.Equal("0/2", Text(game, "Missions/DailyMission(Clone)/Progress"));
+		Assert.Equal(Services.sharedInstance.MissionsService.GetRewardText(first.missionReward.value), Text(game, "Missions/DailyMission(Clone)/Reward"));
+		Assert.Null(game.Host.FindActive("DailyMissions(Clone)/Missions/DailyMission(Clone)/Claim"));
+
+		game.Tap("DailyMissions(Clone)/Close");
+		game.Host.Wait(0.5f);
+		Assert.DoesNotContain("DailyMissions(Clone)", game.Host.Screen());
+		Assert.Empty(game.Contexts.mission.GetEntities(MissionMatcher.UiHandler));
 	}
 
 	[Fact]
@@ -45,9 +76,13 @@ public class MissionsTests {
 		Assert.Equal(MissionState.Active, Mission(game, MissionType.GameModePlay).missionState.value);
 		Assert.Equal(MissionState.Completed, Mission(game, MissionType.FirstPlace).missionState.value);
 
-		MetaEntity chest = game.Contexts.meta.CreateEntity();
-		chest.isStartOpenChest = true;
-		chest.isStartOpenChest = false;
+		game.Tap("Buttons/Shop");
+		game.Host.Wait(0.5f);
+		game.Tap("ShopFreeChestCell(Clone)/Get");
+		for (int i = 0; i < 20 && game.State == GameState.Reward; i++) {
+			game.Tap("Reward(Clone)/Tap");
+			game.Host.Wait(0.5f);
+		}
 		CarEntity car = game.Contexts.car.CreateEntity();
 		car.isPlayer = true;
 		car.AddCarEnergy(5f);
@@ -72,27 +107,57 @@ public class MissionsTests {
 	}
 
 	[Fact]
-	public void AnInactiveMissionReloadsAfterItsTimerAndAWaitingOneTakesItsPlace() {
+	public void AClaimedMissionGrantsItsRewardThenReloadsAfterItsTimerAndAWaitingOneTakesItsPlace() {
 		using var game = LeagueTests.Start();
 		FinishRace(game, RaceResultType.FirstPlace);
-		game.Tap("Missions/DailyMissionsButton(Clone)");
-		game.Host.Wait(0.5f);
+		OpenPopup(game);
 		MissionEntity done = Mission(game, MissionType.FirstPlace);
-		done.ReplaceMissionState(MissionState.Inactive);
-		done.isReplaced = true;
-		game.Host.Wait(0.5f);
+		MissionRewardWeight reward = done.missionReward.value;
+		game.Tap("DailyMission(Clone)/Claim");
+		Assert.Equal(GameState.Reward, game.State);
+		BaseRewardCardResult granted = game.Contexts.ui.GetGroup(UiMatcher.Rewards).GetSingleEntity().rewards.value.Single();
+		Assert.Equal(reward.count, granted.quantity);
+		Assert.Equal(reward.type == MissionRewardWeightType.Card, granted is AbilityRewardCardResult);
+		Assert.Equal(MissionState.Inactive, done.missionState.value);
 		Assert.True(done.hasTimeRemaining);
-		Assert.False(done.hasUiHandler);
+		Assert.Equal(MissionState.Inactive, SavedState(1));
 		MissionEntity waiting = Mission(game, MissionType.EnemyDestroy);
 		Assert.Equal(MissionState.Active, waiting.missionState.value);
-		Assert.True(waiting.hasUiHandler);
-		Assert.Equal(MissionState.Inactive, SavedState(1));
 
+		TapThrough(game);
+		Assert.Contains("DailyMissions(Clone)", game.Host.Screen());
+		Assert.True(waiting.hasUiHandler);
+		Assert.False(done.hasUiHandler);
 		game.Host.Wait(Data.Missions.missionReloadTime);
 		Assert.False(done.hasTimeRemaining);
 		Assert.Equal(MissionType.AbilityClassUse, done.missionType.value);
 		Assert.Equal(MissionState.Inactive, done.missionState.value);
 		Assert.Equal(6, Prefs.GetInt("K_SAVED_MISSION_INDEX", 0));
+	}
+
+	[Fact]
+	public void TheDailyRewardIsClaimedOnceItsMissionsAreDoneAndTheNextStepIsSaved() {
+		using var game = LeagueTests.Start();
+		FinishRace(game, RaceResultType.FirstPlace);
+		OpenPopup(game);
+		Assert.Null(game.Host.FindActive("DailyMissionReward(Clone)/Claim"));
+		game.Tap("DailyMissions(Clone)/Close");
+		FinishRace(game, RaceResultType.FirstPlace);
+		OpenPopup(game);
+		Assert.Equal("2/2", Text(game, "DailyMissionReward(Clone)/Progress"));
+
+		game.Tap("DailyMissionReward(Clone)/Claim");
+		Assert.Equal(5, game.Contexts.meta.gemsEntity.integer.value);
+		TapThrough(game);
+		Assert.Equal("0/3", Text(game, "DailyMissionReward(Clone)/Progress"));
+		Assert.Equal("+50 金币", Text(game, "DailyMissionReward(Clone)/Reward"));
+		Assert.Null(game.Host.FindActive("DailyMissionReward(Clone)/Claim"));
+
+		game.Restart();
+		Assert.Equal(5, game.Contexts.meta.gemsEntity.integer.value);
+		Assert.Equal((0, 3), (game.Contexts.mission.dailyMissionRewardEntity.quantity.value, game.Contexts.mission.dailyMissionRewardEntity.quantity.maxValue));
+		Assert.Equal(1, Prefs.GetInt("K_DAILY_REWARD_INDEX", 0));
+		Assert.Equal(MissionState.Completed, Mission(game, MissionType.GameModePlay).missionState.value);
 	}
 
 	[Fact]
