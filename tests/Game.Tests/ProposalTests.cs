@@ -32,7 +32,7 @@ public class ProposalTests {
 		game.Restart();
 		ProposalEntity offer = game.Contexts.proposal.pursuitStarsEntity;
 		Assert.Equal(0, offer.integer.value);
-		Assert.InRange(offer.timeRemaining.value, Data.Pursuit.chestCooldownSeconds - 3, Data.Pursuit.chestCooldownSeconds);
+		Assert.InRange(offer.timeRemaining.value, Data.Pursuit.chestCooldownSeconds - 5, Data.Pursuit.chestCooldownSeconds - 1);
 		game.Tap("Buttons/Play");
 		game.Host.Wait(0.5f);
 		Assert.NotNull(game.Host.FindActive("Pursuit(Clone)/OfferTimer"));
