@@ -77,5 +77,6 @@ public class Services
         AdsService.OnDestroy();
         ShopService.OnDestroy();
         StatsService.OnDestroy();
+        TimeService.OnDestroy();
     }
 }
