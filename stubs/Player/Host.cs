@@ -25,13 +25,17 @@ public class Host {
 		UiRoot = NewRoot("UiRoot");
 		LateUiRoot = NewRoot("LateUiRoot");
 		Transform game = NewRoot("Game");
-		new GameObject("Main Camera").AddComponent<CameraEntityBehaviour>(); // with its Camera and UnityView: the scene's main camera entity
 		Contexts.sharedInstance.camera.isPostEffect = true; // the scene's blur camera (BlurSwitchSystem switches it)
 		GameController controller = Root.AddComponent<GameController>();
 		controller.UiRoot = UiRoot;
 		controller.LateUiRoot = LateUiRoot;
 		controller.Game = game;
 		Root.SetActive(true);
+		// The scene's main camera entity (CameraEntityBehaviour brings its Camera and UnityView); it starts after the GameController.
+		GameObject camera = new GameObject("Main Camera");
+		camera.AddComponent<CameraEntityBehaviour>();
+		camera.GetComponent<Camera>().fieldOfView = 14.6f; // frames at the race distance (45) what the default lens frames at 10
+		camera.AddComponent<MainCameraStateBehaviour>();
 		PlayerLoop.Frame();
 	}
 
