@@ -83,6 +83,7 @@ public class RaceTests {
 			Assert.Contains(bot.name.value, nicknames);
 		});
 
+		Player(game).ReplaceCarHealth(1e6f, 1e6f); // the race runs to the finish whatever the bots' cards do
 		float start = cars.Max(c => c.position.value.x), lead = start, energy = 0f;
 		bool botPlayed = false;
 		WaitFor(game, GameState.Result, 60f, () => {
