@@ -112,6 +112,7 @@ public class HangarTests {
 		Assert.Equal("default_shell", Data.Shells.Storage.SavedShells[0].id);
 		game.Host.Wait(0.5f);
 		Assert.Equal(3, SlotCards(game, 0).Length); // the truck's locked places went with it
+		game.Tap("Buttons/Cars");
 		Assert.Equal(new[] { "Rocket", "Shield" }, // the truck's own cards, in the garage now
 			Cells(game, "Shells/Shell(Clone)/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
 
@@ -215,10 +216,12 @@ public class HangarTests {
 	[Fact]
 	public void TheCellsSitInTheirTabsAndCarsTheirCards() {
 		using var game = WithSpareCars();
+		game.Tap("Buttons/Cards");
 		Assert.Equal(2, Cells(game, "Cards/Slots").Length);
 		Assert.Equal(new[] { "Turbo", "", "" }, Cells(game, "Slot(Clone)/Root/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
 		Assert.Equal(3, Cells(game, "Slot(Clone)/Root/Cards#2").Length);
 		Assert.Equal(Data.Cards.cards.Count, Cells(game, "Cards/Deck").Count(c => c.name == "Card(Clone)"));
+		game.Tap("Buttons/Cars");
 		Assert.Equal(new[] { "Beetle", "Monster Truck", "Hummer", "Beetle", "", "" }, // in the scroll's order, then the free places and the add button
 			Cells(game, "Cars/Shells").Select(c => c.Find("Name")?.GetComponent<TMPro.TMP_Text>().text ?? ""));
 		Assert.Equal(new[] { "EmptyShells(Clone)", "AddShell(Clone)" }, Cells(game, "Cars/Shells").Skip(4).Select(c => c.name));

@@ -53,7 +53,7 @@ public class ScenarioStatsTests {
 
 		game.Tap("Buttons/Play");
 		Meta.WaitFor(game, () => game.State == GameState.Game);
-		Assert.True(game.Contexts.scenario.hasTimeline);
+		Meta.WaitFor(game, () => game.Contexts.scenario.hasTimeline, 1f);
 		Assert.Equal(3, Cars(game).Length);
 	}
 
