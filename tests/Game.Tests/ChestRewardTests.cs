@@ -108,6 +108,7 @@ public class ChestRewardTests {
 	[Fact]
 	public void AHangarChestUnlocksOnAValidatedTimerThatSurvivesARestartThenOpensIntoItsRewards() {
 		using var game = Player("CommonChest", "RareChest");
+		Assert.Equal("Tap to unlock", Text(game, "Chests/Chest(Clone)/TapToUnlock"));
 		try {
 			Application.reachability = NetworkReachability.NotReachable;
 			game.Tap("Chests/Chest(Clone)");
@@ -122,7 +123,10 @@ public class ChestRewardTests {
 		Assert.Equal(ChestSerialized.State.TimeRemaining, Slot(game, "CommonChest").chestHangarState.state);
 		game.Tap("Chests/Chest(Clone)#2");
 		Assert.Equal(ChestSerialized.State.Locked, Slot(game, "RareChest").chestHangarState.state);
+		Assert.NotNull(game.Host.FindActive("Chests/Chest(Clone)/Locked"));
 		game.Host.Wait(2f);
+		Assert.Matches(@"^00:\d\d:\d\d$", Text(game, "Chests/Chest(Clone)/Timer"));
+		Assert.Null(game.Host.FindActive("Chests/Chest(Clone)/TapToUnlock"));
 		float before = Slot(game, "CommonChest").timeRemaining.value;
 
 		game.Restart();
@@ -134,6 +138,7 @@ public class ChestRewardTests {
 		Assert.Equal(ChestSerialized.State.TimeRemaining, common.chestHangarState.state);
 		game.Host.Wait(0.6f);
 		Assert.Equal(ChestSerialized.State.Open, common.chestHangarState.state);
+		Assert.Equal("Open", Text(game, "Chests/Chest(Clone)/Open"));
 		Assert.Equal(ChestSerialized.State.TapToUnlock, Slot(game, "RareChest").chestHangarState.state);
 		Assert.NotNull(game.Host.FindActive("Chests/Chest(Clone)/Vfx/Common_ShineIdle(Clone)"));
 
