@@ -54,11 +54,6 @@ public sealed class DailyMissionBehaviour : MonoBehaviour, IEventListener, IMiss
 
     public void Claim()
     {
-        if (missionEntity.missionState.value != MissionState.Completed)
-        {
-            return;
-        }
-
         missionEntity.uiHandler.handler.isDestroyed = true;
         missionEntity.ReplaceMissionState(MissionState.Inactive);
         missionEntity.isReplaced = true;

@@ -33,11 +33,6 @@ public sealed class DailyMissionRewardBehaviour : MonoBehaviour, IEventListener,
 
     public void Claim()
     {
-        if (rewardEntity.quantity.value < rewardEntity.quantity.maxValue)
-        {
-            return;
-        }
-
         rewardEntity.uiHandler.handler.isDestroyed = true;
         Services.sharedInstance.MissionsService.ClaimDailyReward(rewardEntity);
     }
