@@ -71,6 +71,24 @@ public class AbilityTests {
 	}
 
 	[Fact]
+	public void ABotDestroyedByThePlayersRocketCountsForTheStatsTheMissionsAndTheKillstreak() {
+		using var game = Race();
+		Line(game);
+		CarEntity player = Player(game), ahead = Bots(game)[1];
+		MissionEntity mission = game.Contexts.mission.GetEntities(MissionMatcher.MissionType).First(m => m.missionType.value == MissionType.EnemyDestroy);
+		mission.ReplaceMissionState(MissionState.Active);
+		ahead.ReplaceCarHealth(1f, ahead.carHealth.max);
+		game.Host.Wait(2.5f);
+		player.ReplaceCarEnergy(10f);
+		game.Tap("GameCard(Clone)#1");
+		game.Host.Wait(2.5f);
+		Assert.False(ahead.isEnabled);
+		Assert.Equal(1, PlayerPrefs.GetInt("K_STATS_BotsDestroyed"));
+		Assert.Equal(1, mission.quantity.value);
+		Assert.Equal(1, game.Contexts.game.killstreak.value);
+	}
+
+	[Fact]
 	public void ACardNeedsItsEnergyNoCooldownAndNoFreezeAndItsCooldownCountsDown() {
 		using var game = Race();
 		Line(game);

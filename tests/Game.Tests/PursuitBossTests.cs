@@ -93,6 +93,23 @@ public class PursuitBossTests {
 	}
 
 	[Fact]
+	public void ACopDestroyedByThePlayersRocketIsCountedAndSentWithTheWave() {
+		using var game = GameSession.PastTutorial();
+		using var log = new LogLines();
+		PlayPursuit(game);
+		CarEntity cop = Cops(game).Single();
+		cop.ReplaceCarHealth(1f, cop.carHealth.max);
+		game.Host.Wait(2.5f);
+		Player(game).ReplaceCarEnergy(10f);
+		game.Tap("GameCard(Clone)#1");
+		Until(game, () => !cop.isEnabled, 5f);
+		Assert.Equal(1, PlayerPrefs.GetInt("K_STATS_CopsDestroyed"));
+		Player(game).ReplaceCarDamage(1e7f);
+		Until(game, () => game.State == GameState.Result, 10f);
+		Assert.True(log.Has("[Firebase] event pursuit_wave_2 {bots_killed: 1, wave_result: 0}"));
+	}
+
+	[Fact]
 	public void APursuitAddsNoStarsWhileTheStarsChestCoolsDown() {
 		using var game = GameSession.PastTutorial();
 		game.Contexts.proposal.pursuitStarsEntity.AddTimeRemaining(1000f);

@@ -16,6 +16,11 @@ public sealed class GameCarSystems : Feature {
         Add(new CarAbilitiesSystems(contexts, services));
         Add(new CarEnergySystems(contexts, services));
         Add(new CarHealthSystems(contexts, services));
+        Add(new KillstreakSystem(contexts, services));
+        Add(new IncreaseCopsDestroyedSystem(contexts, services));
+        Add(new IncreaseBotsDestroyedSystem(contexts, services));
+        Add(new IncreaseEnemiesDestroyedSystem(contexts, services));
+        Add(new IncreaseEnemiesWithClassDestroySystem(contexts, services));
 
         Add(new CreateCarExplosionSystem(contexts, services));
         Add(new CreateCarKilledViewSystem(contexts, services));

@@ -15,14 +15,9 @@ public sealed class GameSystems : Feature {
         // Result
         Add(new ResultStateOnFinishSystem(contexts, services));
         Add(new DestroyFinishDataSystem(contexts, services));
-        Add(new KillstreakSystem(contexts, services));
         Add(new KillstreakTimeSystem(contexts, services));
 
         // destroyed
-        Add(new IncreaseCopsDestroyedSystem(contexts, services));
-        Add(new IncreaseBotsDestroyedSystem(contexts, services));
-        Add(new IncreaseEnemiesDestroyedSystem(contexts, services));
-        Add(new IncreaseEnemiesWithClassDestroySystem(contexts, services));
         Add(new ResultDynamicsSystem(contexts, services));
         Add(new BossResultAfterDelayActionSystem(contexts, services));
         Add(new BossRewardFillSystem(contexts, services));
