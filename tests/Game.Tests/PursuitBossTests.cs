@@ -88,6 +88,7 @@ public class PursuitBossTests {
 		Until(game, () => game.State == GameState.Result, 10f);
 		Assert.True(wave.isFailed);
 		Assert.Equal(RaceResultType.PlayerDestroyed, PlayerPlace(game).raceResult.type);
+		Assert.Equal(0, PlayerPrefs.GetInt("K_STATS_FirstPlaceRaceCount")); // the one car's place 1 is no first place
 		Assert.Equal(1, Stars(game));
 		Assert.NotNull(game.Host.FindActive("Pursuit(Clone)/Continue"));
 	}

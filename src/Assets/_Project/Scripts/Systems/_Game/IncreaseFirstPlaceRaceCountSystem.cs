@@ -15,7 +15,8 @@ public sealed class IncreaseFirstPlaceRaceCountSystem : ReactiveSystem<GameEntit
 	}
 
 	protected override bool Filter(GameEntity entity) {
-		return entity.hasPlace && entity.isPlayer && entity.place.value == 1;
+		return entity.hasPlace && entity.isPlayer && entity.place.value == 1 && entity.hasRaceResult
+			&& (entity.raceResult.type == RaceResultType.FirstPlace || entity.raceResult.type == RaceResultType.AllBotsDestroyed);
 	}
 
 	protected override void Execute(List<GameEntity> entities) {
