@@ -163,7 +163,7 @@ public class PursuitBossTests {
 	}
 
 	[Fact]
-	public void TheNextBossIsTheCurrentLevelsAndABossWithNothingToUnlockLeadsBackToTheHangar() {
+	public void TheNextBossIsTheCurrentLevelsAndABossWithNothingToUnlockLeadsBackToTheHangarWithTheBossOpen() {
 		using var game = GameSession.PastTutorial();
 		Data.Bot.CurrentBossLevel = 2;
 		Play(game, "Boss");
@@ -171,9 +171,11 @@ public class PursuitBossTests {
 		Assert.Equal("头目 LVL 2", boss.name.value);
 		Assert.Equal(Data.Bot.GetBossData(2).BossShellData.carType, boss.car.type);
 		boss.ReplaceCarDamage(1e6f);
-		Until(game, () => game.State == GameState.HangarMain, 20f);
+		Until(game, () => game.State == GameState.HangarMain && game.Popups(PopupType.SwitchPlane).Length == 0, 20f);
 		Assert.Equal(3, Data.Bot.CurrentBossLevel);
 		Assert.Empty(game.Popups(PopupType.BossReward));
+		game.Tap("Buttons/Play");
+		Assert.NotNull(game.Host.FindActive("Boss(Clone)/Play"));
 	}
 
 	[Fact]

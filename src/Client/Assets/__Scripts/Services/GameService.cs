@@ -94,8 +94,14 @@ public sealed class GameService : Service {
 		prefsService.DeleteKey(KModeAdsAttempts + mode);
 	}
 
+	// The cooldown ends: its saved time and the time remaining that the mode's entity counts down.
 	public void RemoveModeUnlockTimestamp(GameMode mode) {
 		prefsService.DeleteKey(KModeUnlockTimestamp + mode);
+		foreach (GameEntity modeEntity in contexts.game.GetEntities(GameMatcher.AllOf(GameMatcher.GameMode, GameMatcher.TimeRemaining))) {
+			if (modeEntity.gameMode.value == mode) {
+				modeEntity.RemoveTimeRemaining();
+			}
+		}
 	}
 
 	public int GetCooldownModeAttemptsForAdsCount(GameMode mode) {
