@@ -88,8 +88,26 @@ public class PursuitBossTests {
 		Until(game, () => game.State == GameState.Result, 10f);
 		Assert.True(wave.isFailed);
 		Assert.Equal(RaceResultType.PlayerDestroyed, PlayerPlace(game).raceResult.type);
+		Assert.Equal(0, PlayerPrefs.GetInt("K_STATS_FirstPlaceRaceCount")); // the one car's place 1 is no first place
 		Assert.Equal(1, Stars(game));
 		Assert.NotNull(game.Host.FindActive("Pursuit(Clone)/Continue"));
+	}
+
+	[Fact]
+	public void ACopDestroyedByThePlayersRocketIsCountedAndSentWithTheWave() {
+		using var game = GameSession.PastTutorial();
+		using var log = new LogLines();
+		PlayPursuit(game);
+		CarEntity cop = Cops(game).Single();
+		cop.ReplaceCarHealth(1f, cop.carHealth.max);
+		game.Host.Wait(2.5f);
+		Player(game).ReplaceCarEnergy(10f);
+		game.Tap("GameCard(Clone)#1");
+		Until(game, () => !cop.isEnabled, 5f);
+		Assert.Equal(1, PlayerPrefs.GetInt("K_STATS_CopsDestroyed"));
+		Player(game).ReplaceCarDamage(1e7f);
+		Until(game, () => game.State == GameState.Result, 10f);
+		Assert.True(log.Has("[Firebase] event pursuit_wave_2 {bots_killed: 1, wave_result: 0}"));
 	}
 
 	[Fact]
@@ -145,7 +163,7 @@ public class PursuitBossTests {
 	}
 
 	[Fact]
-	public void TheNextBossIsTheCurrentLevelsAndABossWithNothingToUnlockLeadsBackToTheHangar() {
+	public void TheNextBossIsTheCurrentLevelsAndABossWithNothingToUnlockLeadsBackToTheHangarWithTheBossOpen() {
 		using var game = GameSession.PastTutorial();
 		Data.Bot.CurrentBossLevel = 2;
 		Play(game, "Boss");
@@ -153,9 +171,11 @@ public class PursuitBossTests {
 		Assert.Equal("头目 LVL 2", boss.name.value);
 		Assert.Equal(Data.Bot.GetBossData(2).BossShellData.carType, boss.car.type);
 		boss.ReplaceCarDamage(1e6f);
-		Until(game, () => game.State == GameState.HangarMain, 20f);
+		Until(game, () => game.State == GameState.HangarMain && game.Popups(PopupType.SwitchPlane).Length == 0, 20f);
 		Assert.Equal(3, Data.Bot.CurrentBossLevel);
 		Assert.Empty(game.Popups(PopupType.BossReward));
+		game.Tap("Buttons/Play");
+		Assert.NotNull(game.Host.FindActive("Boss(Clone)/Play"));
 	}
 
 	[Fact]
