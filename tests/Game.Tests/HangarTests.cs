@@ -290,4 +290,18 @@ public class HangarTests {
 		Assert.Equal((newCards - 1).ToString(), Text(game, "Buttons/Cards/Alert/Count"));
 		Assert.Equal("3", Text(game, "Buttons/Cars/Alert/Count"));
 	}
+
+	[Fact]
+	public void AnUnownedCardIsHiddenAndCannotGoIntoASlot() {
+		using var game = GameSession.PastTutorial();
+		game.Tap("Buttons/Cards");
+		game.Tap("SlotCard(Clone)/Delete");
+		game.Tap("SlotCard(Clone)/Empty");
+		CardEntity atomic = ScrollCard(game, CardType.AtomicRocket); // level 0: not owned
+		Assert.Equal(Vector3.zero, atomic.view.value.Transform.localScale);
+		TapCell(game, atomic.view.value, "Select");
+		Assert.Equal(CardType.None, SlotCards(game, 0)[0].card.type);
+		Assert.Empty(Slot(game, 0).slot.slot.abilities);
+	}
+
 }

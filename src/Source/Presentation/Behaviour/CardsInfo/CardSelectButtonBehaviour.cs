@@ -14,6 +14,9 @@ public class CardSelectButtonBehaviour : MonoBehaviour, IEventListener {
 
 	// Event
 	public void SelectCard() {
+		if (!cardEntity.isRemoveCandidate) {
+			return;
+		}
 		cardEntity.isSelected = true;
 	}
 }
