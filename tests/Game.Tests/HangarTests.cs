@@ -304,4 +304,16 @@ public class HangarTests {
 		Assert.Empty(Slot(game, 0).slot.slot.abilities);
 	}
 
+	[Fact]
+	public void TheSlotCardOffersDeleteOnACardAndEmptyOnAnEmptyPlaceOnly() {
+		using var game = GameSession.PastTutorial();
+		game.Tap("Buttons/Cards");
+		Assert.Null(game.Host.FindActive("SlotCard(Clone)/Empty")); // the truck's one open place holds a card, the other two are locked
+		Assert.Null(game.Host.FindActive("SlotCard(Clone)/Delete#2"));
+		game.Tap("SlotCard(Clone)/Delete");
+		Assert.Null(game.Host.FindActive("SlotCard(Clone)/Delete"));
+		Assert.NotNull(game.Host.FindActive("SlotCard(Clone)/Empty"));
+		Assert.Null(game.Host.FindActive("SlotCard(Clone)/Empty#2"));
+	}
+
 }
