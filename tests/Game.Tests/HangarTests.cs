@@ -316,4 +316,17 @@ public class HangarTests {
 		Assert.Null(game.Host.FindActive("SlotCard(Clone)/Empty#2"));
 	}
 
+	[Fact]
+	public void InfoOnANewCardClearsItsMarkAndLowersTheCardsBadge() {
+		using var game = GameSession.PastTutorial();
+		string badge = Text(game, "Buttons/Cards/Alert/Count");
+		game.Tap("Buttons/Cards");
+		CardEntity card = ScrollCard(game, CardType.RocketSwarm);
+		Assert.True(card.isNew);
+		TapCell(game, card.view.value, "Info");
+		Assert.False(card.isNew);
+		Assert.Equal((int.Parse(badge) - 1).ToString(), Text(game, "Buttons/Cards/Alert/Count"));
+		game.Restart();
+		Assert.False(ScrollCard(game, CardType.RocketSwarm).isNew);
+	}
 }
