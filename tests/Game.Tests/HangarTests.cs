@@ -23,12 +23,12 @@ public class HangarTests {
 		new Shell(car, rarity, level, cards.ToList()) { id = id };
 
 	// Taps a button of the cell that shows an entity: the cells are clones of one prefab, so the path picks the cell by its
-	// place among the clones in its container, as the Player does.
+	// place among the clones in its container that show that button, as the Player does.
 	static void TapCell(GameSession game, IView view, string button) {
 		Transform cell = view.Transform, container = cell.parent;
 		int n = 1;
 		for (int i = 0; container.GetChild(i) != cell; i++)
-			if (container.GetChild(i).name == cell.name) n++;
+			if (container.GetChild(i).name == cell.name && container.GetChild(i).Find(button).gameObject.activeSelf) n++;
 		game.Tap(container.name + "/" + cell.name + "/" + button + "#" + n);
 		game.Host.Wait(0.5f);
 	}
@@ -43,6 +43,7 @@ public class HangarTests {
 		game.Contexts.card.GetEntities(CardMatcher.SlotHandler).Where(c => c.slotHandler.handler.slot.index == index).OrderBy(c => c.lockNumber.value).ToArray();
 	static CardEntity ScrollCard(GameSession game, CardType type) =>
 		game.Contexts.card.GetEntities(CardMatcher.Card).Single(c => c.card.type == type && !c.hasSlotHandler && !c.hasShellHandler && !c.hasUiHandler);
+	static bool Selectable(CardEntity card) => card.view.value.Transform.Find("Select").gameObject.activeSelf;
 	static int Gears(GameSession game) => game.Contexts.meta.gearsEntity.integer.value;
 	static string Text(GameSession game, string path) => game.Host.FindActive(path)?.GetComponent<TMPro.TMP_Text>().text;
 	static Transform[] Cells(GameSession game, string container) {
@@ -235,8 +236,7 @@ public class HangarTests {
 		game.Tap("Buttons/Cards");
 		game.Tap("SlotCard(Clone)/Delete");
 		game.Tap("SlotCard(Clone)/Empty");
-		TapCell(game, ScrollCard(game, CardType.Shield).view.value, "Select"); // one of the truck's own cards: not for its slot
-		Assert.Equal(CardType.None, SlotCards(game, 0)[0].card.type);
+		Assert.False(Selectable(ScrollCard(game, CardType.Shield))); // one of the truck's own cards: not for its slot
 		TapCell(game, ScrollCard(game, CardType.Roll).view.value, "Select");
 		Assert.Equal(CardType.Roll, SlotCards(game, 0)[0].card.type);
 		Assert.False(SlotCards(game, 0)[0].isUseCandidate);
@@ -299,9 +299,8 @@ public class HangarTests {
 		game.Tap("SlotCard(Clone)/Empty");
 		CardEntity atomic = ScrollCard(game, CardType.AtomicRocket); // level 0: not owned
 		Assert.Equal(Vector3.zero, atomic.view.value.Transform.localScale);
-		TapCell(game, atomic.view.value, "Select");
-		Assert.Equal(CardType.None, SlotCards(game, 0)[0].card.type);
-		Assert.Empty(Slot(game, 0).slot.slot.abilities);
+		Assert.False(Selectable(atomic));
+		Assert.True(Selectable(ScrollCard(game, CardType.Roll)));
 	}
 
 	[Fact]

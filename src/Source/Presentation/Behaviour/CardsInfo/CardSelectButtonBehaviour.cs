@@ -14,9 +14,6 @@ public class CardSelectButtonBehaviour : MonoBehaviour, IEventListener {
 
 	// Event
 	public void SelectCard() {
-		if (!cardEntity.isRemoveCandidate) {
-			return;
-		}
 		cardEntity.isSelected = true;
 	}
 }
