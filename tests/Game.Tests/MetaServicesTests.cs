@@ -257,6 +257,23 @@ public class LocalNotificationTests {
 		Assert.Empty(Notifications(log));
 		Assert.False(game.Contexts.meta.notification.isSelected);
 	}
+
+	[Fact]
+	public void NoChestReminderOnceTheChestIsDueAfterALongPause() {
+		using var log = new LogLines();
+		using var game = GameSession.PastTutorial();
+		Services.sharedInstance.ChestsService.AddChestToPlayer(Data.Chests.firstRacesChestGivers[0], false);
+		game.Restart();
+		game.Tap("Chests/Chest(Clone)");
+		game.Host.Wait(0.1f);
+		Assert.Contains(Notifications(log), l => l.StartsWith("[Notifications] schedule #1 "));
+		game.Host.Pause();
+		game.Host.Wait(5400);
+		log.Lines.Clear();
+		game.Host.Resume();
+		game.Host.Wait(0.1f);
+		Assert.DoesNotContain(Notifications(log), l => l.StartsWith("[Notifications] schedule #1 "));
+	}
 }
 
 public class SettingsTests {

@@ -48,7 +48,7 @@ public sealed class LocalNotificationService : Service {
 				foreach (MetaEntity chest in openingChests) {
 					soonest = Math.Min(soonest, chest.timeRemaining.value);
 				}
-				if (soonest < float.MaxValue) {
+				if (soonest > 0 && soonest < float.MaxValue) {
 					DateTime at = now.AddSeconds(soonest);
 					if (at.Hour < data.minNotificationHour) {
 						at = at.Date.AddHours(data.minNotificationHour);
