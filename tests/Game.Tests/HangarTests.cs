@@ -175,6 +175,26 @@ public class HangarTests {
 	}
 
 	[Fact]
+	public void TheDustPopupShowsItsCarAndTheCarPopupsCloseWithTheirCloseButton() {
+		using var game = WithSpareCars();
+		game.Tap("Buttons/Cars");
+		game.Host.Wait(0.5f);
+		OpenPopup(game, "truck_4");
+		game.Tap("LateUiRoot/Shell(Clone)/Close");
+		game.Host.Wait(0.1f);
+		Assert.Empty(game.Popups(PopupType.Shell));
+
+		game.Tap("Buttons/Dusting");
+		game.Host.Wait(0.5f);
+		OpenPopup(game, "truck_4");
+		Assert.Equal("lvl 4", Text(game, "ShellDust(Clone)/Shell/PopupShell(Clone)/Level"));
+		game.Tap("ShellDust(Clone)/Close");
+		game.Host.Wait(0.1f);
+		Assert.Empty(game.Popups(PopupType.ShellDust));
+		Assert.Null(game.Host.FindActive("PopupShell(Clone)"));
+	}
+
+	[Fact]
 	public void TooManyCarsLockTheRaceAndTheTutorialLeadsToDusting() {
 		using var game = WithSpareCars();
 		string Speech() => game.Contexts.game.tutorialEntity.tutorialInfo.value.speech;

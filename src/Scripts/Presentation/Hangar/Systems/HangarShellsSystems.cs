@@ -9,6 +9,7 @@
             Add(new FilterScrollShellsByEmptyShellSystem(contexts, services));
             Add(new RemoveSelectedShellSystem(contexts, services));
             Add(new InitPopupShellCardsSystem(contexts, services));
+            Add(new InitPopupShellSystem(contexts, services));
             Add(new CleanupShellCardsSystem(contexts, services));
             Add(new CleanupPopupShellCardsSystem(contexts, services));
             Add(new DestroyScrollShellsSystem(contexts, services));
