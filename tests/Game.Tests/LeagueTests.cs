@@ -96,6 +96,21 @@ public class LeagueTests {
 	}
 
 	[Fact]
+	public void ClaimingTheClansLinkOpensTheClansButtonAndLowersTheLeagueBadge() {
+		using var game = Start(55);
+		string Badge() => game.Host.FindActive("Buttons/League/Alert/Count").GetComponent<TMPro.TMP_Text>().text;
+		int rewards = int.Parse(Badge());
+		Assert.NotNull(game.Host.FindActive("Buttons/Clans/Inactive"));
+		game.Tap("Buttons/League");
+		game.Host.Wait(0.5f);
+		game.Tap("Clans(Clone)/Active/Claim");
+		game.Tap("League(Clone)/Buttons/Main");
+		game.Host.Wait(0.5f);
+		Assert.Equal((rewards - 1).ToString(), Badge());
+		Assert.NotNull(game.Host.FindActive("Buttons/Clans/Active"));
+	}
+
+	[Fact]
 	public void ClansSendOnlyTheirEventAndAVideoRequest() {
 		using var game = Start();
 		Services.sharedInstance.PrefsService.SetBool("LEAGUE_REWARD_50", true); // the Clans link's reward claimed: the button opens
