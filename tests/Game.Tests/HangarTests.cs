@@ -324,6 +324,21 @@ public class HangarTests {
 	}
 
 	[Fact]
+	public void EmptyTappedOnTwoPlacesLetsOneCardIn() {
+		using var game = GameSession.PastTutorial();
+		PlayerPrefs.SetString("saved_slots", // the truck at level 2: two open places
+			"[{\"shell\":{\"id\":\"default_shell\",\"carType\":0,\"rarityType\":0,\"level\":2,\"abilities\":[3,20]},\"abilities\":[5]}]");
+		game.Restart();
+		game.Tap("Buttons/Cards");
+		game.Tap("SlotCard(Clone)/Delete");
+		game.Tap("SlotCard(Clone)/Empty");
+		game.Tap("SlotCard(Clone)/Empty#2");
+		TapCell(game, ScrollCard(game, CardType.Roll).view.value, "Select");
+		Assert.Equal(new[] { CardType.Roll }, Slot(game, 0).slot.slot.abilities);
+		Assert.Empty(game.Contexts.card.GetEntities(CardMatcher.UseCandidate));
+	}
+
+	[Fact]
 	public void TheSlotCardOffersDeleteOnACardAndEmptyOnAnEmptyPlaceOnly() {
 		using var game = GameSession.PastTutorial();
 		game.Tap("Buttons/Cards");

@@ -2,14 +2,17 @@ using System.Collections.Generic;
 using Entitas;
 
 // Puts the selected scroll card into the slot's empty card that waits for it (the use candidate) and saves the slot
-// (RemoveCandidate set and cleared, as CardDeleteButtonBehaviour does).
+// (RemoveCandidate set and cleared, as CardDeleteButtonBehaviour does). Empty tapped on two places leaves two candidates
+// (CardEmptyButtonBehaviour leaves the first marked): the card goes into one of them, and neither waits any longer.
 public sealed class FillEmptyCardSystem : ReactiveSystem<CardEntity> {
 	readonly CardContext cardContext;
 	readonly SoundService soundService;
+	readonly IGroup<CardEntity> useCandidates;
 
 	public FillEmptyCardSystem(Contexts contexts, Services services) : base(contexts.card) {
 		cardContext = contexts.card;
 		soundService = services.SoundService;
+		useCandidates = contexts.card.GetGroup(CardMatcher.UseCandidate);
 	}
 
 	protected override ICollector<CardEntity> GetTrigger(IContext<CardEntity> context) {
@@ -17,15 +20,13 @@ public sealed class FillEmptyCardSystem : ReactiveSystem<CardEntity> {
 	}
 
 	protected override bool Filter(CardEntity entity) {
-		var candidate = cardContext.useCandidateEntity;
 		return entity.isSelected && entity.hasCard && entity.card.type != CardType.None && !entity.isUnavailable &&
-			!entity.hasSlotHandler && !entity.hasShellHandler && !entity.hasUiHandler &&
-			candidate != null && candidate.hasSlotHandler && candidate.hasCard && candidate.card.type == CardType.None;
+			!entity.hasSlotHandler && !entity.hasShellHandler && !entity.hasUiHandler && EmptyCandidate() != null;
 	}
 
 	protected override void Execute(List<CardEntity> entities) {
 		foreach (var selected in entities) {
-			var emptyCard = cardContext.useCandidateEntity;
+			var emptyCard = EmptyCandidate();
 			if (emptyCard == null) {
 				return;
 			}
@@ -42,12 +43,23 @@ public sealed class FillEmptyCardSystem : ReactiveSystem<CardEntity> {
 			emptyCard.ReplaceLevel(data.Level);
 			emptyCard.ReplaceQuantity(data.Quantity, data.LevelQuantity);
 			emptyCard.ReplaceEnergy(data.General.energy);
-			emptyCard.isUseCandidate = false;
+			foreach (var candidate in useCandidates.GetEntities()) {
+				candidate.isUseCandidate = false;
+			}
 			emptyCard.isRemoveCandidate = true;
 			emptyCard.isRemoveCandidate = false;
 
 			selected.isSelected = false;
 			soundService.PlaySound("ui_screens_hangar_ability_button_use");
 		}
+	}
+
+	CardEntity EmptyCandidate() {
+		foreach (var candidate in useCandidates) {
+			if (candidate.hasSlotHandler && candidate.hasCard && candidate.card.type == CardType.None) {
+				return candidate;
+			}
+		}
+		return null;
 	}
 }
