@@ -63,6 +63,7 @@ public class Host {
 	}
 
 	// Clicks the Button or IPointerClickHandler of the active object at a path (from a scene root, or any path ending).
+	// An object scaled to nothing (as a hidden scroll card) is neither shown nor hit, as in Unity's raycasts.
 	public bool Tap(string path) {
 		GameObject go = FindActive(path);
 		if (go == null) {
@@ -83,9 +84,15 @@ public class Host {
 			return AllActive().Where(g => ("/" + PathOf(g)).EndsWith(fit, StringComparison.Ordinal)).Skip(n - 1).FirstOrDefault();
 		}
 		GameObject exact = PlayerLoop.Find("/" + path.TrimStart('/'), true);
-		if (exact != null) return exact;
+		if (exact != null && !Collapsed(exact.transform)) return exact;
 		string suffix = "/" + path.TrimStart('/');
 		return AllActive().FirstOrDefault(g => ("/" + PathOf(g)).EndsWith(suffix, StringComparison.Ordinal));
+	}
+
+	static bool Collapsed(Transform t) {
+		for (; t != null; t = t.parent)
+			if (t.localScale.x == 0f) return true;
+		return false;
 	}
 
 	public static string PathOf(GameObject go) {
@@ -100,7 +107,7 @@ public class Host {
 			Transform t = stack.Pop();
 			yield return t.gameObject;
 			for (int i = t.childCount - 1; i >= 0; i--)
-				if (t.GetChild(i).gameObject.activeSelf) stack.Push(t.GetChild(i));
+				if (t.GetChild(i).gameObject.activeSelf && t.GetChild(i).localScale.x != 0f) stack.Push(t.GetChild(i));
 		}
 	}
 
@@ -113,7 +120,7 @@ public class Host {
 	}
 
 	static void Print(Transform t, int depth, StringBuilder sb) {
-		if (!t.gameObject.activeSelf) return;
+		if (!t.gameObject.activeSelf || t.localScale.x == 0f) return;
 		sb.Append(' ', depth * 2).Append(t.name);
 		if (t.GetComponent<IPointerClickHandler>() != null) sb.Append(" [tap]");
 		foreach (TMPro.TMP_Text text in t.GetComponents<TMPro.TMP_Text>()) sb.Append(" \"").Append(text.text).Append('"');

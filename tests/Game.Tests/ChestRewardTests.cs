@@ -58,9 +58,9 @@ public class ChestRewardTests {
 		RaceToResult(game);
 		int won = game.Contexts.meta.coinsEntity.integer.value - coins;
 		Assert.True(won > 0);
-		Assert.Equal("所有奖励  +" + won, Text(game, "Result(Clone)/Left/Coins"));
 		Assert.Null(game.Host.FindActive("Right/OpenForVideo"));
 		game.Host.Wait(3f);
+		Assert.Equal("所有奖励  +" + won, Text(game, "Result(Clone)/Left/Coins")); // once the left panel has scaled in
 		Assert.Null(game.Host.FindActive("Result(Clone)/TapToContinue"));
 
 		game.Tap("Right/Claim");

@@ -23,12 +23,13 @@ public class HangarTests {
 		new Shell(car, rarity, level, cards.ToList()) { id = id };
 
 	// Taps a button of the cell that shows an entity: the cells are clones of one prefab, so the path picks the cell by its
-	// place among the clones in its container that show that button, as the Player does.
+	// place among the shown clones in its container that show that button, as the Player does.
 	static void TapCell(GameSession game, IView view, string button) {
+		game.Host.Wait(1.5f); // the deck's cards scale in one after another
 		Transform cell = view.Transform, container = cell.parent;
 		int n = 1;
 		for (int i = 0; container.GetChild(i) != cell; i++)
-			if (container.GetChild(i).name == cell.name && container.GetChild(i).Find(button).gameObject.activeSelf) n++;
+			if (container.GetChild(i).name == cell.name && container.GetChild(i).localScale.x != 0f && container.GetChild(i).Find(button).gameObject.activeSelf) n++;
 		game.Tap(container.name + "/" + cell.name + "/" + button + "#" + n);
 		game.Host.Wait(0.5f);
 	}
@@ -279,7 +280,7 @@ public class HangarTests {
 		Assert.Equal(2, ScrollCard(game, CardType.Roll).level.value);
 		Assert.Equal(0, ScrollCard(game, CardType.Roll).quantity.value);
 		game.Host.Wait(0.5f);
-		Assert.Equal("lvl 2", Text(game, "Deck/Card(Clone)/Level#" + (Cells(game, "Cards/Deck").ToList().IndexOf(ScrollCard(game, CardType.Roll).view.value.Transform) + 1)));
+		Assert.Equal("lvl 2", ScrollCard(game, CardType.Roll).view.value.Transform.Find("Level").GetComponent<TMPro.TMP_Text>().text);
 
 		Data.Cards.GetCardData(CardType.Roll).IncreaseQuantity(2);
 		game.Tap("LateUiRoot/Card(Clone)/Upgrade"); // full again, but at the last level
