@@ -7,8 +7,15 @@ using Xunit;
 
 // Issue 6: ability cards in a race: the race card, energy and cooldown, every card's effect on the cars, damage rules.
 public class AbilityTests {
-	static GameSession Race() {
+	// A race; a deck card (its place in the Cards tab's deck) put into the slot first, as the third race card.
+	static GameSession Race(int deckCard = 0) {
 		var game = GameSession.PastTutorial();
+		if (deckCard > 0) {
+			game.Tap("Buttons/Cards");
+			game.Tap("SlotCard(Clone)/Delete");
+			game.Tap("SlotCard(Clone)/Empty");
+			game.Tap("Deck/Card(Clone)/Select#" + deckCard);
+		}
 		game.Tap("Buttons/Play");
 		game.Tap("Default(Clone)/Play");
 		for (int i = 0; i < 240 && game.Contexts.game.gameState.state != GameState.Game; i++) game.Host.Wait(0.25f);
@@ -210,5 +217,21 @@ public class AbilityTests {
 			Assert.False(player.hasShield);
 		});
 		Assert.Empty(errors);
+	}
+
+	// Issue 21: a bot's Roll drops the player's flying Beacon (its target gone); the cars then touch it with no error.
+	[Fact]
+	public void ABeaconDroppedByARollTouchesTheCarsWithNoError() {
+		using var game = Race(14);
+		Line(game);
+		game.Host.Wait(2.5f);
+		var errors = Errors(() => {
+			game.Tap("GameCard(Clone)#3");
+			game.Host.Wait(0.2f);
+			Assert.True(Services.sharedInstance.CardService.TryUseCard(GiveCard(game, Bots(game)[1], CardType.Roll)));
+			game.Host.Wait(5f);
+		});
+		Assert.Empty(errors);
+		Assert.DoesNotContain(Cars(game), c => c.isBeaconMark);
 	}
 }

@@ -14,6 +14,7 @@ public sealed class CatchHitBehaviour : UnityEngine.MonoBehaviour, IEventListene
     private void OnTriggerEnter2D(UnityEngine.Collider2D other)
     {
         if (this.abilityEntity.isHit) { return; }
+        if (this.abilityEntity.hasTarget == false) { return; }
 
         CarTriggerProvider provider = other.GetComponent<CarTriggerProvider>();
         if (provider == null) { return; }
