@@ -234,4 +234,24 @@ public class AbilityTests {
 		Assert.Empty(errors);
 		Assert.DoesNotContain(Cars(game), c => c.isBeaconMark);
 	}
+
+	// Issue 21: a drone that ends in the frame its next bullet is due raises no error from its object's last Update.
+	[Fact]
+	public void ADroneEndingWhenItsBulletIsDueRaisesNoError() {
+		using var game = Race(13);
+		Line(game);
+		game.Host.Wait(4f);
+		int shots = 0, frames = 0;
+		game.Contexts.ability.GetGroup(AbilityMatcher.DroneBullet).OnEntityAdded += (g, e, i, c) => shots++;
+		var errors = Errors(() => {
+			game.Tap("GameCard(Clone)#3");
+			for (int f = 0; f < 90 && shots < 1; f++) game.Host.Wait(PlayerLoop.FrameTime);
+			for (; frames < 90 && shots < 2; frames++) game.Host.Wait(PlayerLoop.FrameTime);
+			game.Host.Wait(PlayerLoop.FrameTime * (frames - 1)); // up to the frame before the third bullet's
+			game.Contexts.ability.GetEntities(AbilityMatcher.DroneElement).Single().isDestroyed = true; // as its hide's end does
+			game.Host.Wait(0.5f);
+		});
+		Assert.Empty(errors);
+		Assert.Equal(2, shots);
+	}
 }

@@ -33,6 +33,7 @@ public sealed class DroneTargetBehaviour : UnityEngine.MonoBehaviour, IEventList
         this.droneEntity.RemoveAbilityAnyTargetListener(this, true);
         this.droneEntity.RemoveAbilityAnyTargetRemovedListener(this, true);
         this.droneEntity.RemoveAnyDroneBulletListener(this, true); 
+        this.targetCarEntity = null;
     }
 
     public void OnAnyTarget(AbilityEntity entity, CarEntity target)
