@@ -254,4 +254,20 @@ public class AbilityTests {
 		Assert.Empty(errors);
 		Assert.Equal(2, shots);
 	}
+
+	// Issue 21: a frozen rocket whose launch ends just over its target's roof (the target right behind the player)
+	// freezes it with no error.
+	[Fact]
+	public void AFrozenRocketLaunchedOverItsTargetsRoofFreezesItWithNoError() {
+		using var game = Race(5);
+		Line(game);
+		Player(game).ReplaceRelativePosition(new Vector3(6.5f, 0f));
+		game.Host.Wait(2.5f);
+		var errors = Errors(() => {
+			game.Tap("GameCard(Clone)#3");
+			game.Host.Wait(1f);
+		});
+		Assert.Empty(errors);
+		Assert.True(Bots(game)[2].isFrozenAbilitiesByRocket);
+	}
 }
