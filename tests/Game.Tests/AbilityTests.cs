@@ -7,8 +7,15 @@ using Xunit;
 
 // Issue 6: ability cards in a race: the race card, energy and cooldown, every card's effect on the cars, damage rules.
 public class AbilityTests {
-	static GameSession Race() {
+	// A race; a deck card (its place in the Cards tab's deck) put into the slot first, as the third race card.
+	static GameSession Race(int deckCard = 0) {
 		var game = GameSession.PastTutorial();
+		if (deckCard > 0) {
+			game.Tap("Buttons/Cards");
+			game.Tap("SlotCard(Clone)/Delete");
+			game.Tap("SlotCard(Clone)/Empty");
+			game.Tap("Deck/Card(Clone)/Select#" + deckCard);
+		}
 		game.Tap("Buttons/Play");
 		game.Tap("Default(Clone)/Play");
 		for (int i = 0; i < 240 && game.Contexts.game.gameState.state != GameState.Game; i++) game.Host.Wait(0.25f);
@@ -228,5 +235,57 @@ public class AbilityTests {
 			Assert.False(player.hasShield);
 		});
 		Assert.Empty(errors);
+	}
+
+	// Issue 21: a bot's Roll drops the player's flying Beacon (its target gone); the cars then touch it with no error.
+	[Fact]
+	public void ABeaconDroppedByARollTouchesTheCarsWithNoError() {
+		using var game = Race(14);
+		Line(game);
+		game.Host.Wait(2.5f);
+		var errors = Errors(() => {
+			game.Tap("GameCard(Clone)#3");
+			game.Host.Wait(0.2f);
+			Assert.True(Services.sharedInstance.CardService.TryUseCard(GiveCard(game, Bots(game)[1], CardType.Roll)));
+			game.Host.Wait(5f);
+		});
+		Assert.Empty(errors);
+		Assert.DoesNotContain(Cars(game), c => c.isBeaconMark);
+	}
+
+	// Issue 21: a drone that ends in the frame its next bullet is due raises no error from its object's last Update.
+	[Fact]
+	public void ADroneEndingWhenItsBulletIsDueRaisesNoError() {
+		using var game = Race(13);
+		Line(game);
+		game.Host.Wait(4f);
+		int shots = 0, frames = 0;
+		game.Contexts.ability.GetGroup(AbilityMatcher.DroneBullet).OnEntityAdded += (g, e, i, c) => shots++;
+		var errors = Errors(() => {
+			game.Tap("GameCard(Clone)#3");
+			for (int f = 0; f < 90 && shots < 1; f++) game.Host.Wait(PlayerLoop.FrameTime);
+			for (; frames < 90 && shots < 2; frames++) game.Host.Wait(PlayerLoop.FrameTime);
+			game.Host.Wait(PlayerLoop.FrameTime * (frames - 1)); // up to the frame before the third bullet's
+			game.Contexts.ability.GetEntities(AbilityMatcher.DroneElement).Single().isDestroyed = true; // as its hide's end does
+			game.Host.Wait(0.5f);
+		});
+		Assert.Empty(errors);
+		Assert.Equal(2, shots);
+	}
+
+	// Issue 21: a frozen rocket whose launch ends just over its target's roof (the target right behind the player)
+	// freezes it with no error.
+	[Fact]
+	public void AFrozenRocketLaunchedOverItsTargetsRoofFreezesItWithNoError() {
+		using var game = Race(5);
+		Line(game);
+		Player(game).ReplaceRelativePosition(new Vector3(6.5f, 0f));
+		game.Host.Wait(2.5f);
+		var errors = Errors(() => {
+			game.Tap("GameCard(Clone)#3");
+			game.Host.Wait(1f);
+		});
+		Assert.Empty(errors);
+		Assert.True(Bots(game)[2].isFrozenAbilitiesByRocket);
 	}
 }
