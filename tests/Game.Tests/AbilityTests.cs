@@ -7,14 +7,20 @@ using Xunit;
 
 // Issue 6: ability cards in a race: the race card, energy and cooldown, every card's effect on the cars, damage rules.
 public class AbilityTests {
-	// A race; a deck card (its place in the Cards tab's deck) put into the slot first, as the third race card.
-	static GameSession Race(int deckCard = 0) {
+	// A race; a deck card put into the slot first by taps in the Cards tab, as the third race card.
+	static GameSession Race(CardType deckCard = CardType.None) {
 		var game = GameSession.PastTutorial();
-		if (deckCard > 0) {
+		if (deckCard != CardType.None) {
 			game.Tap("Buttons/Cards");
 			game.Tap("SlotCard(Clone)/Delete");
+			game.Host.Wait(2f); // the deck's cards scale in
 			game.Tap("SlotCard(Clone)/Empty");
-			game.Tap("Deck/Card(Clone)/Select#" + deckCard);
+			Transform cell = game.Contexts.card.GetEntities(CardMatcher.Card)
+				.Single(c => c.card.type == deckCard && !c.hasSlotHandler && !c.hasShellHandler && !c.hasUiHandler).view.value.Transform;
+			int n = 1; // its place among the cards that show Select, as the Player counts them
+			for (int i = 0; cell.parent.GetChild(i) != cell; i++)
+				if (cell.parent.GetChild(i).localScale.x != 0f && cell.parent.GetChild(i).Find("Select").gameObject.activeSelf) n++;
+			game.Tap("Deck/Card(Clone)/Select#" + n);
 		}
 		game.Tap("Buttons/Play");
 		game.Tap("Default(Clone)/Play");
@@ -240,7 +246,7 @@ public class AbilityTests {
 	// Issue 21: a bot's Roll drops the player's flying Beacon (its target gone); the cars then touch it with no error.
 	[Fact]
 	public void ABeaconDroppedByARollTouchesTheCarsWithNoError() {
-		using var game = Race(14);
+		using var game = Race(CardType.Beacon);
 		Line(game);
 		game.Host.Wait(2.5f);
 		var errors = Errors(() => {
@@ -256,7 +262,7 @@ public class AbilityTests {
 	// Issue 21: a drone that ends in the frame its next bullet is due raises no error from its object's last Update.
 	[Fact]
 	public void ADroneEndingWhenItsBulletIsDueRaisesNoError() {
-		using var game = Race(13);
+		using var game = Race(CardType.Drone);
 		Line(game);
 		game.Host.Wait(4f);
 		int shots = 0, frames = 0;
@@ -277,7 +283,7 @@ public class AbilityTests {
 	// freezes it with no error.
 	[Fact]
 	public void AFrozenRocketLaunchedOverItsTargetsRoofFreezesItWithNoError() {
-		using var game = Race(5);
+		using var game = Race(CardType.FrozenRocket);
 		Line(game);
 		Player(game).ReplaceRelativePosition(new Vector3(6.5f, 0f));
 		game.Host.Wait(2.5f);
