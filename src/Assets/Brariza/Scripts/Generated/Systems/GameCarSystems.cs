@@ -17,6 +17,7 @@ public sealed class GameCarSystems : Feature {
         Add(new CarEnergySystems(contexts, services));
         Add(new CarHealthSystems(contexts, services));
         Add(new KillstreakSystem(contexts, services));
+        // destroyed
         Add(new IncreaseCopsDestroyedSystem(contexts, services));
         Add(new IncreaseBotsDestroyedSystem(contexts, services));
         Add(new IncreaseEnemiesDestroyedSystem(contexts, services));

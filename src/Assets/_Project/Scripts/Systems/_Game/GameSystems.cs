@@ -17,7 +17,6 @@ public sealed class GameSystems : Feature {
         Add(new DestroyFinishDataSystem(contexts, services));
         Add(new KillstreakTimeSystem(contexts, services));
 
-        // destroyed
         Add(new ResultDynamicsSystem(contexts, services));
         Add(new BossResultAfterDelayActionSystem(contexts, services));
         Add(new BossRewardFillSystem(contexts, services));
