@@ -70,6 +70,7 @@ public class AbilityTests {
 		game.Host.Wait(2.5f);
 		Assert.Contains("GameCard(Clone) [tap]\n        Icon\n        Name \"Rocket\"", game.Host.Screen());
 		float energy = player.carEnergy.amount;
+		Assert.Contains($"Amount \"{Mathf.FloorToInt(energy)}\"", game.Host.Screen()); // the energy number bounces back once it counts up
 		game.Tap("GameCard(Clone)#1");
 		CardEntity rocket = Card(game, player, CardType.Rocket);
 		Assert.Equal(energy - rocket.energy.value, player.carEnergy.amount, 1);
