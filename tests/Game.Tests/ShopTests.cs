@@ -77,6 +77,23 @@ public class ShopTests {
 	}
 
 	[Fact]
+	public void ACardBoughtAfterItsOffersAreDueIsGrantedAndShownBought() {
+		using var game = OpenShop(100000, 10000);
+		TapTab(game, "Card");
+		game.Host.Wait(Data.ShopData.cards.regenerationSeconds + 1f); // the cells stay until the tab is built again
+		ShopEntity cell = game.Contexts.shop.GetEntities(ShopMatcher.ShopCardData).First(c => c.shopCardData.value.shopCardType == ShopCardType.Currency);
+		SavedShopCard card = cell.shopCardData.value;
+		int owned = Data.Cards.GetCardData(card.type).Quantity;
+		Click(game, cell.view.value.Transform.Find(card.currencyType == CurrencyType.Coin ? "Coins" : "Gems").gameObject);
+		Assert.Equal(owned + card.quantity, Data.Cards.GetCardData(card.type).Quantity);
+		Assert.True(Data.ShopData.cards.SavedCards.Single(c => c.id == card.id).isBought);
+		Assert.True(cell.shopCardData.value.isBought);
+		TapThrough(game); // back on the Card tab, built again with the new offers
+		Assert.Equal(GameState.Shop, game.State);
+		Assert.DoesNotContain(Data.ShopData.cards.SavedCards, c => c.id == card.id);
+	}
+
+	[Fact]
 	public void TheHiddenCarShowsItsShirtAndIsDrawnAgainWhenBought() {
 		using var game = OpenShop(0, 100);
 		TapTab(game, "Car");

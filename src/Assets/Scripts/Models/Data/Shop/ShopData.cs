@@ -42,7 +42,9 @@ public sealed class ShopData : SerializedScriptableObject
         {
             get
             {
-                TryRegenerate();
+                // The first cards are drawn when first read (the shop's badge counts them); the next ones where the Card tab is built.
+                if (!Prefs.HasKey(SavedCardsKey))
+                    TryRegenerateCards();
                 return Load<List<SavedShopCard>>(SavedCardsKey);
             }
             set { Save(SavedCardsKey, value); }
@@ -56,14 +58,10 @@ public sealed class ShopData : SerializedScriptableObject
 
         public float RemainingTime
         {
-            get
-            {
-                TryRegenerate();
-                return Prefs.GetLong(RegenerationTimeKey) - Now;
-            }
+            get { return Prefs.GetLong(RegenerationTimeKey) - Now; }
         }
 
-        private void TryRegenerate()
+        public void TryRegenerateCards()
         {
             if (Prefs.GetLong(RegenerationTimeKey) > Now)
                 return;

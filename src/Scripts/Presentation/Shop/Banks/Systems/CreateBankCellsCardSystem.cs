@@ -38,6 +38,7 @@ using Entitas;
         protected override void Execute(List<UiEntity> entities)
         {
             UiEntity uiEntity = entities[0];
+            shopData.cards.TryRegenerateCards();
 
             ShopEntity shopCellsEntity = shopContext.CreateEntity();
             shopCellsEntity.isBankCell = true;
