@@ -43,6 +43,8 @@ public class PursuitBossTests {
 	[Fact]
 	public void ClearingEveryWaveOfCopsWinsThePursuitWithAStarAWave() {
 		using var game = GameSession.PastTutorial();
+		PlayerPrefs.SetInt("K_STATS_FirstPlaceRaceCount", Data.RateData.firstPlaceRaceCountForFirstShow - 1);
+		game.Restart();
 		PlayPursuit(game);
 		PursuitEntity wave = game.Contexts.pursuit.waveEntity;
 		CarEntity cop = Cops(game).Single();
@@ -67,6 +69,7 @@ public class PursuitBossTests {
 		Until(game, () => game.State == GameState.HangarMain && game.Host.FindActive("Hangar(Clone)") != null, 3f);
 		game.Host.Wait(1f);
 		Assert.Empty(game.Contexts.car.GetEntities(CarMatcher.WaveNumber));
+		Assert.NotNull(game.Host.FindActive("RateUs(Clone)/Rate")); // the won pursuit is the first place the popup waits for
 	}
 
 	[Fact]

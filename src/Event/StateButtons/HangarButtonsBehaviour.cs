@@ -40,6 +40,10 @@ public sealed class HangarButtonsBehaviour : MonoBehaviour
             return;
         }
 
+        if (gameContext.gameState.state == GameState.Result)
+        {
+            Services.sharedInstance.RateService.ShowRateUsPopupAfterFirstPlace();
+        }
         gameContext.ReplaceGameState(GameState.HangarMain);
     }
 
