@@ -27,6 +27,7 @@ public class ProposalTests {
 		game.Tap("Offer/Reward/Claim");
 		game.Host.Wait(0.5f);
 		Assert.Equal(GameState.Reward, game.Contexts.game.gameState.state);
+		Assert.Empty(game.Popups(PopupType.ModeSelect));
 		Assert.Equal(0, Prefs.GetInt("K_PROPOSAL_PURSUIT_STARS_COUNT", -1));
 
 		game.Restart();
