@@ -63,8 +63,13 @@ public class Host {
 	}
 
 	// Clicks the Button or IPointerClickHandler of the active object at a path (from a scene root, or any path ending).
-	// An object scaled to nothing (as a hidden scroll card) is neither shown nor hit, as in Unity's raycasts.
+	// An object scaled to nothing (as a hidden scroll card) is neither shown nor hit, as in Unity's raycasts. While the
+	// game blocks touches, the tap is refused, as the BlockInput view over the screen takes it in Unity.
 	public bool Tap(string path) {
+		if (Contexts.sharedInstance.ui.isBlockUserTouch) {
+			Console.WriteLine($"tap: touches are blocked, '{path}' not tapped (a wait lets them through)");
+			return false;
+		}
 		GameObject go = FindActive(path);
 		if (go == null) {
 			Console.WriteLine($"tap: no active object '{path}'");

@@ -169,6 +169,7 @@ public class RaceTests {
 		WaitFor(game, GameState.HangarMain, 3f);
 		game.Host.Wait(0.1f); // the controllers switch in the frame after the state's change
 		Assert.Empty(game.Contexts.motion.GetEntities(MotionMatcher.Cell));
+		game.Host.Wait(1f); // a person's tap comes after the hangar's touch block
 		StartDefaultRace(game);
 		Assert.Equal(Data.Cars.carsCount, Cars(game).Length);
 		WaitFor(game, GameState.Result);
