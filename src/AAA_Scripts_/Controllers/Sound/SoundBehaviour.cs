@@ -48,7 +48,7 @@ public class SoundBehaviour : MonoBehaviour, IEventListener,
 
     public void OnGroupSoundUpdate(SoundEntity entity, GroupSoundUpdateComponent.Type type)
     {
-        SoundEntity groupEntity = entity.soundTargetGroup.group; 
+        SoundEntity groupEntity = entity.hasSoundTargetGroup ? entity.soundTargetGroup.group : null; 
         switch (type)
         {
             case GroupSoundUpdateComponent.Type.Mute:
@@ -143,7 +143,8 @@ public class SoundBehaviour : MonoBehaviour, IEventListener,
         }
         bool isCurrentlyPlaying = audioSource.isPlaying;
         if (soundEntity.isSoundPlaying != isCurrentlyPlaying && 
-            !soundEntity.isSoundPause && !soundEntity.soundTargetGroup.group.isSoundPause)
+            !soundEntity.isSoundPause &&
+            !(soundEntity.hasSoundTargetGroup && soundEntity.soundTargetGroup.group.isSoundPause))
         {
             soundEntity.isSoundPlaying = audioSource.isPlaying;
         }
