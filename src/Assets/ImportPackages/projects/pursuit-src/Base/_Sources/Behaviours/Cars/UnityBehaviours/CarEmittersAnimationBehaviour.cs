@@ -84,12 +84,12 @@ public class CarEmittersAnimationBehaviour : SerializedMonoBehaviour, IEventList
 				if(cardEntity.card.type == CardType.None) continue;
 				if (Data.Cards.GetCardData(cardEntity.card.type).emitterType != emitterType) continue;
 
-				if (cardEntity.hasSlotHandler && cardEntity.slotHandler.handler == carEntity.slotHandler.handler)
+				if (carEntity.hasSlotHandler && cardEntity.hasSlotHandler && cardEntity.slotHandler.handler == carEntity.slotHandler.handler)
 				{
 					card = cardEntity;
 					break;
 				} 
-				else if (cardEntity.hasShellHandler && cardEntity.shellHandler.handler.hasSlotHandler && cardEntity.shellHandler.handler.slotHandler.handler == carEntity.slotHandler.handler)
+				else if (carEntity.hasSlotHandler && cardEntity.hasShellHandler && cardEntity.shellHandler.handler.hasSlotHandler && cardEntity.shellHandler.handler.slotHandler.handler == carEntity.slotHandler.handler)
 				{
 					card = cardEntity;
 					break;
