@@ -83,6 +83,7 @@ public sealed class CarHealthVfxBehaviour : SerializedMonoBehaviour, IEventListe
             if (vfx != null)
             {
                 ObjectPoolHelper.ReturnToPool(vfx);
+                vfx = null;
             }
 
             vfxIdx = newIdx;
