@@ -81,7 +81,7 @@ using UnityEngine;
                 return forceRotationCar;
             }
 
-            if (currentDegrees > currentDegrees + offsetAngleRange)
+            if (currentDegrees > angleFlippedBack + offsetAngleRange)
             {
                 currentDegrees = 360 - currentDegrees;
             }
