@@ -84,7 +84,7 @@ public class AnnouncerDynamicBehaviour : MonoBehaviour, IEventListener, IAnnounc
 
         if (!Mathf.Approximately(Data.Announcers.delayBounceAnnouncer, 0f))
         {
-            announcerEntity.AddAnnouncerBounceDelayTime(Data.Announcers.delayBounceAnnouncer);
+            announcerEntity.ReplaceAnnouncerBounceDelayTime(Data.Announcers.delayBounceAnnouncer);
         }
     }
 
