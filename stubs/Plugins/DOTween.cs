@@ -30,7 +30,7 @@ namespace DG.Tweening {
 		internal int loops = 1, loopsDone, createdFrame;
 		internal Ease ease = Ease.OutQuad;
 		internal AnimationCurve curve;
-		internal TweenCallback onUpdate, onComplete;
+		public TweenCallback onUpdate, onComplete;
 
 		protected Tween() {
 			createdFrame = Time.frameCount;

@@ -53,6 +53,13 @@ public class SlipWheels : ICarAnimation
 
     public void Play()
     {
+        if (listSmokeStartVfx != null)
+        {
+            smokeVfxSequence.Kill(false);
+            destroySmokeVfxSequence.Kill(false);
+            CleaningFields();
+        }
+
         listSmokeStartVfx = new List<CarEntity>();
         for (int indexSmokePos = 0; indexSmokePos < positionsVfxSmoke.Count; indexSmokePos++)
         {
@@ -108,7 +115,12 @@ public class SlipWheels : ICarAnimation
                 listSmokeBurstVfx.Add(smokeVfx);
 
                 int indexCopy = indexVfx;
-                updateSequence.OnUpdate(delegate { smokeVfx.ReplacePosition(positionsVfxSmoke[indexCopy].position); });
+                TweenCallback previousUpdate = updateSequence.onUpdate;
+                updateSequence.OnUpdate(delegate
+                {
+                    previousUpdate?.Invoke();
+                    smokeVfx.ReplacePosition(positionsVfxSmoke[indexCopy].position);
+                });
                 
                 smokeVfxSequence.InsertCallback(1.0f, BurstVariantExtinguish);
                 
