@@ -14,6 +14,7 @@ public class WorkEngine : ICarAnimation
 
     private Sequence workEngineSequence;
     private Sequence timelineSequence;
+    private Sequence pauseSequence;
 
 
     public WorkEngine(ConstantForce2D bodyRoot, Vector2 minMax, Dictionary<float, float> timeline)
@@ -51,7 +52,7 @@ public class WorkEngine : ICarAnimation
                 body.enabled = false;
                 workEngineSequence.Pause();
                 
-                Sequence pauseSequence = DOTween.Sequence();
+                pauseSequence = DOTween.Sequence();
                 pauseSequence.InsertCallback(time.Value, delegate
                 {
                     body.enabled = true;
@@ -71,6 +72,12 @@ public class WorkEngine : ICarAnimation
     {
         body.enabled = false;
         
+        if (pauseSequence != null)
+        {
+            pauseSequence.Kill(false);
+            pauseSequence = null;
+        }
+
         if (timelineSequence != null)
         {
             timelineSequence.Kill(false);
