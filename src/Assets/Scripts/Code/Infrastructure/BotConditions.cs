@@ -63,6 +63,8 @@ public class BotConditions
       var flag = false;
       foreach (var carEntity in _carsWithPosition)
       {
+        if (carEntity == ownerCar)
+          continue;
         if (carEntity.hasGroup && ownerCar.hasGroup && carEntity.group.value == ownerCar.group.value)
           continue;
         if (carEntity.hasShield)
