@@ -54,7 +54,7 @@ public sealed class DroneTargetCarSelector : BaseCarSelector, ICarSelector
         var num1 = Mathf.Abs(this.drone.relativePosition.value.x - carEntity1.relativePosition.value.x -
                              this.forwardOffset);
         var num2 = Mathf.Abs(this.drone.relativePosition.value.x - carEntity2.relativePosition.value.x);
-        return num1 > (double) num2 ? carEntity1 : carEntity2;
+        return num1 < (double) num2 ? carEntity1 : carEntity2;
       }
 
       return carEntity1 ?? carEntity2;
