@@ -148,6 +148,7 @@ public sealed class TutorialHighlightAnimatedButtonBehaviour : MonoBehaviour, IE
     {
         gameListener = Contexts.sharedInstance.game.CreateEntity();
         gameListener.AddAnyTutorialListener(this);
+        gameListener.AddAnyTutorialRemovedListener(this);
     }
 
     public void DestroyListeners()
@@ -159,7 +160,10 @@ public sealed class TutorialHighlightAnimatedButtonBehaviour : MonoBehaviour, IE
     {
         if (tutorialType == type)
         {
-            prevSortingLayer = animation.MeshRenderer.sortingLayerName;
+            if (animation.MeshRenderer.sortingLayerName != "Tutorial")
+            {
+                prevSortingLayer = animation.MeshRenderer.sortingLayerName;
+            }
             animation.MeshRenderer.sortingLayerName = "Tutorial";
         }
         else
@@ -229,6 +233,7 @@ public class TutorialHighlightBehaviour : MonoBehaviour, IEventListener, IAnyTut
             ScaleData scale1 = Data.Scales.GetScaleData(highlightAddedScale);
             ScaleData scale2 = Data.Scales.GetScaleData(highlightRemovedScale);
 
+            sequence.Kill();
             sequence = DOTween.Sequence();
 
             sequence.Append(highlightedObject.transform.DOScale(scale1.scale, scale1.duration).SetEase(scale1.ease));
