@@ -22,10 +22,9 @@ public sealed class Boss : SerializedScriptableObject
     
     public void RegenerateBossShell()
     {
-        if (bossShell == null)
+        if (bossShell == null && bossShells.Length > 1)
         {
-            var tmpArray = bossShells;
-            tmpArray.RemoveAt(RandomBossIndex);
+            var tmpArray = bossShells.RemoveAt(RandomBossIndex);
             var tmpBossShellData = tmpArray.RandomObject();
             RandomBossIndex = Array.IndexOf(bossShells, tmpBossShellData);
         }
