@@ -32,6 +32,11 @@ public class ScrollItem : MonoBehaviour
         }
     }
 
+    private void Start()
+    {
+        OnTransformParentChanged();
+    }
+
     private void OnTransformParentChanged()
     {
         if (scrollItems != null)
