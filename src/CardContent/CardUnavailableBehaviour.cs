@@ -18,7 +18,14 @@ public class CardUnavailableBehaviour : MonoBehaviour, IEventListener, IAnyUnava
         cardEntity.AddAnyUnavailableListener(this);
         cardEntity.AddAnyUnavailableRemovedListener(this);
 
-        OnAnyUnavailableRemoved(cardEntity);
+        if (cardEntity.isUnavailable)
+        {
+            OnAnyUnavailable(cardEntity);
+        }
+        else
+        {
+            OnAnyUnavailableRemoved(cardEntity);
+        }
     }
 
     public void DestroyListeners()
