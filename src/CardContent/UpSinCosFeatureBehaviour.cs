@@ -17,6 +17,10 @@ public class CardFeatureIconBehaviour : MonoBehaviour, IEventListener, IAnyCardF
 
     public void DestroyListeners()
     {
+        if (cardEntity != null)
+        {
+            cardEntity.RemoveAnyCardFeatureListener(this);
+        }
     }
 
     public void OnAnyCardFeature(CardEntity entity, CardFeatureInfo info, CardEntity handler)
