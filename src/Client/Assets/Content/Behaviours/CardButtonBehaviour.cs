@@ -65,6 +65,7 @@ public class CardButtonBehaviour : MonoBehaviour, IEventListener, ICarAnyCarEner
         
         gameListener = Contexts.sharedInstance.game.CreateEntity();
         gameListener.AddAnyTutorialListener(this);
+        gameListener.AddAnyGameStateListener(this);
 
         data = Data.Cards.GetCardData(cardEntity.card.type);
         bounceTweenScale = new BounceTweenScale();
@@ -74,6 +75,7 @@ public class CardButtonBehaviour : MonoBehaviour, IEventListener, ICarAnyCarEner
     {
         carListener.Destroy();
         gameListener.Destroy();
+        cardEntity.RemoveCardCooldownRemovedListener(this);
     }
     
     
@@ -91,8 +93,10 @@ public class CardButtonBehaviour : MonoBehaviour, IEventListener, ICarAnyCarEner
 
     public void OnCardCooldownRemoved(CardEntity entity)
     {
+       isCanUseAbility = cardService.CanUseCard(cardEntity);
        if (isCanUseAbility) 
            bounceTweenScale.RunBounceScale(scaleTransform, abilityActive, backScaleData, true);
+       isCanUseAbilityTemp = isCanUseAbility;
     }
 
     public void OnAnyTutorial(GameEntity entity, TutorialStepType type)
