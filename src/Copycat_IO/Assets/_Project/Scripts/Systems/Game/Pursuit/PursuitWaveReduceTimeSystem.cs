@@ -43,6 +43,7 @@ public sealed class PursuitWaveReduceTimeSystem : IExecuteSystem
             }
             else
             {
+                pursuitContext.waveEntity.ReplaceScore(pursuitContext.waveEntity.score.value + Pursuit.waveDefs[currentWave - 1].waveScore);
                 pursuitContext.waveEntity.isFinished = true;
             }
         }
