@@ -40,6 +40,9 @@ public sealed class GameNotificationStoreUpdateSystem : ReactiveSystem<ShopEntit
         else if (shopEntity.isFreeChest) {
             type = GameNotificationType.StoreFreeChests;
         }
+        else if (shopEntity.isFreeCard) {
+            type = GameNotificationType.StoreFreeCard;
+        }
 
         return type;
     }
