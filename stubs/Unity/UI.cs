@@ -19,6 +19,13 @@ namespace UnityEngine {
 		public bool blocksRaycasts { get; set; } = true;
 		public bool ignoreParentGroups { get; set; }
 	}
+
+	public sealed class Mesh { }
+
+	public struct UIVertex {
+		public Vector3 position;
+		public Color32 color;
+	}
 }
 
 namespace UnityEngine.EventSystems {
@@ -81,6 +88,19 @@ namespace UnityEngine.UI {
 		public virtual void SetNativeSize() { }
 	}
 	public abstract class MaskableGraphic : Graphic { }
+
+	public interface IMeshModifier {
+		void ModifyMesh(Mesh mesh);
+		void ModifyMesh(VertexHelper verts);
+	}
+
+	// The vertices of a graphic's mesh; nothing builds one here, as nothing is drawn.
+	public class VertexHelper {
+		readonly System.Collections.Generic.List<UIVertex> vertices = new System.Collections.Generic.List<UIVertex>();
+		public int currentVertCount => vertices.Count;
+		public void PopulateUIVertex(ref UIVertex vertex, int i) => vertex = vertices[i];
+		public void SetUIVertex(UIVertex vertex, int i) => vertices[i] = vertex;
+	}
 
 	public class Image : MaskableGraphic {
 		public enum Type { Simple, Sliced, Tiled, Filled }
