@@ -15,6 +15,7 @@ public class RewardScreenGetCardBehaviour : MonoBehaviour, IEventListener, IUiTi
 
 	public void DestroyListeners()
 	{
+        rewardsEntity.RemoveUiTimeRemainingRemovedListener(this);
 	}
 
     public void OnTap()
