@@ -39,6 +39,9 @@ public sealed class HarpoonAbilityDragSystem : ReactiveSystem<AbilityEntity> {
                 TurboAbilityInfo info = ((TurboAbilityData) Data.Cards.GetCardAbilityData(entities[i].card.type)).GetInfo(entities[i].level.value);
 
                 foreach (AbilityEntity harpoon in connectedHarpoons.GetEntities(connectedHarpoonsBuffer)) {
+                    if (harpoon.target.value != entities[i].handler.value) {
+                        continue;
+                    }
                     carsMotionService.RemoveSpeedEffectorsFromCar(harpoon.handler.value, CardType.Harpoon);
                     carsMotionService.ApplySpeedCurve(harpoon.handler.value, info.speedCurve, entities[i].card.type);
                     harpoon.isHarpoonDragging = true;
