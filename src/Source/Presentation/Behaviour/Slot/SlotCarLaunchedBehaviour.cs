@@ -127,7 +127,7 @@ public class SlotCarLaunchedBehaviour : MonoBehaviour, IEventListener, IAnyLaunc
 	}
 
 	private void Car_AnimationState_Start(TrackEntry trackEntry) {
-		if (trackEntry.animation == carDisappear.Animation && wheelDustVfx == null) {
+		if (carDisappear != null && trackEntry.animation == carDisappear.Animation && wheelDustVfx == null) {
 			wheelDustVfx = AssetPaths.CreatePooledGameObject($"Prefabs/{Data.Assets.carVfx[CarVfxType.HangarWheelDust]}", wheelDustVfxRoot);
 		}
 	}
