@@ -54,11 +54,15 @@ public sealed class FrozenRocketFreezeCarSystem : ReactiveSystem<AbilityEntity>
         int countHitCars = Physics2D.RaycastNonAlloc(posRocket, rocket.view.value.Transform.up,
             this.raycastHitCars, 10f, LayerManager.CarMask, posRocket.z, posRocket.z);
 
-        RaycastHit2D traceRaycastHit2D = this.GetTarget(triggerCar.bodyPosition.value.GetRoot(),
+        Transform rootTriggerCar = triggerCar.bodyPosition.value.GetRoot();
+        RaycastHit2D traceRaycastHit2D = this.GetTarget(rootTriggerCar,
             this.raycastHitCars, countHitCars);
         
-        Transform parentEmitter = traceRaycastHit2D.collider.gameObject.transform;
-        Vector3 posHit = new Vector3(traceRaycastHit2D.point.x, traceRaycastHit2D.point.y, posRocket.z);
+        bool hasHit = traceRaycastHit2D.collider != null;
+        Transform parentEmitter = hasHit ? traceRaycastHit2D.collider.gameObject.transform : rootTriggerCar;
+        Vector3 posHit = hasHit
+            ? new Vector3(traceRaycastHit2D.point.x, traceRaycastHit2D.point.y, posRocket.z)
+            : posRocket;
 
         AbilityEntity existEffect = GetExistFrozenRocketEffect(triggerCar);
         if (existEffect != null)
