@@ -215,7 +215,11 @@ public class RewardCardMovePointBehaviour : MonoBehaviour, IEventListener,
 
         if (rewardAppearSettings.isRotation == false)
         {
-            jumpSequence.OnComplete(Card_OnArrivedComplete);
+            jumpSequence.OnComplete(() =>
+            {
+                Card_OnArrivedEnd();
+                Card_OnArrivedComplete();
+            });
         }
 
         if (rewardAppearSettings.isBlockUserInput)
