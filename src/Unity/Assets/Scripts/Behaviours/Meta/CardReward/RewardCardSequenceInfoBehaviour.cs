@@ -31,7 +31,7 @@ public class RewardCardSequenceInfoBehaviour : MonoBehaviour,
     public void DestroyListeners()
     {
         cardEntity.RemoveCardPointTargetRemovedListener(this);
-        cardEntity.RemoveRewardCardShowFastListener();
+        cardEntity.RemoveRewardCardShowFastListener(this);
         sequence.Kill(true);
     }
 
