@@ -65,7 +65,7 @@ public sealed class DestroyHandledByCarEntitiesSystem : ReactiveSystem<CarEntity
 
                 if (abEntity.handler.value == entity) {
                     if (!abEntity.hasMineElement
-                        || !abEntity.hasSpikesElement
+                        && !abEntity.hasSpikesElement
                         || abEntity.hasElementBlink) // есть дополнительные стадии для эффекта
                     {
                         abEntity.isDestroyed = true;
