@@ -16,7 +16,7 @@ public class ShellRedundantBehaviour : MonoBehaviour, IEventListener, IRedundant
         shellEntity = (ShellEntity) entity;
         shellEntity.AddRedundantListener(this);
         shellEntity.AddRedundantRemovedListener(this);
-        OnRedundantRemoved(shellEntity);
+        redundantFade.SetActive(shellEntity.isRedundant);
     }
 
     public void DestroyListeners()
