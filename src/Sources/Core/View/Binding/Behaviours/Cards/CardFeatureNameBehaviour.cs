@@ -18,6 +18,10 @@ public class CardFeatureNameBehaviour : MonoBehaviour, IEventListener, IAnyCardF
 
     public void DestroyListeners()
     {
+        if (cardEntity != null)
+        {
+            cardEntity.RemoveAnyCardFeatureListener(this);
+        }
     }
 
     public void OnAnyCardFeature(CardEntity entity, CardFeatureInfo info, CardEntity handler)
