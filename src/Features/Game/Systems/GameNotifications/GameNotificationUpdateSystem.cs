@@ -46,6 +46,7 @@ public sealed class GameNotificationUpdateSystem : ReactiveSystem<GameEntity>
                 case GameNotificationType.StoreFreeChests:
                 case GameNotificationType.StoreFreeCoins:
                 case GameNotificationType.StoreFreeGems:
+                case GameNotificationType.StoreFreeCard:
                 case GameNotificationType.Missions:
                     count = Services.sharedInstance.GameService.GetGameNotificationQuantity(notificationType);
                     break;
