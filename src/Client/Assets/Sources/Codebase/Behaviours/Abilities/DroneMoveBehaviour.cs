@@ -18,8 +18,8 @@ public sealed class DroneMoveBehaviour : UnityEngine.MonoBehaviour, IEventListen
 
     public void DestroyListeners()
     {
-        this.drone.RemoveAnyDroneDurationListener();
-        this.drone.RemoveAnyDroneDurationRemovedListener();
+        this.drone.RemoveAnyDroneDurationListener(this);
+        this.drone.RemoveAnyDroneDurationRemovedListener(this);
         this.isDroneLaunched = false;
     }
 
