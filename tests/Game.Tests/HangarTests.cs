@@ -249,6 +249,11 @@ public class HangarTests {
 		Assert.Equal(new[] { "EmptyShells(Clone)", "AddShell(Clone)" }, Cells(game, "Cars/Shells").Skip(4).Select(c => c.name));
 		Assert.Equal(new[] { "Turbo", "Roll" }, Cells(game, "Shells/Shell(Clone)/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
 		Assert.Equal(new[] { "Rocket", "Shield" }, Cells(game, "SlotShells/SlotShell(Clone)/Cards").Select(c => c.Find("Name").GetComponent<TMPro.TMP_Text>().text));
+
+		game.Host.Restart(); // the hangar builds its cars anew: seen within the second that a removal effect would last
+		game.Host.Wait(0.5f);
+		game.Tap("Buttons/Cars");
+		Assert.Null(game.Host.FindActive("Shell(Clone)/RedundantRemoved(Clone)")); // no car was dusted
 	}
 
 	[Fact]
