@@ -147,8 +147,11 @@ public class ChestRewardTests {
 		game.Host.Wait(0.5f);
 		Assert.Equal(GameState.Reward, game.State);
 		Assert.Equal("RareChest", Saved.Single().idChestGiver);
+		int Light() => game.Contexts.vibration.GetEntities().Count(v => v.vibrationType.value == VibrationType.ImpactLight);
+		int light = Light();
 		List<BaseRewardCardResult> shown = TapThrough(game, 1.5f);
 		Assert.Equal(GameState.HangarMain, game.State);
+		Assert.Equal(light + shown.Count, Light()); // every card that lands asks for a light vibration, the money cards too
 		int won = shown.OfType<MoneyRewardCardResult>().Where(m => m.currencyType == CurrencyType.Coin).Sum(m => m.quantity);
 		Assert.InRange(won, 10, 20);
 		Assert.Equal(coins + won, game.Contexts.meta.coinsEntity.integer.value);
