@@ -103,6 +103,22 @@ public class AbilityTests {
 	}
 
 	[Fact]
+	public void ADestroyedBotsArmedMineStaysOnTheTrack() {
+		using var game = Race();
+		Line(game);
+		CarEntity behind = Bots(game)[0];
+		Assert.True(Services.sharedInstance.CardService.TryUseCard(GiveCard(game, behind, CardType.Mine)));
+		game.Host.Wait(1f);
+		var mine = game.Contexts.ability.GetEntities(AbilityMatcher.MineElement).Single();
+		Assert.False(mine.hasElementBlink);
+		behind.ReplaceCarDamage(behind.carHealth.max);
+		game.Host.Wait(0.5f);
+		Assert.False(behind.isEnabled);
+		Assert.True(mine.isEnabled);
+		Assert.False(mine.isDestroyed);
+	}
+
+	[Fact]
 	public void ACardNeedsItsEnergyNoCooldownAndNoFreezeAndItsCooldownCountsDown() {
 		using var game = Race();
 		Line(game);
