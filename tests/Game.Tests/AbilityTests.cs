@@ -209,6 +209,27 @@ public class AbilityTests {
 		if (type == CardType.Shield) Assert.False(player.hasShield);
 	}
 
+	// The bot behind hooks the player, the player hooks the bot ahead; the player's Turbo drags only the bot behind.
+	[Fact]
+	public void ATurboDragsOnlyTheHarpoonHookedToTheBoostingCar() {
+		using var game = Race();
+		Line(game);
+		CarEntity player = Player(game), behind = Bots(game)[0];
+		behind.ReplaceCarEnergy(10f);
+		Assert.True(Services.sharedInstance.CardService.TryUseCard(Card(game, behind, CardType.Harpoon)));
+		Assert.True(Services.sharedInstance.CardService.TryUseCard(GiveCard(game, player, CardType.Harpoon)));
+		AbilityEntity[] hooks = { };
+		for (int i = 0; i < 10 && hooks.Length < 2; i++) {
+			game.Host.Wait(0.1f);
+			hooks = game.Contexts.ability.GetEntities(AbilityMatcher.AllOf(AbilityMatcher.HarpoonHook, AbilityMatcher.Target));
+		}
+		AbilityEntity behindsHook = hooks.Single(h => h.target.value == player), playersHook = hooks.Single(h => h.handler.value == player);
+		Assert.True(Services.sharedInstance.CardService.TryUseCard(Card(game, player, CardType.Turbo)));
+		game.Host.Wait(0.1f);
+		Assert.True(behindsHook.isHarpoonDragging);
+		Assert.False(playersHook.isHarpoonDragging);
+	}
+
 	[Fact]
 	public void ShieldsBlockRocketsAbsorbersTakeDamageFirstAndResistanceCutsIt() {
 		using var game = Race();
