@@ -317,6 +317,19 @@ public class AbilityTests {
 		Assert.Equal(2, shots);
 	}
 
+	// The player's drone, between a bot 2 behind and a bot 4 ahead, targets the nearer bot behind.
+	[Fact]
+	public void APlayersDroneTargetsTheNearerOfTheBotsAheadAndBehind() {
+		using var game = Race();
+		Line(game);
+		CarEntity player = Player(game), behind = Bots(game)[0];
+		behind.ReplaceRelativePosition(new Vector3(-4f, 0f));
+		Assert.True(Services.sharedInstance.CardService.TryUseCard(GiveCard(game, player, CardType.Drone)));
+		game.Host.Wait(1.5f);
+		var drone = game.Contexts.ability.GetEntities(AbilityMatcher.DroneElement).Single();
+		Assert.Same(behind, drone.target.value);
+	}
+
 	// Issue 21: a frozen rocket whose launch ends just over its target's roof (the target right behind the player)
 	// freezes it with no error.
 	[Fact]
