@@ -5,7 +5,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 6: ability cards in a race: the race card, energy and cooldown, every card's effect on the cars, damage rules.
+// Ability cards in a race: the race card, energy and cooldown, every card's effect on the cars, damage rules.
 public class AbilityTests {
 	// A race; a deck card put into the slot first by taps in the Cards tab, as the third race card.
 	static GameSession Race(CardType deckCard = CardType.None) {
@@ -281,7 +281,7 @@ public class AbilityTests {
 		Assert.Empty(errors);
 	}
 
-	// Issue 21: a bot's Roll drops the player's flying Beacon (its target gone); the cars then touch it with no error.
+	// A bot's Roll drops the player's flying Beacon (its target gone); the cars then touch it with no error.
 	[Fact]
 	public void ABeaconDroppedByARollTouchesTheCarsWithNoError() {
 		using var game = Race(CardType.Beacon);
@@ -297,7 +297,7 @@ public class AbilityTests {
 		Assert.DoesNotContain(Cars(game), c => c.isBeaconMark);
 	}
 
-	// Issue 21: a drone that ends in the frame its next bullet is due raises no error from its object's last Update.
+	// A drone that ends in the frame its next bullet is due raises no error from its object's last Update.
 	[Fact]
 	public void ADroneEndingWhenItsBulletIsDueRaisesNoError() {
 		using var game = Race(CardType.Drone);
@@ -330,7 +330,7 @@ public class AbilityTests {
 		Assert.Same(behind, drone.target.value);
 	}
 
-	// Issue 21: a frozen rocket whose launch ends just over its target's roof (the target right behind the player)
+	// A frozen rocket whose launch ends just over its target's roof (the target right behind the player)
 	// freezes it with no error.
 	[Fact]
 	public void AFrozenRocketLaunchedOverItsTargetsRoofFreezesItWithNoError() {

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-// Issue 8: the race result and its chest, the hangar chest slots, and the reward screen.
+// The race result and its chest, the hangar chest slots, and the reward screen.
 public class ChestRewardTests {
 	// A player past the first-race tutorial, in the hangar, with saved chests from the given givers.
 	static GameSession Player(params string[] chests) {

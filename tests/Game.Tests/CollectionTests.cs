@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-// Issue 10: the collection of all cars and cards.
+// The collection of all cars and cards.
 public class CollectionTests {
 	static int Count(string screen, string name) => screen.Split('\n').Count(l => l.Trim() == name);
 

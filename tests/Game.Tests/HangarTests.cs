@@ -3,7 +3,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 4: the hangar's deck of cards, cars (shells), dusting and the card popup.
+// The hangar's deck of cards, cars (shells), dusting and the card popup.
 public class HangarTests {
 	// A saved game after the first race with five spare cars from chests (as RewardService grants them): the first fills
 	// the empty second slot, and of the four left in the garage one is too many (capacity 3).

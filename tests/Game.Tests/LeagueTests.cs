@@ -4,7 +4,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 10: the league (ranks and link rewards) and clans.
+// The league (ranks and link rewards) and clans.
 public class LeagueTests {
 	// A game past the tutorial whose saved rank is the given one (as races left it).
 	internal static GameSession Start(int rank = 10) {

@@ -5,7 +5,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 11: tutorial, time validation, badges, local notifications, settings, rate-us, sound, stats and analytics.
+// Tutorial, time validation, badges, local notifications, settings, rate-us, sound, stats and analytics.
 static class Meta {
 	public static void WaitFor(GameSession game, Func<bool> done, float seconds = 60f) {
 		for (float t = 0; t < seconds && !done(); t += 0.25f) game.Host.Wait(0.25f);

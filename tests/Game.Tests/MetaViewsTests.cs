@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 14: the meta views' behaviours on their prefabs: the mode lock by rank, the boss level and chest, the race
+// The meta views' behaviours on their prefabs: the mode lock by rank, the boss level and chest, the race
 // mode's league rewards, the clans button and the tutorial's hidden buttons.
 public class MetaViewsTests {
 	// A game past the tutorial whose saved rank (and highest rank) are the given ones.

@@ -3,7 +3,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 10: the daily missions and their popup.
+// The daily missions and their popup.
 public class MissionsTests {
 	static PrefsService Prefs => Services.sharedInstance.PrefsService;
 

@@ -5,7 +5,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 16: closing the popups, their message text, the settings toggles and the rate-us popup.
+// Closing the popups, their message text, the settings toggles and the rate-us popup.
 public class PopupTests {
 	static CarEntity[] Cars(GameSession game) =>
 		game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.Car, CarMatcher.Name).NoneOf(CarMatcher.Destroyed));

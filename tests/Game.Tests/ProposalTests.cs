@@ -3,7 +3,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 10: the pursuit-stars offer (a chest for stars gathered in pursuit races).
+// The pursuit-stars offer (a chest for stars gathered in pursuit races).
 public class ProposalTests {
 	static PrefsService Prefs => Services.sharedInstance.PrefsService;
 

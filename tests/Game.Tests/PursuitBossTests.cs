@@ -4,7 +4,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 7: pursuit races against waves of cops, and boss races, to their result screens.
+// Pursuit races against waves of cops, and boss races, to their result screens.
 public class PursuitBossTests {
 	static CarEntity[] Cars(GameSession game) =>
 		game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.Car, CarMatcher.Name).NoneOf(CarMatcher.Destroyed));

@@ -4,7 +4,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 5: picking a mode, a default race against bots to the result, and a race lost with the connection.
+// Picking a mode, a default race against bots to the result, and a race lost with the connection.
 public class RaceTests {
 	static void WaitFor(GameSession game, GameState state, float seconds = 60f, Action each = null) {
 		for (float t = 0; t < seconds && game.State != state; t += 0.25f) {

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Issue 14, the race side: the rules that the race's views (cars, abilities, location, camera, race screens) and the
+// The race side: the rules that the race's views (cars, abilities, location, camera, race screens) and the
 // hangar's state-dependent parts enforce.
 public class RaceViewsTests {
 	static CarEntity[] Cars(GameSession game) =>

@@ -3,7 +3,7 @@ using Entitas;
 using UnityEngine;
 using Xunit;
 
-// Issue 18: the first race's script, the play time across a pause and a quit, and the result rows of a race that the
+// The first race's script, the play time across a pause and a quit, and the result rows of a race that the
 // player's car leaves destroyed.
 public class ScenarioStatsTests {
 	static CarEntity[] Cars(GameSession game) => game.Contexts.car.GetEntities(CarMatcher.AllOf(CarMatcher.Car, CarMatcher.Name));

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-// Issue 9: the shop, the mini-bank, real-money purchases and video requests.
+// The shop, the mini-bank, real-money purchases and video requests.
 public class ShopTests {
 	static GameSession OpenShop(int coins, int gems) {
 		var game = GameSession.PastTutorial();
