@@ -93,7 +93,7 @@ public class BotConditions
             preparingAbility.handler.value == ownerCar)
           continue;
         var num = Mathf.Abs(preparingAbility.handler.value.position.value.x - ownerCar.position.value.x);
-        if (num <= (double) maxDistance)
+        if (num <= maxDistance)
         {
           flag = true;
           break;
@@ -116,7 +116,7 @@ public class BotConditions
           continue;
         var x = ownerCar.position.value.x;
         var x2 = flamethrower.handler.value.position.value.x;
-        if (x2 >= (double) x || x - x2 > (double) maxDistance)
+        if (x2 >= x || x - x2 > maxDistance)
           continue;
         flag = true;
         if (x - x2 < closestDistance)
@@ -135,7 +135,7 @@ public class BotConditions
         if (grenade.hasHandler && grenade.handler.value == ownerCar)
           continue;
         var num = Vector3.Distance(ownerCar.position.value, grenade.position.value);
-        if (num < (double) closestDistance)
+        if (num < closestDistance)
           closestDistance = num;
         flag = true;
       }
@@ -152,7 +152,7 @@ public class BotConditions
         if (harpoonHook.handler.value == ownerCar)
           continue;
         var num = Mathf.Abs(ownerCar.position.value.x - harpoonHook.rigidbody.value.position.x);
-        if (num < (double) closestDistance)
+        if (num < closestDistance)
           closestDistance = num;
         flag = true;
       }
@@ -181,7 +181,7 @@ public class BotConditions
       var flag = false;
       foreach (var motionEntity1 in _cellsBuffer)
       {
-        if (motionEntity1.relativePosition.value.x <= (double) cellContainingRelativePosition.relativePosition.value.x)
+        if (motionEntity1.relativePosition.value.x <= cellContainingRelativePosition.relativePosition.value.x)
           continue;
         var flag2 = true;
         foreach (var carEntity in _carsWithRelativePosition)
@@ -273,7 +273,7 @@ public class BotConditions
         if (carEntity.hasGroup && ownerCar.hasGroup && carEntity.group.value == ownerCar.group.value)
           continue;
         var num2 = carEntity.position.value.x - ownerCar.position.value.x;
-        if (num2 >= 0.0 && num2 < (double) num1)
+        if (num2 >= 0.0 && num2 < num1)
         {
           num1 = num2;
           frontEnemy = carEntity;
@@ -300,7 +300,7 @@ public class BotConditions
         if (carEntity2.hasGroup && ownerCar.hasGroup && carEntity2.group.value == ownerCar.group.value)
           continue;
         var num = ownerCar.position.value.x - carEntity2.position.value.x;
-        if (num >= 0.0 && num < (double) maxValue)
+        if (num >= 0.0 && num < maxValue)
         {
           carEntity1 = carEntity2;
           maxValue = num;
@@ -346,7 +346,7 @@ public class BotConditions
           if (!rocketsBuffer.hasPosition)
             continue;
           var num = Vector3.Distance(ownerCar.position.value, rocketsBuffer.position.value);
-          if (num <= (double) criticalDistanceRocketValue)
+          if (num <= criticalDistanceRocketValue)
           {
             hasCriticalDistancePassed = true;
             break;
@@ -394,7 +394,7 @@ public class BotConditions
         var num = 0.0f;
         if (rocketsBuffer.hasRocketInfo)
           num = rocketsBuffer.rocketInfo.value.damage;
-        flag = num >= (double) ownerCar.carHealth.amount;
+        flag = num >= ownerCar.carHealth.amount;
         if (flag)
           break;
       }
@@ -410,7 +410,7 @@ public class BotConditions
         if (mine.hasHandler && mine.handler.value == ownerCar)
           continue;
         var num = mine.position.value.x - ownerCar.position.value.x;
-        if (num < 0.0 || num > (double) maxDistance)
+        if (num < 0.0 || num > maxDistance)
           continue;
         flag = true;
         break;
@@ -423,7 +423,7 @@ public class BotConditions
           if (spike.hasHandler && spike.handler.value == ownerCar)
             continue;
           var num = spike.position.value.x - ownerCar.position.value.x;
-          if (num < 0.0 || num > (double) maxDistance)
+          if (num < 0.0 || num > maxDistance)
             continue;
           flag = true;
           break;
@@ -447,7 +447,7 @@ public class BotConditions
       foreach (var preparingShocksBuffer in _preparingShocksBuffer)
       {
         var num = Mathf.Abs(preparingShocksBuffer.handler.value.position.value.x - x);
-        if (num < (double) closestDistance)
+        if (num < closestDistance)
           closestDistance = num;
       }
 
@@ -458,7 +458,7 @@ public class BotConditions
           continue;
         flag = true;
         var num = Mathf.Abs(shockShot.position.value.x - x);
-        if (num < (double) closestDistance)
+        if (num < closestDistance)
           closestDistance = num;
       }
 
@@ -475,7 +475,7 @@ public class BotConditions
           continue;
         flag = true;
         var num = Mathf.Abs(targetingDrone.position.value.x - ownerCar.position.value.x);
-        if (num < (double) closestDistance)
+        if (num < closestDistance)
           closestDistance = num;
       }
 

@@ -36,13 +36,13 @@ public sealed class DroneTargetCarSelector : BaseCarSelector, ICarSelector
             carEntity3.group.value == this.ownerCar.group.value)
           continue;
         var num = carEntity3.relativePosition.value.x - this.drone.relativePosition.value.x;
-        if (num > 0.0 && num < (double) offset1)
+        if (num > 0.0 && num < offset1)
         {
           offset1 = num;
           carEntity1 = carEntity3;
         }
 
-        if (num < 0.0 && Mathf.Abs(num) < (double) offset2)
+        if (num < 0.0 && Mathf.Abs(num) < offset2)
         {
           offset2 = Mathf.Abs(num);
           carEntity2 = carEntity3;
@@ -54,7 +54,7 @@ public sealed class DroneTargetCarSelector : BaseCarSelector, ICarSelector
         var num1 = Mathf.Abs(this.drone.relativePosition.value.x - carEntity1.relativePosition.value.x -
                              this.forwardOffset);
         var num2 = Mathf.Abs(this.drone.relativePosition.value.x - carEntity2.relativePosition.value.x);
-        return num1 < (double) num2 ? carEntity1 : carEntity2;
+        return num1 < num2 ? carEntity1 : carEntity2;
       }
 
       return carEntity1 ?? carEntity2;

@@ -21,7 +21,7 @@ public sealed class FirstCarSelector : BaseCarSelector, ICarSelector
       {
         if (!(carEntity1 == ownerCar) && !carEntity1.isOffscreen &&
             (!carEntity1.hasGroup || !ownerCar.hasGroup || carEntity1.group.value != ownerCar.group.value) &&
-            num < (double) carEntity1.relativePosition.value.x)
+            num < carEntity1.relativePosition.value.x)
         {
           num = carEntity1.relativePosition.value.x;
           carEntity = carEntity1;

@@ -20,7 +20,7 @@ public sealed class ForwardCarSelector : BaseCarSelector, ICarSelector
             carEntity1.hasGroup && ownerCar.hasGroup && carEntity1.group.value == ownerCar.group.value)
           continue;
         var num2 = carEntity1.relativePosition.value.x - ownerCar.relativePosition.value.x;
-        if (num2 > 0.0 && num2 < (double) num1)
+        if (num2 > 0.0 && num2 < num1)
         {
           num1 = num2;
           carEntity = carEntity1;
