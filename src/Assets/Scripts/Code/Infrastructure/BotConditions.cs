@@ -60,7 +60,7 @@ public class BotConditions
       bool watchesForEnemyElapsingShield,
       float enemyElapsingShieldTimeRemaining)
     {
-      var flag = false;
+      var result = false;
       foreach (var carEntity in _carsWithPosition)
       {
         if (carEntity == ownerCar)
@@ -69,38 +69,38 @@ public class BotConditions
           continue;
         if (carEntity.hasShield)
         {
-          flag |= !watchesForEnemyElapsingShield || carEntity.shield.time <= enemyElapsingShieldTimeRemaining;
+          result |= !watchesForEnemyElapsingShield || carEntity.shield.time <= enemyElapsingShieldTimeRemaining;
           break;
         }
 
         if (!carEntity.isAbsorbingShield)
           continue;
-        flag |=
+        result |=
           !watchesForEnemyElapsingShield || _carsAbilityService.GetAbilityByCarHandler(carEntity, CardType.AbsorbingShield)
             .timeRemaining.value <= enemyElapsingShieldTimeRemaining;
         break;
       }
 
-      return flag;
+      return result;
     }
 
     public bool IsSelfDestructionCloseEnough(CarEntity ownerCar, float maxDistance)
     {
-      var flag = false;
+      var result = false;
       foreach (var preparingAbility in _preparingAbilities)
       {
         if (preparingAbility.abilityPreparation.card != CardType.SelfDestruction ||
             preparingAbility.handler.value == ownerCar)
           continue;
-        var num = Mathf.Abs(preparingAbility.handler.value.position.value.x - ownerCar.position.value.x);
-        if (num <= maxDistance)
+        var distance = Mathf.Abs(preparingAbility.handler.value.position.value.x - ownerCar.position.value.x);
+        if (distance <= maxDistance)
         {
-          flag = true;
+          result = true;
           break;
         }
       }
 
-      return flag;
+      return result;
     }
 
     public bool IsBackFlamethrowerCloseEnough(
@@ -109,55 +109,55 @@ public class BotConditions
       out float closestDistance)
     {
       closestDistance = float.MaxValue;
-      var flag = false;
+      var result = false;
       foreach (var flamethrower in _flamethrowers)
       {
         if (ownerCar == flamethrower.handler.value)
           continue;
-        var x = ownerCar.position.value.x;
-        var x2 = flamethrower.handler.value.position.value.x;
-        if (x2 >= x || x - x2 > maxDistance)
+        var ownerX = ownerCar.position.value.x;
+        var flamethrowerX = flamethrower.handler.value.position.value.x;
+        if (flamethrowerX >= ownerX || ownerX - flamethrowerX > maxDistance)
           continue;
-        flag = true;
-        if (x - x2 < closestDistance)
-          closestDistance = x - x2;
+        result = true;
+        if (ownerX - flamethrowerX < closestDistance)
+          closestDistance = ownerX - flamethrowerX;
       }
 
-      return flag;
+      return result;
     }
 
     public bool HasClosestGrenade(CarEntity ownerCar, out float closestDistance)
     {
       closestDistance = float.MaxValue;
-      var flag = false;
+      var result = false;
       foreach (var grenade in _grenades)
       {
         if (grenade.hasHandler && grenade.handler.value == ownerCar)
           continue;
-        var num = Vector3.Distance(ownerCar.position.value, grenade.position.value);
-        if (num < closestDistance)
-          closestDistance = num;
-        flag = true;
+        var distance = Vector3.Distance(ownerCar.position.value, grenade.position.value);
+        if (distance < closestDistance)
+          closestDistance = distance;
+        result = true;
       }
 
-      return flag;
+      return result;
     }
 
     public bool HasClosestHarpoonHook(CarEntity ownerCar, out float closestDistance)
     {
       closestDistance = float.MaxValue;
-      var flag = false;
+      var result = false;
       foreach (var harpoonHook in _harpoonHooks)
       {
         if (harpoonHook.handler.value == ownerCar)
           continue;
-        var num = Mathf.Abs(ownerCar.position.value.x - harpoonHook.rigidbody.value.position.x);
-        if (num < closestDistance)
-          closestDistance = num;
-        flag = true;
+        var distance = Mathf.Abs(ownerCar.position.value.x - harpoonHook.rigidbody.value.position.x);
+        if (distance < closestDistance)
+          closestDistance = distance;
+        result = true;
       }
 
-      return flag;
+      return result;
     }
 
     public CardEntity GetCard(CarEntity handler, CardType cardType)
@@ -176,31 +176,31 @@ public class BotConditions
       _cells.GetEntities(_cellsBuffer);
       if (_cellsBuffer.Count == 0)
         return false;
-      var cellContainingRelativePosition =
+      var ownerCell =
         _carsMotionService.GetCellContainingRelativePosition(_cellsBuffer, ownerCar.relativePosition.value);
-      var flag = false;
-      foreach (var motionEntity1 in _cellsBuffer)
+      var result = false;
+      foreach (var cell in _cellsBuffer)
       {
-        if (motionEntity1.relativePosition.value.x <= cellContainingRelativePosition.relativePosition.value.x)
+        if (cell.relativePosition.value.x <= ownerCell.relativePosition.value.x)
           continue;
-        var flag2 = true;
+        var isCellFree = true;
         foreach (var carEntity in _carsWithRelativePosition)
         {
-          var motionEntity2 =
+          var carCell =
             _carsMotionService.GetCellContainingRelativePosition(_cellsBuffer, carEntity.relativePosition.value);
-          if (motionEntity2 != motionEntity1)
+          if (carCell != cell)
             continue;
-          flag2 = false;
+          isCellFree = false;
           break;
         }
 
-        if (!flag2)
+        if (!isCellFree)
           continue;
-        flag = true;
+        result = true;
         break;
       }
 
-      return flag;
+      return result;
     }
 
     public bool DoesCarHaveAbilitiesSpeedEffectors(CarEntity car, params CardType[] cardTypes) => _carsMotionService
@@ -221,27 +221,27 @@ public class BotConditions
 
     public bool IsEnemyCloseEnough(CarEntity ownerCar, float maxDistance)
     {
-      var flag = false;
+      var result = false;
       foreach (var carEntity in _carsWithPosition)
       {
         if (carEntity == ownerCar)
           continue;
         if (carEntity.hasGroup && ownerCar.hasGroup && carEntity.group.value == ownerCar.group.value)
           continue;
-        var num = Mathf.Abs(carEntity.position.value.x - ownerCar.position.value.x);
-        if (num >= maxDistance)
+        var distance = Mathf.Abs(carEntity.position.value.x - ownerCar.position.value.x);
+        if (distance >= maxDistance)
           continue;
-        flag = true;
+        result = true;
         break;
       }
 
-      return flag;
+      return result;
     }
 
     public bool IsFrontEnemyCloseEnough(CarEntity ownerCar, float maxDistance, out bool isShielded)
     {
-      var flag = false;
-      var num1 = maxDistance;
+      var result = false;
+      var closestAhead = maxDistance;
       isShielded = false;
       foreach (var carEntity in _carsWithPosition)
       {
@@ -249,22 +249,22 @@ public class BotConditions
           continue;
         if (carEntity.hasGroup && ownerCar.hasGroup && carEntity.group.value == ownerCar.group.value)
           continue;
-        var num2 = carEntity.position.value.x - ownerCar.position.value.x;
-        if (num2 >= 0.0 && num2 < num1)
+        var distanceAhead = carEntity.position.value.x - ownerCar.position.value.x;
+        if (distanceAhead >= 0.0 && distanceAhead < closestAhead)
         {
-          flag = true;
-          num1 = num2;
+          result = true;
+          closestAhead = distanceAhead;
           isShielded = carEntity.isAbsorbingShield || carEntity.hasShield || carEntity.hasHealingShield ||
                        carEntity.hasAbsorbingTurbo;
         }
       }
 
-      return flag;
+      return result;
     }
 
     public CarEntity GetFrontEnemy(CarEntity ownerCar, float maxDistance)
     {
-      var num1 = maxDistance;
+      var closestAhead = maxDistance;
       CarEntity frontEnemy = null;
       foreach (var carEntity in _carsWithPosition)
       {
@@ -272,10 +272,10 @@ public class BotConditions
           continue;
         if (carEntity.hasGroup && ownerCar.hasGroup && carEntity.group.value == ownerCar.group.value)
           continue;
-        var num2 = carEntity.position.value.x - ownerCar.position.value.x;
-        if (num2 >= 0.0 && num2 < num1)
+        var distanceAhead = carEntity.position.value.x - ownerCar.position.value.x;
+        if (distanceAhead >= 0.0 && distanceAhead < closestAhead)
         {
-          num1 = num2;
+          closestAhead = distanceAhead;
           frontEnemy = carEntity;
         }
       }
@@ -291,37 +291,37 @@ public class BotConditions
     public bool DoesBackEnemyExist(CarEntity ownerCar, out bool isShielded)
     {
       isShielded = false;
-      var maxValue = float.MaxValue;
-      CarEntity carEntity1 = null;
-      foreach (var carEntity2 in _carsWithPosition)
+      var closestBehind = float.MaxValue;
+      CarEntity backEnemy = null;
+      foreach (var carEntity in _carsWithPosition)
       {
-        if (carEntity2 == ownerCar)
+        if (carEntity == ownerCar)
           continue;
-        if (carEntity2.hasGroup && ownerCar.hasGroup && carEntity2.group.value == ownerCar.group.value)
+        if (carEntity.hasGroup && ownerCar.hasGroup && carEntity.group.value == ownerCar.group.value)
           continue;
-        var num = ownerCar.position.value.x - carEntity2.position.value.x;
-        if (num >= 0.0 && num < maxValue)
+        var distanceBehind = ownerCar.position.value.x - carEntity.position.value.x;
+        if (distanceBehind >= 0.0 && distanceBehind < closestBehind)
         {
-          carEntity1 = carEntity2;
-          maxValue = num;
-          isShielded = isShielded || carEntity2.hasShield || carEntity2.isAbsorbingShield ||
-                      carEntity2.hasHealingShield || carEntity2.hasAbsorbingTurbo;
+          backEnemy = carEntity;
+          closestBehind = distanceBehind;
+          isShielded = isShielded || carEntity.hasShield || carEntity.isAbsorbingShield ||
+                      carEntity.hasHealingShield || carEntity.hasAbsorbingTurbo;
         }
       }
 
-      return carEntity1 != null;
+      return backEnemy != null;
     }
 
     public bool IsPassedHalfPathOnLocation(CarEntity ownerCar)
     {
-      var flag = false;
+      var result = false;
       if (_locationContext.locationEntity.hasCalculatedDistanceRace)
       {
-        var num = _locationContext.locationEntity.calculatedDistanceRace.value;
-        flag = ownerCar.position.value.x / (double) num >= 0.5;
+        var raceDistance = _locationContext.locationEntity.calculatedDistanceRace.value;
+        result = ownerCar.position.value.x / (double) raceDistance >= 0.5;
       }
 
-      return flag;
+      return result;
     }
 
     public bool HasTargetingRocket(
@@ -338,15 +338,15 @@ public class BotConditions
           _targetingRocketsBuffer.RemoveAt(index);
       }
 
-      var flag = _targetingRocketsBuffer.Count > 0;
+      var result = _targetingRocketsBuffer.Count > 0;
       if (watchesForCriticalDistanceRocket)
       {
-        foreach (var rocketsBuffer in _targetingRocketsBuffer)
+        foreach (var targetingRocket in _targetingRocketsBuffer)
         {
-          if (!rocketsBuffer.hasPosition)
+          if (!targetingRocket.hasPosition)
             continue;
-          var num = Vector3.Distance(ownerCar.position.value, rocketsBuffer.position.value);
-          if (num <= criticalDistanceRocketValue)
+          var distance = Vector3.Distance(ownerCar.position.value, targetingRocket.position.value);
+          if (distance <= criticalDistanceRocketValue)
           {
             hasCriticalDistancePassed = true;
             break;
@@ -354,7 +354,7 @@ public class BotConditions
         }
       }
 
-      return flag;
+      return result;
     }
 
     public bool HasTargetingBeacon(CarEntity ownerCar)
@@ -381,7 +381,7 @@ public class BotConditions
 
     public bool HasTargetingKillerRocket(CarEntity ownerCar)
     {
-      var flag = false;
+      var result = false;
       _targetingRocketsGroup.GetEntities(_targetingRocketsBuffer);
       for (var index = _targetingRocketsBuffer.Count - 1; index >= 0; --index)
       {
@@ -389,54 +389,54 @@ public class BotConditions
           _targetingRocketsBuffer.RemoveAt(index);
       }
 
-      foreach (var rocketsBuffer in _targetingRocketsBuffer)
+      foreach (var targetingRocket in _targetingRocketsBuffer)
       {
-        var num = 0.0f;
-        if (rocketsBuffer.hasRocketInfo)
-          num = rocketsBuffer.rocketInfo.value.damage;
-        flag = num >= ownerCar.carHealth.amount;
-        if (flag)
+        var damage = 0.0f;
+        if (targetingRocket.hasRocketInfo)
+          damage = targetingRocket.rocketInfo.value.damage;
+        result = damage >= ownerCar.carHealth.amount;
+        if (result)
           break;
       }
 
-      return flag;
+      return result;
     }
 
     public bool AreFrontMinesAndSpikesCloseEnough(CarEntity ownerCar, float maxDistance)
     {
-      var flag = false;
+      var result = false;
       foreach (var mine in _mines)
       {
         if (mine.hasHandler && mine.handler.value == ownerCar)
           continue;
-        var num = mine.position.value.x - ownerCar.position.value.x;
-        if (num < 0.0 || num > maxDistance)
+        var distanceAhead = mine.position.value.x - ownerCar.position.value.x;
+        if (distanceAhead < 0.0 || distanceAhead > maxDistance)
           continue;
-        flag = true;
+        result = true;
         break;
       }
 
-      if (!flag)
+      if (!result)
       {
         foreach (var spike in _spikes)
         {
           if (spike.hasHandler && spike.handler.value == ownerCar)
             continue;
-          var num = spike.position.value.x - ownerCar.position.value.x;
-          if (num < 0.0 || num > maxDistance)
+          var distanceAhead = spike.position.value.x - ownerCar.position.value.x;
+          if (distanceAhead < 0.0 || distanceAhead > maxDistance)
             continue;
-          flag = true;
+          result = true;
           break;
         }
       }
 
-      return flag;
+      return result;
     }
 
     public bool HasTargetingShock(CarEntity ownerCar, out float closestDistance)
     {
       closestDistance = float.MaxValue;
-      var x = ownerCar.position.value.x;
+      var ownerX = ownerCar.position.value.x;
       _preparingShocks.GetEntities(_preparingShocksBuffer);
       for (var index = _preparingShocksBuffer.Count - 1; index >= 0; --index)
       {
@@ -444,42 +444,42 @@ public class BotConditions
           _preparingShocksBuffer.RemoveAt(index);
       }
 
-      foreach (var preparingShocksBuffer in _preparingShocksBuffer)
+      foreach (var preparingShock in _preparingShocksBuffer)
       {
-        var num = Mathf.Abs(preparingShocksBuffer.handler.value.position.value.x - x);
-        if (num < closestDistance)
-          closestDistance = num;
+        var distance = Mathf.Abs(preparingShock.handler.value.position.value.x - ownerX);
+        if (distance < closestDistance)
+          closestDistance = distance;
       }
 
-      var flag = false;
+      var isTargetedByShockShot = false;
       foreach (var shockShot in _shockShots)
       {
         if (!(shockShot.target.value == ownerCar))
           continue;
-        flag = true;
-        var num = Mathf.Abs(shockShot.position.value.x - x);
-        if (num < closestDistance)
-          closestDistance = num;
+        isTargetedByShockShot = true;
+        var distance = Mathf.Abs(shockShot.position.value.x - ownerX);
+        if (distance < closestDistance)
+          closestDistance = distance;
       }
 
-      return _preparingShocksBuffer.Count > 0 || flag;
+      return _preparingShocksBuffer.Count > 0 || isTargetedByShockShot;
     }
 
     public bool HasTargetingDrone(CarEntity ownerCar, out float closestDistance)
     {
       closestDistance = float.MaxValue;
-      var flag = false;
+      var result = false;
       foreach (var targetingDrone in _targetingDrones)
       {
         if (!(targetingDrone.target.value == ownerCar))
           continue;
-        flag = true;
-        var num = Mathf.Abs(targetingDrone.position.value.x - ownerCar.position.value.x);
-        if (num < closestDistance)
-          closestDistance = num;
+        result = true;
+        var distance = Mathf.Abs(targetingDrone.position.value.x - ownerCar.position.value.x);
+        if (distance < closestDistance)
+          closestDistance = distance;
       }
 
-      return flag;
+      return result;
     }
 
     public bool HasNoTargeters(CarEntity ownerCar) =>

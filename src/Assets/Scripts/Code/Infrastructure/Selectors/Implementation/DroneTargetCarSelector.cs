@@ -25,38 +25,38 @@ public sealed class DroneTargetCarSelector : BaseCarSelector, ICarSelector
 
     protected override CarEntity FindCarTarget(List<CarEntity> carEntities)
     {
-      CarEntity carEntity1 = null;
-      CarEntity carEntity2 = null;
-      var offset1 = this.offset;
-      var offset2 = this.offset;
-      foreach (var carEntity3 in carEntities)
+      CarEntity carAhead = null;
+      CarEntity carBehind = null;
+      var closestAhead = this.offset;
+      var closestBehind = this.offset;
+      foreach (var carEntity in carEntities)
       {
-        if (carEntity3 == this.ownerCar || carEntity3.isOffscreen ||
-            carEntity3.hasGroup && this.ownerCar.hasGroup &&
-            carEntity3.group.value == this.ownerCar.group.value)
+        if (carEntity == this.ownerCar || carEntity.isOffscreen ||
+            carEntity.hasGroup && this.ownerCar.hasGroup &&
+            carEntity.group.value == this.ownerCar.group.value)
           continue;
-        var num = carEntity3.relativePosition.value.x - this.drone.relativePosition.value.x;
-        if (num > 0.0 && num < offset1)
+        var distanceAhead = carEntity.relativePosition.value.x - this.drone.relativePosition.value.x;
+        if (distanceAhead > 0.0 && distanceAhead < closestAhead)
         {
-          offset1 = num;
-          carEntity1 = carEntity3;
+          closestAhead = distanceAhead;
+          carAhead = carEntity;
         }
 
-        if (num < 0.0 && Mathf.Abs(num) < offset2)
+        if (distanceAhead < 0.0 && Mathf.Abs(distanceAhead) < closestBehind)
         {
-          offset2 = Mathf.Abs(num);
-          carEntity2 = carEntity3;
+          closestBehind = Mathf.Abs(distanceAhead);
+          carBehind = carEntity;
         }
       }
 
-      if (carEntity1 != null && carEntity2 != null)
+      if (carAhead != null && carBehind != null)
       {
-        var num1 = Mathf.Abs(this.drone.relativePosition.value.x - carEntity1.relativePosition.value.x -
+        var carAheadDistance = Mathf.Abs(this.drone.relativePosition.value.x - carAhead.relativePosition.value.x -
                              this.forwardOffset);
-        var num2 = Mathf.Abs(this.drone.relativePosition.value.x - carEntity2.relativePosition.value.x);
-        return num1 < num2 ? carEntity1 : carEntity2;
+        var carBehindDistance = Mathf.Abs(this.drone.relativePosition.value.x - carBehind.relativePosition.value.x);
+        return carAheadDistance < carBehindDistance ? carAhead : carBehind;
       }
 
-      return carEntity1 ?? carEntity2;
+      return carAhead ?? carBehind;
     }
   }

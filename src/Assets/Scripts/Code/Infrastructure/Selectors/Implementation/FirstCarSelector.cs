@@ -15,20 +15,20 @@ public sealed class FirstCarSelector : BaseCarSelector, ICarSelector
 
     protected override CarEntity FindCarTarget(List<CarEntity> carEntities)
     {
-      var num = float.MinValue;
-      CarEntity carEntity = null;
-      foreach (var carEntity1 in carEntities)
+      var firstCarX = float.MinValue;
+      CarEntity firstCar = null;
+      foreach (var carEntity in carEntities)
       {
-        if (!(carEntity1 == ownerCar) && !carEntity1.isOffscreen &&
-            (!carEntity1.hasGroup || !ownerCar.hasGroup || carEntity1.group.value != ownerCar.group.value) &&
-            num < carEntity1.relativePosition.value.x)
+        if (!(carEntity == ownerCar) && !carEntity.isOffscreen &&
+            (!carEntity.hasGroup || !ownerCar.hasGroup || carEntity.group.value != ownerCar.group.value) &&
+            firstCarX < carEntity.relativePosition.value.x)
         {
-          num = carEntity1.relativePosition.value.x;
-          carEntity = carEntity1;
+          firstCarX = carEntity.relativePosition.value.x;
+          firstCar = carEntity;
         }
       }
 
-      return carEntity;
+      return firstCar;
     }
 
   }

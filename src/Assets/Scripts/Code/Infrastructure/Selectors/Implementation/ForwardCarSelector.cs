@@ -12,21 +12,21 @@ public sealed class ForwardCarSelector : BaseCarSelector, ICarSelector
 
     protected override CarEntity FindCarTarget(List<CarEntity> carEntities)
     {
-      CarEntity carEntity = null;
-      var num1 = float.MaxValue;
-      foreach (var carEntity1 in carEntities)
+      CarEntity carAhead = null;
+      var closestAhead = float.MaxValue;
+      foreach (var carEntity in carEntities)
       {
-        if (carEntity1 == ownerCar || carEntity1.isOffscreen ||
-            carEntity1.hasGroup && ownerCar.hasGroup && carEntity1.group.value == ownerCar.group.value)
+        if (carEntity == ownerCar || carEntity.isOffscreen ||
+            carEntity.hasGroup && ownerCar.hasGroup && carEntity.group.value == ownerCar.group.value)
           continue;
-        var num2 = carEntity1.relativePosition.value.x - ownerCar.relativePosition.value.x;
-        if (num2 > 0.0 && num2 < num1)
+        var distanceAhead = carEntity.relativePosition.value.x - ownerCar.relativePosition.value.x;
+        if (distanceAhead > 0.0 && distanceAhead < closestAhead)
         {
-          num1 = num2;
-          carEntity = carEntity1;
+          closestAhead = distanceAhead;
+          carAhead = carEntity;
         }
       }
 
-      return carEntity;
+      return carAhead;
     }
   }

@@ -16,29 +16,29 @@ public sealed class ForwardCarThenClosestSelector : BaseCarSelector, ICarSelecto
 
     protected override CarEntity FindCarTarget(List<CarEntity> carEntities)
     {
-      CarEntity carEntity1 = null;
-      CarEntity carEntity2 = null;
-      var num1 = float.MaxValue;
-      var num2 = float.MaxValue;
-      foreach (var carEntity3 in carEntities)
+      CarEntity carAhead = null;
+      CarEntity closestCar = null;
+      var closestAhead = float.MaxValue;
+      var closestDistance = float.MaxValue;
+      foreach (var carEntity in carEntities)
       {
-        if (carEntity3 == ownerCar || carEntity3.isOffscreen ||
-            carEntity3.hasGroup && ownerCar.hasGroup && carEntity3.group.value == ownerCar.group.value)
+        if (carEntity == ownerCar || carEntity.isOffscreen ||
+            carEntity.hasGroup && ownerCar.hasGroup && carEntity.group.value == ownerCar.group.value)
           continue;
-        var num3 = carEntity3.relativePosition.value.x - ownerCar.relativePosition.value.x;
-        if (num3 > 0.0 && num3 < num1)
+        var distanceAhead = carEntity.relativePosition.value.x - ownerCar.relativePosition.value.x;
+        if (distanceAhead > 0.0 && distanceAhead < closestAhead)
         {
-          num1 = num3;
-          carEntity1 = carEntity3;
+          closestAhead = distanceAhead;
+          carAhead = carEntity;
         }
 
-        if (Mathf.Abs(num3) < num2)
+        if (Mathf.Abs(distanceAhead) < closestDistance)
         {
-          num2 = Mathf.Abs(num3);
-          carEntity2 = carEntity3;
+          closestDistance = Mathf.Abs(distanceAhead);
+          closestCar = carEntity;
         }
       }
 
-      return carEntity1 ?? carEntity2;
+      return carAhead ?? closestCar;
     }
   }
